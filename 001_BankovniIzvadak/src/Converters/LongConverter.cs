@@ -1,0 +1,27 @@
+using System;
+using BankovniIzvadak.Model;
+
+namespace BankovniIzvadak.Converters
+{
+    internal class LongConverter : IConverter
+    {
+        public object From(PoljeAttribute p, string value)
+        {
+            if (p.Vrsta == TipPolja.Optional && value.Trim().Length == 0)
+            {
+                return 0;
+            }
+            return Convert.ToInt64(value);
+        }
+
+        public string To(PoljeAttribute p, object value)
+        {
+            return value.ToString().PadLeft(p.Duzina, '0');
+        }
+
+        public object GetDefault()
+        {
+            return 0;
+        }
+    }
+}

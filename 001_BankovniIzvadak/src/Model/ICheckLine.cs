@@ -1,0 +1,7 @@
+namespace BankovniIzvadak.Model
+{
+    interface ICheckLine
+    {
+        bool Check();
+    }
+}

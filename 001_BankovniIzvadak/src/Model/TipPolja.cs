@@ -1,0 +1,7 @@
+namespace BankovniIzvadak.Model
+{
+    public enum TipPolja
+    {
+        Mandatory, Optional, DependentOnOtherFields
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrilaRen.Models
+{
+    public enum DocumentActionOperation
+    {
+        Resend = 0,
+        Cancel
+    }
+}

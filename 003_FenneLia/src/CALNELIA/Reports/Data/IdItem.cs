@@ -1,0 +1,10 @@
+namespace CALNELIA.Reports.Data
+{
+    public class IdItem
+    {
+        public object Id { get; set; }
+        public string Name { get; set; }
+    }
+
+
+}

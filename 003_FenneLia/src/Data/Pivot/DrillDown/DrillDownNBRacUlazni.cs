@@ -1,0 +1,40 @@
+using DevExpress.XtraGrid.Views.Grid;
+using System;
+using System.Data.SqlClient;
+using CALNELIA.Utility;
+using FenneLia.Model;
+
+namespace FenneLia.Data.Pivot.DrillDown
+{
+    public class DrillDownNBRacUlazni : DrillDownMaster
+    {
+        public DrillDownNBRacUlazni()
+        {
+            SqlQuery = @"
+
+    SELECT
+        * 
+    FROM[dbo].[vwPivotNB_DrillDown_RacUlazni]
+    WHERE
+        IDPod = @IDPod AND
+        DatIsporuke>=@Od_DatIsporuke AND
+        DatIsporuke<@Do_DatIsporuke AND
+        IDVal=@IDVal AND
+        IDPartner=@IDPartner
+
+";
+        }
+
+        public override void GetParamsFromGrid(GridView gv, SqlDataAdapter da)
+        {
+            DateTime Od_DatIsporuke = Util.NullifyDate(Convert.ToDateTime(gv.GetFocusedRowCellValue("DatIsporuke")));
+            DateTime Do_DatIsporuke = Util.NextDay(Od_DatIsporuke);
+
+            da.SelectCommand.Parameters.AddWithValue("@IDPod", gv.GetFocusedRowCellValue("IDPod"));
+            da.SelectCommand.Parameters.AddWithValue("@Od_DatIsporuke", Od_DatIsporuke);
+            da.SelectCommand.Parameters.AddWithValue("@Do_DatIsporuke", Do_DatIsporuke);
+            da.SelectCommand.Parameters.AddWithValue("@IDVal", gv.GetFocusedRowCellValue("IDVal"));
+            da.SelectCommand.Parameters.AddWithValue("@IDPartner", gv.GetFocusedRowCellValue("IDPartner"));
+        }
+    }
+}

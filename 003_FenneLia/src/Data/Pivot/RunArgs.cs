@@ -1,0 +1,10 @@
+using System;
+
+namespace FenneLia.Data.Pivot
+{
+    public class RunArgs
+    {
+        public DateTime From { get; set; }
+        public DateTime To { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using DevExpress.XtraGrid.Views.Grid;
+using FenneLia.Data;
+using FenneLia.ModelLocal;
+using System.Windows.Forms;
+
+namespace FenneLia.Forms
+{
+    interface IDataListForm
+    {
+        MenuItem Module { get; set; }
+
+        MasterSource DataClass { get; set; }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using FenneLia.Model;
+using FenneLia.Helper;
+using System.Xml.Serialization;
+using System.Xml.Xsl;
+
+
+namespace FenneLia.Helper
+{
+    public enum Okolina
+    {
+        Produkcija = 1,
+        Test = 0
+    }
+
+    enum AddType
+    {
+        Insert,
+        Update
+    }
+
+    public enum Dirs
+    {
+        ToPorezna,
+        FromPorezna,
+        Error,
+        Certifikat
+    }
+
+    enum CalcType
+    {
+        RabatPosto,
+        RabatIznos
+    }
+
+
+}

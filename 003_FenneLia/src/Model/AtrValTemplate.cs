@@ -1,0 +1,17 @@
+using System;
+
+namespace FenneLia.Model
+{
+    public class AtrValTemplate
+    {
+        public int ID { get; set; }
+        public int ATR_TMPL { get; set; }
+        public string Name { get; set; }
+        public int Sort { get; set; }
+        public int SysUser { get; set; }
+        public System.DateTime SysTime { get; set; }
+        public byte[] SysVer { get; set; }
+        public int Column { get; set; }
+        public string ImportSpec { get; set; }
+    }
+}

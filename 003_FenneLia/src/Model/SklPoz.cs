@@ -1,0 +1,26 @@
+namespace FenneLia.Model
+{
+    using System;
+    using System.ComponentModel;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Converters;
+    using System.Data.Entity.ModelConfiguration.Conventions;
+    
+    public partial class SklPoz
+    {
+        public SklPoz()
+        {
+            this.SklZal = new BindingList<SklZal>();
+        }
+    
+        public int ID { get; set; }
+        public int IDOrg { get; set; }
+        public string Poz { get; set; }
+        public int Sort { get; set; }
+        public int SysUser { get; set; }
+        public System.DateTime SysTime { get; set; }
+        public byte[] SysVer { get; set; }
+    
+        public virtual BindingList<SklZal> SklZal { get; set; }
+    }
+}

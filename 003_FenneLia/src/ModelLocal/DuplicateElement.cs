@@ -1,0 +1,8 @@
+namespace FenneLia.ModelLocal
+{
+    class DuplicateElement
+    {
+        public string Element { get; set; }
+        public int Count { get; set; }
+    }
+}
