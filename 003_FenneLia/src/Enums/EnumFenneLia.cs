@@ -377,4 +377,13 @@ namespace FenneLia.Enums
         TransRashodiAmortizacije = 12,
 
     }
+    public enum ITO
+    {
+        Izlazna = 0,
+        Ulazna = 1,
+        Placen = 2,
+        Storno = 3,
+        Terecenje = 4,
+        Odobrenje = 5,
+    }
 }

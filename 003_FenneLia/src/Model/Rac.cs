@@ -26,13 +26,13 @@ namespace FenneLia.Model
         /// <summary>
         /// Poslovni prostor
         /// </summary>
-        [ModelProperty("Poslovni prostor", ColKeys.Git + ColKeys.W4, Idx = 3, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(PPr), Recom = RecomEx.ValSmartMem)]
+        [ModelProperty("Poslovni prostor", ColKeys.Git + ColKeys.W4, Idx = 3, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(PProstor), Recom = RecomEx.ValSmartMem)]
         public int IDPProstor { get; set; }
 
         /// <summary>
         /// Blagajna
         /// </summary>
-        [ModelProperty("Blagajna", ColKeys.Git + ColKeys.W4, Idx = 4, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(PPrDet), DependsOn = nameof(IDPProstor))]
+        [ModelProperty("Blagajna", ColKeys.Git + ColKeys.W4, Idx = 4, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Blagajna), DependsOn = nameof(IDPProstor))]
         public int IDBlagajna { get; set; }
 
         /// <summary>
@@ -44,19 +44,19 @@ namespace FenneLia.Model
         /// <summary>
         /// Vrsta stavke
         /// </summary>
-        [ModelProperty("VS", ColKeys.Git + ColKeys.W4, Idx = 6, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(VST), Cb = true)]
+        [ModelProperty("VS", ColKeys.Git + ColKeys.W4, Idx = 6, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Enums.VSDoc), Cb = true)]
         public int VS { get; set; }
 
         /// <summary>
         /// Radni nalog primke
         /// </summary>
-        [ModelProperty("Radni nalog", ColKeys.Git + ColKeys.W4, Idx = 8, Flags = PF.Required | PF.FK | PF.Soft | PF.Hidden, PkType = typeof(RacRn))]
+        [ModelProperty("Radni nalog", ColKeys.Git + ColKeys.W4, Idx = 8, Flags = PF.Required | PF.FK | PF.Soft | PF.Hidden, PkType = typeof(RadNal))]
         public int RACSTS { get; set; }
 
         /// <summary>
         /// Vrsta stavke veznog računa
         /// </summary>
-        [ModelProperty("Vez.VS", ColKeys.Git + ColKeys.W4, Idx = 10, Flags = PF.FK | PF.Soft | PF.Hidden, PkType = typeof(VST), Cb = true)]
+        [ModelProperty("Vez.VS", ColKeys.Git + ColKeys.W4, Idx = 10, Flags = PF.FK | PF.Soft | PF.Hidden, PkType = typeof(Enums.VSDoc), Cb = true)]
         public int? Veza_VS { get; set; }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace FenneLia.Model
         /// <summary>
         /// Vrsta konverzije valute
         /// </summary>
-        [ModelProperty("V.Kon", ColKeys.Git + ColKeys.W10, Idx = 30, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Vrk), Recom = RecomEx.ValAddTrans + RecomEx.ForceValrac)]
+        [ModelProperty("V.Kon", ColKeys.Git + ColKeys.W10, Idx = 30, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Enums.VRK), Recom = RecomEx.ValAddTrans + RecomEx.ForceValrac)]
         public int VRK { get; set; }
 
         /// <summary>

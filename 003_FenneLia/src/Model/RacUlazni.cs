@@ -92,7 +92,7 @@ namespace FenneLia.Model
         /// <summary>
         /// Vrsta konverzije valute
         /// </summary>
-        [ModelProperty("V.Kon", ColKeys.Git + ColKeys.W12, Idx = 21, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Vrk))]
+        [ModelProperty("V.Kon", ColKeys.Git + ColKeys.W12, Idx = 21, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Enums.VRK))]
         public int VRK { get; set; }
 
         /// <summary>

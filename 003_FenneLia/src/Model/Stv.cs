@@ -49,7 +49,7 @@ namespace FenneLia.Model
         /// <summary>
         /// Vrsta posebne oznake u prometu (mora biti F=0, x=1...)
         /// </summary>
-        [ModelProperty("Posebna oznaka", ColKeys.Git + ColKeys.W16, Idx = 9, Flags = PF.Required | PF.FK | PF.FK | PF.FKD, PkType = typeof(Ito))]
+        [ModelProperty("Posebna oznaka", ColKeys.Git + ColKeys.W16, Idx = 9, Flags = PF.Required | PF.FK | PF.FK | PF.FKD, PkType = typeof(Enums.ITO))]
         public int ITO { get; set; }
 
         [ModelProperty("P", ColKeys.Hidden, PF.Hidden, 0, Idx = 11)]
@@ -119,7 +119,7 @@ namespace FenneLia.Model
         /// <summary>
         /// Mjesto troška
         /// </summary>
-        [ModelProperty("Mjesto tros.", ColKeys.Git + ColKeys.W16, Idx = 17, Flags = PF.FK + PF.Hard, PkType = typeof(Okst))]
+        [ModelProperty("Mjesto tros.", ColKeys.Git + ColKeys.W16, Idx = 17, Flags = PF.FK + PF.Hard, PkType = typeof(Org))]
         public int IDOKST { get; set; }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace FenneLia.Model
         /// <summary>
         /// Vrsta konverzije valute
         /// </summary>
-        [ModelProperty("V.Kon", ColKeys.Git + ColKeys.W10, Idx = 28, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Vrk))]
+        [ModelProperty("V.Kon", ColKeys.Git + ColKeys.W10, Idx = 28, Flags = PF.Required | PF.FK | PF.Hard, PkType = typeof(Enums.VRK))]
         public int VRK { get; set; }
 
         /// <summary>
