@@ -60,7 +60,7 @@ namespace EF6Npgsql
                 cmd.Parameters.Add(CreateParameter(p.Key, p.Value, null));
             foreach (var p in gen.Constants)
                 cmd.Parameters.Add(CreateParameter(p.Item1, p.Item2, p.Item3));
-            return CreateCommandDefinition(cmd);
+            return CreateCommandDefinition(new BufferedCommand(cmd));
         }
 
         private static NpgsqlParameter CreateParameter(string name, TypeUsage type, object value)

@@ -108,6 +108,18 @@ namespace FenneLia.Tests
         }
 
         [Fact]
+        public void QueriesWhileAnotherIsRead()
+        {
+            using (var ctx = new TestContext())
+            {
+                int n = 0;
+                foreach (var g in ctx.Grupa.Where(x => x.ID <= 2))
+                    n += g.Artikl.Count + ctx.Artikl.Count(x => x.IDGrupa == g.ID);
+                Assert.Equal(12, n);
+            }
+        }
+
+        [Fact]
         public void TextComparesAsSqlServer()
         {
             using (var ctx = new TestContext())
