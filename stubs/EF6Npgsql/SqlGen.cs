@@ -275,7 +275,7 @@ namespace EF6Npgsql
         // a bare whole number in GROUP BY or ORDER BY would name a column by position
         private static string Key(string sql)
         {
-            return Regex.IsMatch(sql, "^-?[0-9]+$") ? sql + "::int4" : sql;
+            return Regex.IsMatch(sql, "^\\(?-?[0-9]+\\)?$") ? sql + "::int4" : sql;
         }
 
         private List<string> SortKeys(IEnumerable<DbSortClause> keys)
