@@ -55,6 +55,17 @@ namespace PrilaRen.Api
             Credentials = initialParams;
         }
 
+        /// <summary>
+        /// url: adresa servisa (završava s "/") umjesto adrese posrednika; prazna ostavlja adresu okoline.
+        /// </summary>
+        public Client(Environment environment, Models.Credentials initialParams, string url) : this(environment, initialParams)
+        {
+            if (!string.IsNullOrEmpty(url))
+            {
+                baseUrl = url;
+            }
+        }
+
         private const string ErrKey_Raw = "RawKey";
         private const string ErrKey_Error = "Error";
 

@@ -24,7 +24,7 @@ namespace FenneLia.ERac
       //Environment 0 - test
       //          1 -live
 
-      var env = PrilaRen.Api.Environment.TestProduction;
+      var env = PrilaRen.Api.Environment.Demo;
       if (Cfg.Instance.IDPod != 9999)
         env = PrilaRen.Api.Environment.Production;
       else
@@ -34,7 +34,7 @@ namespace FenneLia.ERac
       FenneLiaEntities ctx = new FenneLiaEntities();
 
       PrilaRen.Models.Credentials credentials = GetCredentials(ctx);
-      var client = new PrilaRen.Api.Client(env, credentials);
+      var client = new PrilaRen.Api.Client(env, credentials, System.Configuration.ConfigurationManager.AppSettings["PrilaRenUrl"]);
 
       string dir = AppSpecific.DefaultErac() + @"\";
 
@@ -105,7 +105,7 @@ namespace FenneLia.ERac
     public void CheckRac(Model.Rac r)
     {
 
-      PrilaRen.Api.Environment env = PrilaRen.Api.Environment.TestProduction;
+      PrilaRen.Api.Environment env = PrilaRen.Api.Environment.Demo;
       if (Cfg.Instance.IDPod != 9999)
         env = PrilaRen.Api.Environment.Production;
 
@@ -113,7 +113,7 @@ namespace FenneLia.ERac
       FenneLiaEntities ctx = new FenneLiaEntities();
 
       PrilaRen.Models.Credentials credentials = GetCredentials(ctx);
-      var client = new PrilaRen.Api.Client(env, credentials);
+      var client = new PrilaRen.Api.Client(env, credentials, System.Configuration.ConfigurationManager.AppSettings["PrilaRenUrl"]);
 
       PrilaRen.Models.QueryParamsDocumentProcess qp = new PrilaRen.Models.QueryParamsDocumentProcess();
       qp.From = new DateTime(r.DatIzrade.Year, 1, 1).AddYears(-1);

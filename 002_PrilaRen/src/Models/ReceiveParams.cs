@@ -1,0 +1,7 @@
+namespace PrilaRen.Models
+{
+    public class ReceiveParams
+    {
+        public int ElectronicId { get; set; }
+    }
+}
