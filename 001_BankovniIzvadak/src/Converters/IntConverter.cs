@@ -16,6 +16,10 @@ namespace BankovniIzvadak.Converters
 
         public string To(PoljeAttribute p, object value)
         {
+            if (value == null)
+            {
+                return "".PadLeft(p.Duzina, ' ');
+            }
             return value.ToString().PadLeft(p.Duzina, '0');
         }
 

@@ -33,6 +33,7 @@ namespace BankovniIzvadak.Processors
                 s += LinijaTeksta.LinijaToString(g.Kraj);
             }
             s += LinijaTeksta.LinijaToString(izv.ZakljucniSlog);
+            s += LinijaTeksta.LinijaToString(izv.ZakljucniSlogDatoteke);
             return s;
         }
     }

@@ -1,5 +1,6 @@
 using BankovniIzvadak.Model;
 using BankovniIzvadak.ModelNalog;
+using System.Linq;
 
 namespace BankovniIzvadak.Processors
 {
@@ -30,6 +31,7 @@ namespace BankovniIzvadak.Processors
                 s += LinijaTeksta.LinijaToString(g.VodeciSlog);
                 s += tmp;
             }
+            nalog.ZakljucniSlog.UkupanBrojNaloga = nalog.Grupa.Sum(g => g.Transakcije.Count);
             s += LinijaTeksta.LinijaToString(nalog.ZakljucniSlog);
             return s;
         }

@@ -6,6 +6,7 @@ using System.Linq;
 using FenneLia.ModelLocal;
 using FenneLia.ModelLocal.SEPA;
 using BankovniIzvadak.ModelIzvadak;
+using Izvadak = FenneLia.Model.Izvadak;
 using CALNELIA.Repository;
 using CALNELIA.Utility;
 
