@@ -1,6 +1,7 @@
 // Stands in for an Entity Framework 6 provider for PostgreSQL: no served package provides one.
 // Provider services on top of Npgsql: commands from EF command trees (SqlGen.cs), the manifest
 // (NpgsqlManifest.cs), and creating, finding and dropping the database with its tables from the store model.
+// Query results are read whole before they are handed on (BufferedCommand.cs).
 //
 // Registration (App.config):
 //   <entityFramework><providers>
@@ -18,8 +19,13 @@
 // ignores case; "ka-shifted" with "kv-space" makes white space ignorable, so '120   ' = '120' (unlike SQL Server,
 // blanks inside a value are ignored as well: 'A B' = 'AB'). Equality, IN, joins, GROUP BY, DISTINCT, keys and
 // ORDER BY follow it. PostgreSQL 15 does not run LIKE or substring searches under a nondeterministic collation,
-// so SqlGen.cs runs those under "und-x-icu" with ILIKE / lower() (case-insensitive, trailing blanks count as in
-// SQL Server's LIKE).
+// so SqlGen.cs runs those under "und-x-icu" with ILIKE / lower() (case-insensitive; blanks at the end of the
+// value count there, SQL Server's LIKE would ignore them).
+//
+// Server: PostgreSQL 13 or newer built with ICU (Debian's is), on 127.0.0.1:5432, and a role that may create
+// databases; the connection string names the database, which DbCreateDatabase creates. As root:
+//   pg_ctlcluster 15 main start
+//   su postgres -c "psql -c \"CREATE ROLE fennelia LOGIN CREATEDB PASSWORD 'fennelia'\""
 using System;
 using System.Collections.Generic;
 using System.Data;
