@@ -59,7 +59,7 @@ namespace CALNELIA.Validation
             {
                 return false;
             }
-            if (param.CheckAndSkipFromFormFunc != null && param.CheckAndSkipFromFormFunc as Func<bool> != null)
+            if (param.CheckAndSkipFromFormFunc != null)
             {
                 if (param.CheckAndSkipFromFormFunc())
                     return true;
