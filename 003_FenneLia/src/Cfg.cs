@@ -12,13 +12,10 @@ using MK.Utility;
 using PrilaRen;
 using FenneLia.Data;
 using FenneLia.Forms;
-using FenneLia.Core;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using FenneLia.Other;
 using FenneLia;
-using FenneLia.Forms.Dialogs;
-using FenneLia.Forms.Prog;
 using MenuItem = FenneLia.ModelLocal.MenuItem;
 
 namespace FenneLia

@@ -13,9 +13,7 @@ using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data.Linq;
 using DevExpress.Data.Linq.Helpers;
-using ModelCmn;
 using CALNELIA.Utility;
-using CALNELIA.Utility.Exceptions;
 using System.Reflection;
 using System.Data.Entity.Infrastructure;
 using DevExpress.XtraEditors.Repository;
@@ -23,9 +21,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraExport;
 using DevExpress.Utils;
 using System.ComponentModel.Design;
-using ProcessCmn;
 
-using cmn = ModelCmn.Cmn;
 using FenneLia.Model;
 using static CALNELIA.Utility.Util;
 

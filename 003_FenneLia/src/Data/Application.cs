@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FenneLia.ModelLocal;
 using DevExpress.Data.Linq;
-using FenneLia.DataSource.Mfin;
 using FenneLia.Model;
 using DevExpress.XtraEditors;
 using CALNELIA.Utility;

@@ -12,7 +12,6 @@ using DevExpress.Data.Linq;
 using DevExpress.Data.Linq.Helpers;
 using FenneLia.Model;
 using FenneLia.Forms;
-using FenneLia.Extensions;
 
 namespace FenneLia.Data
 {

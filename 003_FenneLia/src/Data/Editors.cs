@@ -18,7 +18,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
 using FenneLia.Model;
-using FenneLia.UIControl;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data;

@@ -1,7 +1,5 @@
 using CALNELIA.Utility;
 using FenneLia.Enums;
-using FenneLia.Interface;
-using FenneLia.Localization;
 using FenneLia.Model;
 using System;
 using System.ComponentModel;

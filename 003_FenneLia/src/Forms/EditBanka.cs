@@ -1,6 +1,5 @@
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraEditors.Controls;
-using MK.Forms;
 using CALNELIA.Validation;
 using FenneLia.Data;
 using FenneLia.Model;

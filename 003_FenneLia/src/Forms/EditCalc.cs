@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using CALNELIA.Validation;
 using FenneLia.Data;
-using FenneLia.DataSetExSearch;
 using FenneLia.Forms.Helper;
 using FenneLia.Helper;
 using FenneLia.ModelLocal;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using FenneLia.Windows;
 using FenneLia.Validation;
 using MK.Utility;
 using CALNELIA.Validation;

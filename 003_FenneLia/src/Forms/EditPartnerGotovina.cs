@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using CALNELIA.Demonstration.Forms;
 using CALNELIA.Validation;
 using FenneLia.Data;
 using FenneLia.Forms.Helper;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CALNELIA.Validation;
 using CALNELIA.Utility;
-using CALNELIA.Demo.Forms;
 using FenneLia.Data;
 using FenneLia.Model;
 using FenneLia.Validation;

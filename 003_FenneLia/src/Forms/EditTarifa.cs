@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CALNELIA.Demo.Modules;
-using CALNELIA.Demo.Modules.Net;
-using ClassLibraryDemo.Modules;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using CALNELIA.Validation;

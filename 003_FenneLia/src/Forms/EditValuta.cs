@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CALNELIA.WindowsControls.Forms;
 using FenneLia.Model;
 using CALNELIA.Utility;
 using CALNELIA.Validation;

@@ -6,10 +6,8 @@ namespace FenneLia.Forms
 {
     using FenneLia.Data;
     using FenneLia.Model;
-    using MK;
     using CALNELIA.Validation;
     using MK.Utility;
-    using MK.Log;
     using FenneLia.ModelLocal;
 
     /// <summary>

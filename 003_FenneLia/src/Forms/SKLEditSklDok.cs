@@ -17,11 +17,9 @@ using FenneLia.Enums;
 using FenneLia.Helper;
 using FenneLia.Forms.Helper;
 using FenneLia.Data;
-using FenneLia.CommonHelper;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using FenneLia.DAO_Model;
 using DevExpress.XtraEditors.Controls;
 using System.Data.Common;
 

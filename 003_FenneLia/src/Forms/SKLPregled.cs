@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using CALNELIA.Storage;
 using CALNELIA.Utility;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using XtraCommon;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
@@ -13,15 +12,11 @@ using FenneLia.Forms.Helper;
 using System.Drawing;
 using FenneLia.Helper;
 using CALNELIA.Validation;
-using MK.ConnectionDefinition;
 using System.Data.Entity;
 using FenneLia.Validation;
 using FenneLia.Model;
-using FenneLia.Model.BackofficeFLS;
 using FenneLia.ModelLocal;
-using FenneLia.ViewModel;
 using FenneLia.Data;
-using FenneLia.Data.FLS;
 using MK.Utility;
 using DevExpress.XtraGrid.Columns;
 

@@ -13,33 +13,25 @@ using DevExpress.XtraPrinting;
 using System.Configuration;
 using CALNELIA.Utility;
 using FenneLia.Model;
-using FenneLia.Form;
 using FenneLia.Helper;
 using System.Management;
-using FenneLia.Processing;
 using FenneLia.Forms.Helper;
 using FenneLia.Data;
-using FenneLia.Printing;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using System.Data.Entity.Core;
 using System.Data.Entity.Infrastructure;
-using FenneLia.Report;
-using CALNELIA.Reporting.DevEx;
-using CALNELIA.Reporting.Helper;
 using System.Data.Entity.Validation;
 using Microsoft.Reporting.WinForms;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using FenneLia.MenuItemRunners;
 using CALNELIA.Validation;
 using FenneLia.Validation;
 using FenneLia.ModelLocal;
 using FenneLia.Processors;
 using DevExpress.Xpo.DB.Helpers;
 using static FenneLia.Forms.SKZatvaranjeBrisanje;
-using FenneLia.Constants;
 
 namespace FenneLia.Forms
 {

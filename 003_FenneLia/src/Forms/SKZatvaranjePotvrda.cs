@@ -9,8 +9,6 @@ using DevExpress.XtraEditors;
 using System.ComponentModel;
 using FenneLia.Data;
 using DevExpress.XtraEditors.Repository;
-using FenneLia.Data.Helper;
-using FenneLia.ModelLocal.Interfaces;
 using DevExpress.XtraGrid.Columns;
 using FenneLia.Forms.Helper;
 using CALNELIA.Utility;

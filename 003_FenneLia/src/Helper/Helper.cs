@@ -19,14 +19,6 @@ namespace FenneLia.Helper
         Update
     }
 
-    public enum Dirs
-    {
-        ToPorezna,
-        FromPorezna,
-        Error,
-        Certifikat
-    }
-
     enum CalcType
     {
         RabatPosto,

@@ -6,7 +6,6 @@ using System.Linq;
 using FenneLia.ModelLocal;
 using FenneLia.ModelLocal.SEPA;
 using BankovniIzvadak.ModelIzvadak;
-using CALNELIA.Repository;
 using CALNELIA.Utility;
 
 namespace FenneLia.Helper

@@ -1,7 +1,5 @@
 using log4net;
-using FenneLia.Forms.Document;
 using FenneLia.Forms.Helper;
-using FenneLia.Forms.Maticni;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using System;

@@ -12,7 +12,6 @@ using FenneLia.PDVData.Data;
 using PUPDV2015;
 using PUPDVS;
 using PUZP;
-using PUURA;
 using URA;
 
 

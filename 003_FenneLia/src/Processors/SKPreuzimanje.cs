@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Mask;
 using CALNELIA.Utility;
 using System.Data.SqlClient;
 using FenneLia.Helper;
-using FenneLia.Controllers;
 using FenneLia.ModelLocal;
 using FenneLia.Model;
 using System.Xml.XPath;

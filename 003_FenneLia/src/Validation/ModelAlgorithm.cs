@@ -1,4 +1,3 @@
-using CALNELIA.TypeExtensions;
 using CALNELIA.Validation;
 using System;
 using System.Collections.Generic;

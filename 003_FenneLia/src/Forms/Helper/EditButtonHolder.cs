@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using CALNELIA.Demo.Modules;
 using FenneLia.Data;
 using FenneLia.Helper;
 using FenneLia.Model;

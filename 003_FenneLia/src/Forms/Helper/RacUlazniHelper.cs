@@ -3,8 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using FenneLia.Data;
-using FenneLia.Data.Helpers;
-using FenneLia.Library;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using System;

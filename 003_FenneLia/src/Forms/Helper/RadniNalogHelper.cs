@@ -1,11 +1,7 @@
-using CALNELIA.Common;
 using FenneLia.Model;
 using System;
 using System.Linq;
 using CALNELIA.Utility;
-using CALNELIA.WindowsUI;
-using CALNELIA.WindowsUI.SrcGrid;
-using CALNELIA.Extensions;
 
 namespace FenneLia.Forms.Helper
 {

@@ -2,7 +2,6 @@ using System.Data.Entity;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenneLia.Library;
 
 using DevExpress.Utils;
 using DevExpress.XtraBars;

@@ -1,26 +1,20 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using CALNELIA.Demo.Modules.Inventory;
 using FenneLia.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using FenneLia.Data;
-using Modules.Skladiste.Utilities;
-using CALNELIA.Demo.Modules.Skladiste.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
 using DevExpress.Data.Linq;
-using Modules.Security.Utilities;
 using FenneLia.ModelLocal;
-using CALNELIA.Demo.Modules.Virmani;
 using CALNELIA.Utility;
-using FenneLia.Forms.ProXpoFormer.Finansije;
 
 namespace FenneLia.Forms.Helper
 {

@@ -1,4 +1,3 @@
-using Modules;
 using FenneLia.Forms;
 using FenneLia.Model;
 using FenneLia.ModelLocal;

@@ -9,8 +9,6 @@ using FenneLia.Processors;
 using FenneLia.ModelLocal;
 using System.Windows.Forms;
 using FenneLia.Helper;
-using FenneLia.Controllers;
-using CALNELIA.Demo.Logic.Repositories;
 
 namespace FenneLia.PDVData.Data
 {

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using PisODB;
 using FenneLia.PDVData.Data;
 using FenneLia.Model;
 

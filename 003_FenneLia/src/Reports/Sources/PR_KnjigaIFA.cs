@@ -1,6 +1,4 @@
 using CALNELIA.Reports.Data;
-using FenneLia.Repository.Implementations;
-using FenneLia.Repository.Interfaces;
 using System.Collections.Generic;
 
 namespace FenneLia.Reports.Sources

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using FenneLia.ModelLocal;
-using FenneLia.Reports.Definitions;
-using FenneLia.Services.DbSelectModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using FenneLia.Model;
 using DevExpress.Data.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FenneLia.Forms.Components;
 using DevExpress.Data;
 
 namespace FenneLia.Forms.Reports.Validation

@@ -6,7 +6,6 @@ using DevExpress.Data.Linq.Helpers;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using DevExpress.Data.Linq;
-using CALNELIA.Extensions;
 
 
 namespace FenneLia.Forms.Reports.Validation

@@ -1,6 +1,5 @@
 using System;
 using FenneLia.Model;
-using FenneLia.Forms.Components;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using FenneLia.Model;
 using DevExpress.Data.Linq;
-using FenneLia.Forms.Components;
 using DevExpress.XtraGrid.Views.Grid;
 using MK.Utility;
 

@@ -1,7 +1,6 @@
 using System.Linq;
 using FenneLia.Model;
 using DevExpress.Data.Linq;
-using FenneLia.Forms.Components;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;

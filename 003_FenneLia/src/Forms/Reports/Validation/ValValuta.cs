@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using FenneLia.Model;
 using DevExpress.XtraGrid.Columns;
-using FenneLia.Forms.Components;
 using DevExpress.Data.Linq;
 using DevExpress.Data;
 
