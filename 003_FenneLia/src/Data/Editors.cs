@@ -75,9 +75,9 @@ namespace FenneLia.Data
         public static RepositoryItemImageComboBox PdvStatus(RepositoryItemImageComboBox cmb)
         {
             List<ComboImageItem> comboItems = new List<ComboImageItem>();
-            comboItems.Add(new ComboImageItem("Green.png", "Otvoren", PDVPer.Otvoreni));
-            comboItems.Add(new ComboImageItem("Yellow.png", "Tekući", PDVPer.Tekuci));
-            comboItems.Add(new ComboImageItem("Red.png", "Zaključen", PDVPer.Zakljuceni));
+            comboItems.Add(new ComboImageItem("Green.png", "Otvoren", FlagZatvorenosti.Otvoren));
+            comboItems.Add(new ComboImageItem("Yellow.png", "Tekući", FlagZatvorenosti.ZatvorenNakonPrvogProlaza));
+            comboItems.Add(new ComboImageItem("Red.png", "Zaključen", FlagZatvorenosti.ZatvorenPotpuno));
             return Editors.GenericItemComboBox("Status", comboItems, cmb);
 
         }
@@ -153,11 +153,11 @@ namespace FenneLia.Data
         public static RepositoryItemImageComboBox IDOK(RepositoryItemImageComboBox cmb)
         {
             List<ComboImageItem> comboItems = new List<ComboImageItem>();
-            comboItems.Add(new ComboImageItem("FisErr.png", "Nije dojavljen", Enums.IDOK.Nedojavljeno));
-            comboItems.Add(new ComboImageItem("FisOk.png", "Dojavljen", Enums.IDOK.Dojavljeno));
-            comboItems.Add(new ComboImageItem("FisNefiskalni.png", "Dojavljen", Enums.IDOK.Fakturirano));
-            comboItems.Add(new ComboImageItem("FisNefiskalni.png", "Dojavljen", Enums.IDOK.NemaRacuna));
-            comboItems.Add(new ComboImageItem("FisNefiskalni.png", "Dojavljen", Enums.IDOK.Odobreno));
+            comboItems.Add(new ComboImageItem("FisErr.png", "Nije dojavljen", SKL_IDOK.Nedojavljeno));
+            comboItems.Add(new ComboImageItem("FisOk.png", "Dojavljen", SKL_IDOK.Dojavljeno));
+            comboItems.Add(new ComboImageItem("FisNefiskalni.png", "Dojavljen", SKL_IDOK.Fakturirano));
+            comboItems.Add(new ComboImageItem("FisNefiskalni.png", "Dojavljen", SKL_IDOK.NeFakturiraSe));
+            comboItems.Add(new ComboImageItem("FisNefiskalni.png", "Dojavljen", SKL_IDOK.Odobreno));
 
             return Editors.GenericItemComboBox("Status", comboItems, cmb);
         }
@@ -307,7 +307,7 @@ namespace FenneLia.Data
 
             IEnumerable<CacheItem> distinctGrid;
 
-            if (filterType == FilterType.IdExist)
+            if (filterType == FilterType.Includes)
             {
                 distinctGrid = Cfg.Instance.Cache.Ozn[ozn].Where(x => filter.Contains(x.ID)).Select(m => new CacheItem(m.ID, m.ID.ToString() + " - " + m.Name, m.Reserved));
             }

@@ -27,7 +27,7 @@ namespace FenneLia.Data
 
             var pdv = DB.Pdv.Find(id);
             
-            if (DB.PdvPer.Find(pdv.IDPdvPer).PER == Enums.Periodi.Zakljucen)
+            if (DB.PdvPer.Find(pdv.IDPdvPer).PER == (int)Enums.FlagZatvorenosti.ZatvorenPotpuno)
             {
                 MessageBox.Show("Period je zaključen, brisanje nije dozvoljeno!", "Pozor", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 0;
@@ -126,7 +126,7 @@ namespace FenneLia.Data
             gv.Columns["DojavaBr"].Caption = "Broj dojave";
             gv.Columns["DatPerDojava"].Caption = "Period dojave";
 
-            gv.Columns["IPD"].ColumnEdit = Editors.IPDStatus();
+            gv.Columns["IPD"].ColumnEdit = Editors.IPDStatus(new RepositoryItemImageComboBox());
 
             DevEx.SetDecFormat(new List<string>() { "PrimOsn", "PrimPor", "PrimIzn" }, gv);
 
@@ -270,7 +270,7 @@ namespace FenneLia.Data
             gv.Columns["Veza"].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             gv.Columns["Veza"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 
-            gv.Columns["PRILOG"].ColumnEdit = Editors.Prilog();
+            gv.Columns["PRILOG"].ColumnEdit = Editors.Prilog(new RepositoryItemImageComboBox());
 
             DevEx.SetDecFormat(new List<string>() { "ValRac", "PrimRac", "SecRac" }, gv);
 
@@ -358,8 +358,8 @@ namespace FenneLia.Data
             gv.Columns["PrimRac"].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             gv.Columns["SecRac"].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 
-            gv.Columns["IDOK"].ColumnEdit = Editors.IDOK();
-            gv.Columns["PLASTS"].ColumnEdit = Editors.PlaStsEd();
+            gv.Columns["IDOK"].ColumnEdit = Editors.IDOK(new RepositoryItemImageComboBox());
+            gv.Columns["PLASTS"].ColumnEdit = Editors.PlaStsEd(new RepositoryItemImageComboBox());
 
             DevEx.SetDecFormat(new List<string>() { "ValRac", "PrimRac", "SecRac" }, gv);
             SetGridFilterOperators(gv);

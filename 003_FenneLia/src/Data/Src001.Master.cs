@@ -16,6 +16,12 @@ namespace FenneLia.Data
 {
     public class MasterSource
     {
+        public enum ECheckBoxStatus
+        {
+            NotChecked = 0,
+            IsChecked = 1
+        }
+
         public bool UnconditionalReload = false;
 
         public Type EditableFormType { get; set; }

@@ -35,11 +35,11 @@ namespace FenneLia.DataLoader
                 rn.VS = 500;
                 rn.Broj = this.rnHlp.GetBrojacForUpdate(rn.VS, ctx).Brojac;
                 rn.RnBrSer = $"{System.DateTime.Now.Year}-{i}";
-                rn.RNSTS = (int)RNSTS.Zaprimljen;
+                rn.RNSTS = (int)RNSTS.Otvoren;
                 rn.IDPartner_Isporuka = par.ID;
                 rn.IDPartner_RadniNalog = par.ID;
-                rn.NP = (int)npList[rnd.Next(0, 1)];
-                rn.PRIJ_KVAR = (int)kvarList[rnd.Next(0, kvarList.Count-1)];
+                rn.NP = (int)npList[rnd.Next(0, npList.Count)];
+                rn.PRIJ_KVAR = (int)kvarList[rnd.Next(0, kvarList.Count)];
                 rn.PrijavaKvaraDet = "Prijava putem:" + Enum.GetName(typeof(PRIJ_KVAR), rn.PRIJ_KVAR);
                 rn.DatDokumenta = System.DateTime.Now.AddMonths(i * -1);
                 rn.DatIsporuke = rn.DatDokumenta.AddDays(rnd.Next(1, 10));

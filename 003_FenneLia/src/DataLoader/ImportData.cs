@@ -1819,7 +1819,7 @@ WHERE H.IDPod=  {0}";
                 Adresa = "",
                 SysTime = DateTime.Now,
                 SysUser = Cfg.Instance.IDUsr,
-                TIPOJ = (int)Enums.TIPOJ.Drustvo
+                TIPOJ = (int)Enums.TIPOJ.Poduzece
             });
 
             ctx.Klas.Add(new Klas
@@ -1830,7 +1830,7 @@ WHERE H.IDPod=  {0}";
                 Naziv = "Ostala roba",
                 SysTime = DateTime.Now,
                 SysUser = Cfg.Instance.IDUsr,
-                PROM = (int)PROM.InaceSelectableFixed
+                PROM = (int)Prom.InitialLoadNoChange
             });
         }
         #endregion
@@ -1887,7 +1887,7 @@ WHERE H.IDPod=  {0}";
                         Naziv = par[2].Trim(),
                         PTT = par[1].Trim(),
                         IDDrz = drzHR.ID,
-                        PROM = (int)PROM.InaceSelectableFixed,
+                        PROM = (int)Prom.InitialLoadNoChange,
                         SysTime = DateTime.Now,
                         SysUser = IDUsrDataLoad
                     };
@@ -1956,7 +1956,7 @@ WHERE H.IDPod=  {0}";
                     IDDrz = drzHR.ID,
                     VBDI = par[1].Trim(),
                     SWIFT = par[2].Trim(),
-                    PROM = (int)PROM.InaceSelectableFixed,
+                    PROM = (int)Prom.InitialLoadNoChange,
                     SysTime = DateTime.Now,
                     SysUser = IDUsrDataLoad
                 };
@@ -1990,7 +1990,7 @@ WHERE H.IDPod=  {0}";
                     NazivEng = par[0].Trim(),
                     Kod = par[1],
                     KodNum = Convert.ToInt32(par[2]),
-                    PROM = (int)PROM.InaceSelectableFixed,
+                    PROM = (int)Prom.InitialLoadNoChange,
                     VALPRIKAZ = 1,
                     SortOrder = 100,
                     SysTime = DateTime.Now,
@@ -2095,7 +2095,7 @@ WHERE H.IDPod=  {0}";
 
                     IDVal = null,
                     DRZKLAS = 0, //ostale drzave
-                    PROM = (int)PROM.InaceSelectableFixed,
+                    PROM = (int)Prom.InitialLoadNoChange,
                     SysTime = DateTime.Now,
                     SysUser = IDUsrDataLoad
                 };
@@ -2189,7 +2189,7 @@ WHERE H.IDPod=  {0}";
                         KLSTIP = (int)klas, 
                         Naziv = naziv,
                         SortOrder = 100, 
-                        PROM = sifra.ToString() == GroupNoSifra ? (int)PROM.InaceSelectableFixed : (int)PROM.Selectable ,
+                        PROM = sifra.ToString() == GroupNoSifra ? (int)Prom.InitialLoadNoChange : (int)Prom.AllowedChange ,
                         SysTime = DateTime.Now, SysUser = IDUsrDataLoad
                     };
 
@@ -2222,7 +2222,7 @@ WHERE H.IDPod=  {0}";
                 IDOrgNadredjen = org1.ID,
                 IDPod = p.ID,
                 Naziv = "Org. " + p.Naziv,
-                TIPOJ = (int)Enums.TIPOJ.ObracunskoMjesto,
+                TIPOJ = (int)Enums.TIPOJ.MjestoTroska,
                 NazivKratki = "Org 1",
                 Adresa = "Nepoznata",
                 SysTime = DateTime.Now,
@@ -2235,7 +2235,7 @@ WHERE H.IDPod=  {0}";
                 IDOrgNadredjen = org1.ID,
                 IDPod = p.ID,
                 Naziv = "Poslovnica 1 " + p.Naziv,
-                TIPOJ = (int)Enums.TIPOJ.DioFirme,
+                TIPOJ = (int)Enums.TIPOJ.Poslovnica,
                 NazivKratki = "Poslovnica 1",
                 Adresa = "Nepoznata",
                 SysTime = DateTime.Now,
@@ -2502,7 +2502,7 @@ WHERE H.IDPod=  {0}";
                 if ( par[6].Trim().Length > 0)
                 {
                     decimal stopa = Convert.ToDecimal(par[6]);
-                     porezDetValue = ctx.PorezDet.Where(x => x.Stopa == stopa && x.PORTIP == (int)PORTIP.ProsireniPDV).FirstOrDefault().ID; //POrez na dod. vrij.
+                     porezDetValue = ctx.PorezDet.Where(x => x.Stopa == stopa && x.PORTIP == (int)PORTIP.PoreznaStopa).FirstOrDefault().ID; //POrez na dod. vrij.
                 }
 
 
@@ -2748,12 +2748,12 @@ WHERE H.IDPod=  {0}";
 
 
 
-                    p1.TIP = par[10].Trim().Length == 0 ? (int)TIP.Poslovni : Convert.ToInt32(par[10]);
-                    p1.TIPPDV = par[11].Trim().Length == 0 ? (int)TIPPDV.PdvObveznik : Convert.ToInt32(par[11]);
+                    p1.TIP = par[10].Trim().Length == 0 ? (int)TIPP.PravnaOsoba : Convert.ToInt32(par[10]);
+                    p1.TIPPDV = par[11].Trim().Length == 0 ? (int)TIPPDV.Ima_PDV_R1 : Convert.ToInt32(par[11]);
                     p1.SEKTOR = par[12].Trim().Length == 0 ? (int)SEKTOR.IFT_FriUpravniODnosiTrgovackaDrustva : Convert.ToInt32(par[12]);
 
                 p1.IDOrg = idOrg;
-                p1.RACPOR = (int)RACPOR.NemaPoreza;
+                p1.RACPOR = (int)RACPOR.Oslobodjen_NeRacunaSe;
 
 
                 if ( initalLoad)
@@ -2812,9 +2812,9 @@ WHERE H.IDPod=  {0}";
                 {
                     RobaFromFile(@"C:\Projects\Other\FenneLia\DataLoad\Roba_FenneLiaTest.csv", null, POD_FenneLia);
 
-                    Roba rAmb = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.Veleprodajno_Dobra_Roba_Repromaterijal_Ambalaza && x.IDENT == "1000").FirstOrDefault();
-                    Roba rPal = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.Usluga && x.IDENT == "10").FirstOrDefault();
-                    Roba rKut = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.Usluga && x.IDENT == "11").FirstOrDefault();
+                    Roba rAmb = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.TrgovackaRoba && x.IDENT == "1000").FirstOrDefault();
+                    Roba rPal = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.Usluge && x.IDENT == "10").FirstOrDefault();
+                    Roba rKut = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.Usluge && x.IDENT == "11").FirstOrDefault();
 
                     rAmb.IDRobaAmb = rPal.ID;
                     rAmb.IDRobaPak = rKut.ID;
@@ -2858,7 +2858,7 @@ WHERE H.IDPod=  {0}";
                     Rok = 30,
                     SysTime = DateTime.Now,
                     SysUser = Cfg.Instance.IDUsr,
-                    UVJPOR = (int)UVJPOR.MaloprodaNepromjenjivaCijena,
+                    UVJPOR = (int)UVJPOR.OsnovniKatalog,
                     VrijediDo = new DateTime(2050, 1, 1)
                 };
                 ctx.Kat.Add(kat);
@@ -2887,7 +2887,7 @@ WHERE H.IDPod=  {0}";
                 EAN = "",
                 EAN_PRO = "",
                 SysTime = DateTime.Now,
-                VKL = (int)VKL.Veleprodajno_Dobra_Roba_Repromaterijal_Ambalaza,
+                VKL = (int)VKL.TrgovackaRoba,
                 JM = 1,
                 IDPartner_DOB = nepIDPartner,
                 IDPartner_PRO = nepIDPartner,
@@ -2955,7 +2955,7 @@ WHERE H.IDPod=  {0}";
                 EAN = "",
                 EAN_PRO = "",
                 SysTime = DateTime.Now,
-                VKL = (int)VKL.Veleprodajno_Dobra_Roba_Repromaterijal_Ambalaza,
+                VKL = (int)VKL.TrgovackaRoba,
                 JM = 1,
                 IDPartner_DOB = nepIDPartner,
                 IDPartner_PRO = nepIDPartner,
@@ -2977,7 +2977,7 @@ WHERE H.IDPod=  {0}";
                 EAN = "",
                 EAN_PRO = "",
                 SysTime = DateTime.Now,
-                VKL = (int)VKL.Veleprodajno_Dobra_Roba_Repromaterijal_Ambalaza,
+                VKL = (int)VKL.TrgovackaRoba,
                 JM = 1,
                 IDPartner_DOB = nepIDPartner,
                 IDPartner_PRO = nepIDPartner,
@@ -2994,7 +2994,7 @@ WHERE H.IDPod=  {0}";
                 EAN = "",
                 EAN_PRO = "",
                 SysTime = DateTime.Now,
-                VKL = (int)VKL.Veleprodajno_Dobra_Roba_Repromaterijal_Ambalaza,
+                VKL = (int)VKL.TrgovackaRoba,
                 JM = 1,
                 IDPartner_DOB = nepIDPartner,
                 IDPartner_PRO = nepIDPartner,
@@ -3059,9 +3059,9 @@ WHERE H.IDPod=  {0}";
 
 
 
-            List<MyRoba> l1 = roba.Where(x => x.VKL == (int)VKL.Usluga).ToList();
-            IEnumerable<MyRoba> l2 = roba.Where(x => x.VKL == (int)VKL.Veleprodajno_Dobra_Roba_Repromaterijal_Ambalaza && x.IDENT >= 1000).Take(100);
-            IEnumerable<MyRoba> l3 = roba.Where(x => x.VKL == (int)VKL.Veleprodajno && x.IDENT >= ImportData.POD_ELBEVIA).Take(100);
+            List<MyRoba> l1 = roba.Where(x => x.VKL == (int)VKL.Usluge).ToList();
+            IEnumerable<MyRoba> l2 = roba.Where(x => x.VKL == (int)VKL.TrgovackaRoba && x.IDENT >= 1000).Take(100);
+            IEnumerable<MyRoba> l3 = roba.Where(x => x.VKL == (int)VKL.Proizvodi && x.IDENT >= ImportData.POD_ELBEVIA).Take(100);
             IEnumerable<MyRoba> l4 = l2.Union(l3).Union(l1);
 
             foreach (MyRoba r in l4)

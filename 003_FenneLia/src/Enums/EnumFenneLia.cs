@@ -313,6 +313,7 @@ namespace FenneLia.Enums
 
     public enum VIFE
     {
+        Nije = 0,
         EksterniRacun = 1,
         DiskontRačun = 2,
         Usluge = 3,
@@ -385,5 +386,357 @@ namespace FenneLia.Enums
         Storno = 3,
         Terecenje = 4,
         Odobrenje = 5,
+    }
+
+    /// <summary>
+    /// Pod.DigCertType
+    /// </summary>
+    public enum CertType
+    {
+        NoCert = -1,
+        Test = 0,
+        Production = 1
+    }
+
+    /// <summary>
+    /// Gumbi liste koje izvor podataka skriva (MasterSource.GetDisableButtonList)
+    /// </summary>
+    public enum DataListButtons
+    {
+        Ispis_Export,
+        New,
+        Edit,
+        Del,
+        Refresh,
+        Info
+    }
+
+    public enum DrillType
+    {
+        Grid = 0,
+        Form = 1
+    }
+
+    public enum KLSTIP
+    {
+        Roba = 1,
+        Partneri = 2
+    }
+
+    public enum KPISts
+    {
+        Tekuca = 0,
+        Prosla = 1,
+        Zakljucena = 2
+    }
+
+    /// <summary>
+    /// Status učitavanja stavke izvoda u SK
+    /// </summary>
+    public enum IZVSTS
+    {
+        NijeU_SK = 0,
+        UcitanU_SK = 1,
+        UcitanDijelomU_SK = 2,
+        NeUcitavaSeU_SK = 3,
+        ZatvorenU_SK = 4
+    }
+
+    public enum PLASTS
+    {
+        NijePlacen = 0,
+        Placen = 1,
+        PlacenRucno = 2,
+        PlacenDjelomicno = 3
+    }
+
+    /// <summary>
+    /// Rac.FISTS
+    /// </summary>
+    public enum FisStatus
+    {
+        NijeFiskaliziran = -1,
+        NefiskalanRačun = 0,
+        Fiskaliziran = 1,
+        FiskalnaGreska = 2
+    }
+
+    /// <summary>
+    /// PdvPer.PER
+    /// </summary>
+    public enum FlagZatvorenosti
+    {
+        Otvoren = 0,
+        ZatvorenNakonPrvogProlaza = 1,
+        ZatvorenPotpuno = 2
+    }
+
+    public enum IdeUZatvaranje
+    {
+        NeIde = 0,
+        Ide = 1,
+        Djelomicno = 2
+    }
+
+    public enum IPD
+    {
+        NijeDojavljen = 0,
+        Dojavljen = 1
+    }
+
+    public enum ERacPoslan
+    {
+        NijePoslan = 0,
+        Poslan = 1,
+        NeSaljeSe = 2
+    }
+
+    /// <summary>
+    /// PorezDet.PORTIP
+    /// </summary>
+    public enum PORTIP
+    {
+        Skip = 0,
+        PoreznaStopa = 1,
+        Iznos = 2
+    }
+
+    public enum FilterType
+    {
+        Includes
+    }
+
+    public enum NameFormat
+    {
+        Pretty,
+        FileName,
+        PDFOutput
+    }
+
+    public enum FISNUM
+    {
+        NemaFiskalizacije = 0
+    }
+
+    public enum FISBRTIP
+    {
+        Automatski = 0,
+        Rucni = 1
+    }
+
+    public enum FISRACSLA
+    {
+        NemaFiskalizacije = 0,
+        SaljuSeSviRacuni = 1,
+        SaljuSeSamoGotvinskiRacuni = 2
+    }
+
+    public enum FisDostava
+    {
+        Redovna = 0,
+        Nakdnadna = 1
+    }
+
+    /// <summary>
+    /// PProstor.StatusPrijave (0 = nije prijavljen)
+    /// </summary>
+    public enum PPPrijava
+    {
+        Prijava = 1,
+        Odjava = 2
+    }
+
+    public enum BrojacFetchType
+    {
+        Inital,
+        Save
+    }
+
+    public enum Move
+    {
+        Up,
+        Down
+    }
+
+    public enum DbOp
+    {
+        Insert,
+        Update,
+        Delete
+    }
+
+    /// <summary>
+    /// Stv.DK
+    /// </summary>
+    public enum DK
+    {
+        Dobavljac = 1,
+        Kupac = 2
+    }
+
+    /// <summary>
+    /// Stv.IDP
+    /// </summary>
+    public enum IDP
+    {
+        Duguje = 1,
+        Potrazuje = 2
+    }
+
+    /// <summary>
+    /// Ztv.IZAP
+    /// </summary>
+    public enum IZAP
+    {
+        MASTER_VEZA = 1,
+        VEZA = 2
+    }
+
+    /// <summary>
+    /// Ztv.IADD, množitelj salda
+    /// </summary>
+    public enum IADD
+    {
+        JEDNAKE_STRANE = 1,
+        RAZLICITE_STRANE = -1
+    }
+
+    /// <summary>
+    /// Stv.OPK (0 = nije posebnog karaktera)
+    /// </summary>
+    public enum OPK
+    {
+        TecajnaRazlika = 1
+    }
+
+    /// <summary>
+    /// IzvadakTransakcija.OznTrans
+    /// </summary>
+    public enum OznTrans
+    {
+        Duguje = 10,
+        Potrazuje = 20,
+        ZbirnaUplata = 30
+    }
+
+    /// <summary>
+    /// Način plaćanja (Ozn NP)
+    /// </summary>
+    public enum NacinPlacanja
+    {
+        Gotovina = 0,
+        Kartice = 1,
+        Cek = 2,
+        TransakcijskiRacun = 3,
+        Ostalo = 4,
+        Avansni = 5
+    }
+
+    public enum HRTaxType
+    {
+        Standard_PDV,
+        Oslobodjeno,
+        Neoporezivo
+    }
+
+    public enum PDVTipDok
+    {
+        PDV,
+        PDV_ZP,
+        PDV_S,
+        URA,
+        PPO
+    }
+
+    public enum PDVZaprimanjeNacin
+    {
+        OtvoriPeriod
+    }
+
+    public enum ExportOpType
+    {
+        IFA,
+        UFA
+    }
+
+    public enum AppType
+    {
+        Pupilla
+    }
+
+    public enum SEKTOR
+    {
+        IFT_FriUpravniODnosiTrgovackaDrustva = 2
+    }
+
+    public enum TBJTP
+    {
+        FenneLia = 1
+    }
+
+    public enum BJTP_VRSTA_JED_POD
+    {
+        SerijskiBroj = 1
+    }
+
+    public enum IzvodPartnerConflict
+    {
+        NemaKonflikta,
+        NemaIBANa,
+        ViseIBANa
+    }
+
+    public enum NVR
+    {
+        Nema = 0
+    }
+
+    public enum IASR
+    {
+        AsortimanmPrimarno = 1
+    }
+
+    public enum IAKT
+    {
+        Aktivan = 1
+    }
+
+    public enum JM
+    {
+        KOM = 1,
+        KG = 2
+    }
+
+    public enum DN
+    {
+        Ne = 0
+    }
+
+    public enum OJ
+    {
+        Nepoznato = 0
+    }
+
+    public enum ArchiveOp
+    {
+        Backup,
+        Restore
+    }
+
+    /// <summary>
+    /// Ključevi ikona gumba (ToString().ToLower())
+    /// </summary>
+    public enum ECommerceToolbarButton
+    {
+        PonudaToRacun,
+        PDVClose
+    }
+
+    /// <summary>
+    /// Opcija PD_OBRPDV
+    /// </summary>
+    public enum OBRTIP
+    {
+        Kvartalni = 3
     }
 }

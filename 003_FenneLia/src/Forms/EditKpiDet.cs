@@ -99,7 +99,7 @@ namespace FenneLia.Forms
 
 
 
-            if (EditMode == FormEditMode.Update)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.KpiDet.Find(IDRec);
 

@@ -490,7 +490,7 @@ namespace FenneLia.Forms
                 rec.PartnerPor.Add(new PartnerPor { IDPoruka = Convert.ToInt32(f.Row["ID"]), SysDate = DateTime.Now, SysUser = Cfg.Instance.IDUsr, VTXT = vtxt });
                 porukeHash.Add(vtxt.ToString());
 
-                if (vtxt == (int)VPORUKE.Oslobadanje)
+                if (vtxt == (int)VTXT.Kupac_oslobodjen_PDV)
                 {
                     Util.MBoxInfo("Pozor:\r\nDodali ste poruku kojem se partner oslobađa PDV-a.\r\nPartneru se od sada automatski ne računa PDV.");
                     lkpRACPOR.EditValue = 0;
@@ -880,7 +880,7 @@ ORDER BY VrijediOd DESC
 
         bool CheckRacunajPDV()
         {
-            bool isPoruka = rec.PartnerPor.Where(x => x.VTXT == (int)VPORUKE.Oslobadanje).Count() > 0;
+            bool isPoruka = rec.PartnerPor.Where(x => x.VTXT == (int)VTXT.Kupac_oslobodjen_PDV).Count() > 0;
             RACPOR r = (RACPOR)Convert.ToInt32(lkpRACPOR.EditValue);
 
             if (isPoruka && r == RACPOR.RacunaSe)
@@ -890,7 +890,7 @@ ORDER BY VrijediOd DESC
                 return false;
             }
 
-            if (!isPoruka && r == RACPOR.NecaSe)
+            if (!isPoruka && r == RACPOR.Oslobodjen_NeRacunaSe)
             {
                 Util.MBoxErr("Postavka 'Izračun PDV' postavljena je da se PDV ne računa, no niste " +
                       "odabrali tekst kojim se opisuje oslobođenje!\r\nIspravite to!");

@@ -50,7 +50,7 @@ namespace FenneLia.Forms
         public override void LoadRecord()
         {
             valMax = new FenneLiaVal(ctx);
-            if (EditMode == Enums.FormEditMode.Edit)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.PartnerGotovina.Find(IDRec);
                 txtNaziv.Text = rec.NazivuIzvodu;
@@ -87,7 +87,7 @@ namespace FenneLia.Forms
         }
         private bool ExistNaziv(string naziv)
         {
-            if (EditMode == Enums.FormEditMode.New)
+            if (EditMode == FormEditMode.New)
             {
                 var postojeca = ctx.PartnerGotovina.Where(x => x.NazivuIzvodu == naziv).FirstOrDefault();
                 if (postojeca != null)

@@ -59,7 +59,7 @@ namespace FenneLia.Forms
         public override void LoadRecord()
         {
             valMax = new FenneLiaVal(ctx);
-            if (EditMode == FormEditMode.View)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.Poruka.Find(IDRec);
                 txtKod.Text = rec.Kod;

@@ -702,7 +702,7 @@ namespace FenneLia.Forms
       if (RacunMode == RacMode.Racun)
       {
         lblFisPP_NU.Text = " / " + rec.Prostor + " / " + rec.Blagajna.ToString();
-        if (rh.FisBrTip == FisBrTip.Automatski)
+        if (rh.FisBrTip == Enums.FISBRTIP.Automatski)
           Util.SetControlReadOnly(txtBrRac);
         if (rec.Veza_IDDoc.HasValue)
         {
@@ -947,11 +947,11 @@ namespace FenneLia.Forms
       rec.TIPPDV = (int)Cfg.Instance.TIPPDV;
 
       if (RacunMode == RacMode.Racun)
-        rec.VS = (int)Enums.VSDoc.Invoice;
+        rec.VS = (int)Enums.VSDoc.Racun;
       else
-        rec.VS = (int)Enums.VSDoc.Offer;
+        rec.VS = (int)Enums.VSDoc.Ponuda;
 
-      rec.RACSTS = (int)Enums.RacStatus.Fakturiran;
+      rec.RACSTS = (int)Enums.RacunStatus.Racun;
       rec.Veza_VS = null;
       rec.Veza_IDDoc = null;
 
@@ -960,11 +960,11 @@ namespace FenneLia.Forms
       rec.FisErr = "";
       rec.FisDatLast = new DateTime(1900, 1, 1);
 
-      rec.IDOKST = (int)Enums.IDOkst.None;
+      rec.IDOKST = (int)Enums.StvStatus.Otvoreno;
       rec.IDPdv = null;
       rec.FisJIR = "";
       rec.FisZKod = "";
-      rec.PLASTS = (int)Enums.PLASTS.Nije;
+      rec.PLASTS = (int)Enums.PLASTS.NijePlacen;
 
     }
 
@@ -999,19 +999,19 @@ namespace FenneLia.Forms
 
     public static void Fiskaliziraj(FenneLiaEntities ctx, Rac rec, Enums.FisDostava dostava)
     {
-      if (rec.FISTS != (int)Enums.FisStatus.Neobavezujuci)
+      if (rec.FISTS != (int)Enums.FisStatus.NefiskalanRačun)
       {
         var p = ExtractPorezi(rec);
         Fiskalizacija f = new Fiskalizacija();
         if (f.FiskalizirajRacun(rec, dostava, p))
         {
           rec.FisErr = "";
-          rec.FISTS = (int)Enums.FisStatus.Zaprim;
+          rec.FISTS = (int)Enums.FisStatus.Fiskaliziran;
         }
         else
         {
           rec.FisErr = "ERR";
-          rec.FISTS = (int)Enums.FisStatus.NijeOK;
+          rec.FISTS = (int)Enums.FisStatus.FiskalnaGreska;
         }
         rec.FisDatLast = DateTime.Now;
         rec.FisCnt += 1;
@@ -1068,9 +1068,9 @@ namespace FenneLia.Forms
 
     private static bool IsRacun(Rac r)
     {
-      if (r.VS == (int)Enums.VSDoc.Invoice)
+      if (r.VS == (int)Enums.VSDoc.Racun)
         return true;
-      if (r.VS == (int)Enums.VSDoc.Storno)
+      if (r.VS == (int)Enums.VSDoc.RacunStorno)
         return true;
       return false;
     }
@@ -1083,7 +1083,7 @@ namespace FenneLia.Forms
       if (EditMode == FormEditMode.New)
         ctx.Rac.Add(rec);
 
-      rec.RACSTS = (int)Enums.RacStatus.Fakturiran;
+      rec.RACSTS = (int)Enums.RacunStatus.Racun;
       rec.IDVal = (int)lkpVAL.EditValue;
       rec.IDPartner_Isporuka = Convert.ToInt32(edtParIsporuka_.IDRec);
       if (edtParRacun.Text.Trim().Length != 0)
@@ -1103,13 +1103,13 @@ namespace FenneLia.Forms
         rec.IDKasa = null;
       rec.IDDrz = (edtParIsporuka_.Rec as FenneLia.Model.Partner).IDDrz;
       rec.IDVal = Convert.ToInt32(lkpVAL.EditValue);
-      rec.VRK = (int)Enums.VRKDoc.Racun;
+      rec.VRK = (int)Enums.VRK.GARROBEXSrednji;
       rec.NP = Convert.ToInt32(lkpNP.EditValue);
       rec.RACISP = 0;
       rec.VIFE = (int)Enums.VIFE.Nije;
       rec.ITO = (int)Enums.ITO.Placen;
       rec.NVR = (int)Enums.NVR.Nema;
-      rec.TIZ = (int)Enums.TIZ.Nema;
+      rec.TIZ = (int)Enums.TIZ.OK_IzmjenaRacuna;
       rec.Model = "";
       rec.Poziv = "";
       rec.Napomena = memNapomena.Text;
@@ -1120,9 +1120,9 @@ namespace FenneLia.Forms
       rec.SysTime = DateTime.Now;
       if (rec.ValRac < 0M)
       {
-        rec.VS = (int)Enums.VSDoc.Storno;
+        rec.VS = (int)Enums.VSDoc.RacunStorno;
         rec.ITO = (int)Enums.ITO.Storno;
-        rec.RACSTS = (int)Enums.RacStatus.Dostavljen;
+        rec.RACSTS = (int)Enums.RacunStatus.Storno;
       }
 
       if (rec.RacDet.Count == 0)
@@ -1157,7 +1157,7 @@ namespace FenneLia.Forms
           return false;
         }
 
-        if (rec.FISTS == (int)Enums.FisStatus.Neobavezujuci && PonudaToRacun.Is_Gotovinski(rec))
+        if (rec.FISTS == (int)Enums.FisStatus.NefiskalanRačun && PonudaToRacun.Is_Gotovinski(rec))
         {
           Util.MBoxErr("Nefiskalni račun ne može biti gotovinski!");
           return false;
@@ -1191,7 +1191,7 @@ namespace FenneLia.Forms
           rec.Blagajna = 0;
           rec.FisOIB_Op = "";
           rec.FisOIB_Pod = "";
-          rec.Broj = rh.GetCounterNum(ctx, (int)Enums.VSDoc.Offer, DateTime.Now.Year, Enums.BrojacFetchType.Save);
+          rec.Broj = rh.GetCounterNum(ctx, (int)Enums.VSDoc.Ponuda, DateTime.Now.Year, Enums.BrojacFetchType.Save);
         }
       }
       if (EditMode == FormEditMode.Edit && RacunMode == RacMode.Ponuda)
@@ -1218,7 +1218,7 @@ namespace FenneLia.Forms
     }
     private bool FiscalStatusDirty(Rac r)
     {
-      if (r.FISTS == (int)Enums.FisStatus.Zaprim || r.FISTS == (int)Enums.FisStatus.NijeOK)
+      if (r.FISTS == (int)Enums.FisStatus.Fiskaliziran || r.FISTS == (int)Enums.FisStatus.FiskalnaGreska)
         return true;
       return false;
     }
@@ -1268,7 +1268,7 @@ namespace FenneLia.Forms
           MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
           return false;
 
-      if (rh.FisRacSla != FisRacSla.Normalan)
+      if (rh.FisRacSla != Enums.FISRACSLA.NemaFiskalizacije)
         if (Util.NullifyDate(dtIzrada.DateTime) != Util.NullifyDate(DateTime.Now))
         {
           MessageBox.Show("Za fisklani račun datum izrade mora biti jednak današnjem datumu!",

@@ -353,7 +353,7 @@ namespace FenneLia.Forms
         {
             valMax = new FenneLiaVal(ctx);
             inLoad = true;
-            if (EditMode == FormEditMode.Write)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.RadNal.Find(IDRec);
                 lkpVS.EditValue = rec.VS;

@@ -674,7 +674,7 @@ namespace FenneLia.Forms
             //vrsta robe
             int klstip = (int)KLSTIP.Roba;
             int prom = 3;
-            lkpVKL.EditValue = (int)VKL.Roba;
+            lkpVKL.EditValue = (int)VKL.TrgovackaRoba;
             lkpGrupa.EditValue = ctxRead.Klas.Where(x => x.IDPod == Cfg.Instance.IDPod
                                                           && x.PROM == prom
                                                           && x.KLSTIP == klstip

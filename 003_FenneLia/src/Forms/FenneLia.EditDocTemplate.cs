@@ -275,7 +275,7 @@ namespace FenneLia.Forms
 
             switch (EditMode)
             {
-                case enumEditMode.Edit:
+                case FormEditMode.Edit:
                     rec = ctx.DocTemplate.Find(IDRec);
 
                     lblTemplateName.Text = rec.TemplateName;
@@ -330,7 +330,7 @@ namespace FenneLia.Forms
                     }
 
                     break;
-                case enumEditMode.Add:
+                case FormEditMode.New:
                     break;
                 default:
                     break;

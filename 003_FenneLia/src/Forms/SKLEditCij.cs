@@ -120,7 +120,7 @@ namespace FenneLia.Forms
 
         private void GetTecaj(DateTime d)
         {
-            Tecaj t = ctxRead.Tecaj.Where(x => x.IDVal == Cfg.Instance.SecValID && x.Datum <= d && x.VRK == (int)TEC_VRK.SKLADNI).OrderByDescending(x=>x.Datum).FirstOrDefault();
+            Tecaj t = ctxRead.Tecaj.Where(x => x.IDVal == Cfg.Instance.SecValID && x.Datum <= d && x.VRK == (int)Enums.VRK.GARROBEXSrednji).OrderByDescending(x=>x.Datum).FirstOrDefault();
             if (t == null)
             { 
                     tec = 0;

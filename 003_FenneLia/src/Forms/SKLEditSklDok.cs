@@ -254,7 +254,7 @@ namespace FenneLia.Forms
             var cij = ctxRead.SklCij
                 .Where(x => x.IDRoba == r.ID &&
                             x.DatCijene <= dtDatum.DateTime &&
-                            x.SKL_VRC == (int)SKL_VRC.MPC)
+                            x.SKL_VRC == (int)SKL_VRC.ObracunskaCijena)
                 .OrderByDescending(x => x.DatCijene)
                 .FirstOrDefault();
 
@@ -326,7 +326,7 @@ namespace FenneLia.Forms
             var cij = ctxRead.SklCij
                 .Where(x => x.IDRoba == r.ID &&
                             x.DatCijene <= dtDatum.DateTime &&
-                            x.SKL_VRC == (int)SKL_VRC.MPC)
+                            x.SKL_VRC == (int)SKL_VRC.ObracunskaCijena)
                 .OrderByDescending(x => x.DatCijene)
                 .FirstOrDefault();
 
@@ -1131,7 +1131,7 @@ namespace FenneLia.Forms
 
         private bool Dojavljen()
         {
-            return rec.SKL_IDOK == (int)SKL_IDOK.Da;
+            return rec.SKL_IDOK == (int)SKL_IDOK.Dojavljeno;
         }
 
         private bool ZalihaJeNegativna(SklZal zal)
@@ -1480,7 +1480,7 @@ namespace FenneLia.Forms
         private void ShowDojava()
         {
             lblIDOK.ForeColor = Color.White;
-            if (rec.SKL_IDOK == (int)SKL_IDOK.Da)
+            if (rec.SKL_IDOK == (int)SKL_IDOK.Dojavljeno)
             {
                 lblIDOK.BackColor = Color.Green;
                 btnDojava.Visibility = BarItemVisibility.Never;
@@ -1545,10 +1545,10 @@ namespace FenneLia.Forms
 
             try
             {
-                rec.SKL_IDOK = (int)SKL_IDOK.Da;
+                rec.SKL_IDOK = (int)SKL_IDOK.Dojavljeno;
                 if (!SaveRecord())
                 {
-                    rec.SKL_IDOK = (int)SKL_IDOK.Ne;
+                    rec.SKL_IDOK = (int)SKL_IDOK.Nedojavljeno;
                     trans.Rollback();
                     ClearState();
                     this.Cursor = Cursors.Default;
@@ -1585,7 +1585,7 @@ namespace FenneLia.Forms
             {
                 if (!dojavljen)
                 {
-                    rec.SKL_IDOK = (int)SKL_IDOK.Ne;
+                    rec.SKL_IDOK = (int)SKL_IDOK.Nedojavljeno;
                 }
 
                 btnDojava.Enabled = true;

@@ -130,7 +130,7 @@ namespace FenneLia.Forms
 
             foreach(EditorButton b in edtPar_.edt.Properties.Buttons)
             {
-                if ((EditButtonHolder.ButtonType)b.Tag != EditButtonHolder.ButtonType.Lookup)
+                if ((EditButtonHolder.ButtonType)b.Tag != EditButtonHolder.ButtonType.Find)
                     b.Visible = false;
             }
         }

@@ -173,7 +173,7 @@ delete from stv where vs in (751,251)
         {
             edtPar_ = new FenneLia.Forms.Helper.EditButtonHolder(this, edtPar, lblParNaziv, new FenneLia.Data.SrcPartner());
             foreach (DevExpress.XtraEditors.Controls.EditorButton b in edtPar_.edt.Properties.Buttons)
-                if ((Helper.EditButtonHolder.ButtonType)b.Tag != Helper.EditButtonHolder.ButtonType.ButtonEdit) b.Visible = false;
+                if ((Helper.EditButtonHolder.ButtonType)b.Tag != Helper.EditButtonHolder.ButtonType.Find) b.Visible = false;
         }
 
         void edtPar_KeyDown(object sender, KeyEventArgs e)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FenneLia.Model;
 using ModelLocal = FenneLia.ModelLocal;
 using FenneLia.Helper;
+using DocTemplate = FenneLia.Helper.DocTemplate;
 using FenneLia.Forms.Helper;
 using FenneLia.Data;
 using DevExpress.XtraGrid.Columns;
@@ -743,17 +744,17 @@ namespace FenneLia.Forms
 
             if (r != null)
             {
-                if(r.PLASTS == (int)InvoicePaymentStatus.AutomatedNonFiscal || r.PLASTS == (int)InvoicePaymentStatus.AutomatedFiscal)
+                if(r.PLASTS == (int)PLASTS.Placen || r.PLASTS == (int)PLASTS.PlacenDjelomicno)
                 {
                     Util.MBoxErr("Status plaćanja već je preuzet iz modula NOVAC!");
                     return;
                 }
 
-                if (r.PLASTS == (int)InvoicePaymentStatus.Paid)
+                if (r.PLASTS == (int)PLASTS.PlacenRucno)
                 {
                     if (MessageBox.Show("Račun je već označen kao plaćen.\r\nUkloniti oznaku?", "Pozor", MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
                     {
-                        r.PLASTS = (int)InvoicePaymentStatus.NotPaid;
+                        r.PLASTS = (int)PLASTS.NijePlacen;
                     }                        
                 }
                 else
@@ -762,7 +763,7 @@ namespace FenneLia.Forms
                     {
                         return;
                     }
-                    r.PLASTS = (int)InvoicePaymentStatus.Paid;
+                    r.PLASTS = (int)PLASTS.PlacenRucno;
                 }
                 ctx.SaveChanges();
                 hlp.Reload(FormEditMode.Edit, r.ID);

@@ -1,6 +1,7 @@
 using Raverus.FiskalizacijaDEV;
 using System;
 using System.Collections.Generic;
+using NacPlaFenneLia = FenneLia.Enums.NacinPlacanja;
 
 namespace FenneLia.Helper
 {
@@ -29,6 +30,7 @@ namespace FenneLia.Helper
             try
             {
                 CentralniInformacijskiSustav cis = new CentralniInformacijskiSustav();
+                cis.CisUrl = cisUrl;
                 if (cis.Echo("Test"))
                 {
                     System.Windows.Forms.MessageBox.Show("Veza prema poreznoj upravi je ispravna!", "Pozor", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -57,7 +59,7 @@ namespace FenneLia.Helper
         }
         string GetFileName(Raverus.FiskalizacijaDEV.Schema.PoslovniProstorType pp, string path)
         {
-            return path + Helper.Cfg.Instance.PodName + "_" + pp.OznPoslProstora + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml";
+            return path + Cfg.Instance.PodName + "_" + pp.OznPoslProstora + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml";
 
         }
         public bool PoslovniProstor(Model.FenneLiaEntities ctx, Model.PProstor p, Enums.PPPrijava tipPrijave, ref string fileName)
@@ -122,7 +124,6 @@ namespace FenneLia.Helper
             }
             return false;
         }
-        enum NacPlaFenneLia { Gotovina=0, Kartice, Cek, TransakcijskiRacun, Ostalo};
         public bool FiskalizirajRacun(FenneLia.Model.Rac rac, Enums.FisDostava dostava, List<FenneLia.ModelLocal.PorezItem> porezi)
         {
 
@@ -194,7 +195,7 @@ namespace FenneLia.Helper
             foreach (var pi in porezi)
             {
                 //kutak za nepotlačne robe i usluge
-                if (pi.PORTIP == Model.PPorezi.PM_PORTIP.NP)
+                if (pi.PORTIP == Enums.PORTIP.Skip)
                 {
                     if (pi.Stopa!=0)
                     {

@@ -333,7 +333,7 @@ namespace FenneLia.Helper
                 IBAN = t.IBAN,
                 IDValPokrica = iDValPokrica,
                 Iznos = t.Iznos,
-                TecajValPokrica = t.Iznos,
+                TecajValPokrica = 1,
                 IznosValPokrica = t.Iznos,
                 Opis = t.OpisPlacanja.TrimToLen(140),
                 OznTrans = t.VrstaTranskcije == Trans.VrstaStavke.DBIT_Odobrenje ? 10 : 20,
@@ -411,8 +411,8 @@ namespace FenneLia.Helper
             FenneLiaEntities ctx = new FenneLiaEntities();
             RacHelper rh = new RacHelper(null, null, ctx, null);
 
-            int IDKontoKup = ctx.Konto.Where(x => x.Konto1 == "220").FirstOrDefault().ID;
-            int IDKontoDob = ctx.Konto.Where(x => x.Konto1 == "120").FirstOrDefault().ID;
+            int IDKontoKup = ctx.Konto.Where(x => x.Konto1 == "120").FirstOrDefault().ID;
+            int IDKontoDob = ctx.Konto.Where(x => x.Konto1 == "220").FirstOrDefault().ID;
             int IDOrg = ctx.Org.Where(x => x.OJ == 0 && x.IDPod == Cfg.Instance.IDPod).FirstOrDefault().ID;
 
             int i = 0;
@@ -427,7 +427,7 @@ namespace FenneLia.Helper
                     AddIzvadakTranasToSk(it, ctx, IDOrg, IDKontoDob, IDKontoKup, brDok, grp.IDVal, ref i, grp, rh);
                     int statusKolik = grp.IzvadakTransakcija.Where(x => x.IZVSTS == 1).Count();
                     int statusKolikUkupno = grp.IzvadakTransakcija.Count();
-                    if (statusKolik == 0) grp.IZVSTS = 1; //Nije nista proslo!!
+                    if (statusKolik == 0) grp.IZVSTS = 0; //Nije nista proslo!!
                     else if (statusKolik == statusKolikUkupno) grp.IZVSTS = 1; // Sve je proslo
                     else grp.IZVSTS = 2;
 
@@ -464,7 +464,7 @@ namespace FenneLia.Helper
                     case OznTrans.ZbirnaUplata:
                         if (!ExistIzvStvGot(ctx, t.IDPartner.Value, t.DatValute, fisBr))
                         {
-                            AddStvGot(ctx, t, fisBr, idOrg, idKontoDob, 448, i, rh);
+                            AddStvGot(ctx, t, fisBr, idOrg, idKontoDob, idKontoKup, i, rh);
                         }
                         break;
                     default:
@@ -516,7 +516,7 @@ namespace FenneLia.Helper
             Drz d = ctx.Drz.Find(p.IDDrz);
             s.IZVOZ = Convert.ToInt32(d.DRZKLAS != 10); // 10 je RH
             s.IDKasa = null;
-            s.NP = (int)NP.Avansni;
+            s.NP = (int)NacinPlacanja.Avansni;
             s.OPK = 0; // Nije posebnog karaktera
             s.Opis = t.Opis.TrimToLen(50);
             s.IDVal = t.IDValPokrica;
@@ -565,7 +565,7 @@ namespace FenneLia.Helper
             s.VS = 110; // Na static. Ovo je prijenos novca. NIje prodaja!
             s.DK = (int)DK.Kupac;
             s.ITO = (int)ITO.Izlazna;
-            s.IDP = (int)IDP.Obv_ovdje;
+            s.IDP = (int)IDP.Potrazuje;
             s.IDKonto = idKontoKup;
             s.RBT = 0;
             s.DatStavke = t.DatIzvrsenja;

@@ -129,21 +129,21 @@ namespace FenneLia.Helper
                     {
                         HandleTecajnaRazlika(vsbr, det, ctx);
                     }
-                    if (det.VS == 710 && det.IDOKST == (int)Enums.IDOKST.Zatvoreno)
+                    if (det.VS == 710 && det.IDOKST == (int)Enums.StvStatus.Zatvoreno)
                     {
                         Rac r = ctx.Rac.Find(det.IDVeza);
                         if (r != null)
                         {
-                            r.PLASTS = (int)Enums.PLASTS.PLACENO;
+                            r.PLASTS = (int)Enums.PLASTS.Placen;
                         }
                     }
                     if (det.VS == 200
-                        && det.IDOKST == (int)Enums.IDOKST.Zatvoreno)
+                        && det.IDOKST == (int)Enums.StvStatus.Zatvoreno)
                     {
                         RacUlazni r = ctx.RacUlazni.Find(det.IDVeza);
                         if (r != null)
                         {
-                            r.PLASTS = (int)Enums.PLASTS.PLACENO;
+                            r.PLASTS = (int)Enums.PLASTS.Placen;
                         }
                     }
                     ArrangeZat(zvsbr);
@@ -164,7 +164,7 @@ namespace FenneLia.Helper
 
         bool Calc(Ztv z1, Ztv z2, Stv m, Stv d, SKItem dItem)
         {
-            if (m.IDOKST == (int)IDOKST.Zatvoreno && !IsTecRaz(m))
+            if (m.IDOKST == (int)StvStatus.Zatvoreno && !IsTecRaz(m))
             { return false; }
             decimal izn = dItem.IznInMasterValForClose;
             decimal
@@ -215,8 +215,8 @@ namespace FenneLia.Helper
             m.SaldoSec += iznSec * (decimal)z2.IADD;
             #endregion
 
-            if (m.SaldoVal == 0) { m.IDOKST = (int)Enums.IDOKST.Zatvoreno; }
-            if (d.SaldoVal == 0) { d.IDOKST = (int)Enums.IDOKST.Zatvoreno; }
+            if (m.SaldoVal == 0) { m.IDOKST = (int)Enums.StvStatus.Zatvoreno; }
+            if (d.SaldoVal == 0) { d.IDOKST = (int)Enums.StvStatus.Zatvoreno; }
             return true;
         }
 
@@ -289,7 +289,7 @@ namespace FenneLia.Helper
                 dg.SaldoSec += (Decimal)z.IADD * -1 * z.IznSec;
                 if (dg.SaldoVal != 0)
                 {
-                    dg.IDOKST = (int)Enums.IDOKST.Otvoreno;
+                    dg.IDOKST = (int)Enums.StvStatus.Otvoreno;
                     SkiniOznakuPlacanja(dg, ctx);
                 }
                 ctx.Ztv.Remove(z);
@@ -300,7 +300,7 @@ namespace FenneLia.Helper
         {
             if (s.VS == 710)
             {
-                ctx.Rac.Find(s.IDVeza).PLASTS = (int)Enums.PLASTS.NIJE_PLACENO;
+                ctx.Rac.Find(s.IDVeza).PLASTS = (int)Enums.PLASTS.NijePlacen;
             }
         }
 
@@ -318,7 +318,7 @@ namespace FenneLia.Helper
                 }
                 if (dg.SaldoVal != 0)
                 {
-                    dg.IDOKST = (int)Enums.IDOKST.Otvoreno;
+                    dg.IDOKST = (int)Enums.StvStatus.Otvoreno;
                     SkiniOznakuPlacanja(dg, ctx);
                 }
 
@@ -351,8 +351,8 @@ namespace FenneLia.Helper
 
         bool IsTecRazEligible(Stv d)
         {
-            bool vsVal = d.VS == 710 && d.DK == (int)DK.Potrazuje && d.IDP == (int)IDP.Duguje;
-            bool dg = d.VS == 200 && d.DK == (int)DK.Duguje && d.IDP == (int)IDP.Potrazuje;
+            bool vsVal = d.VS == 710 && d.DK == (int)DK.Kupac && d.IDP == (int)IDP.Duguje;
+            bool dg = d.VS == 200 && d.DK == (int)DK.Dobavljac && d.IDP == (int)IDP.Potrazuje;
             if (!(vsVal || dg)) { return false; }
             return true;
         }
@@ -364,11 +364,11 @@ namespace FenneLia.Helper
 
             if (s.VS == 710)
             {
-                s.VS = 751; s.DK = (int)DK.Potrazuje;
+                s.VS = 751; s.DK = (int)DK.Kupac;
             }
             else
             {
-                s.VS = 251; s.DK = (int)DK.Duguje;
+                s.VS = 251; s.DK = (int)DK.Dobavljac;
             }
             s.IznVal = 0;
 
@@ -381,7 +381,7 @@ namespace FenneLia.Helper
 
             s.ITO = (int)CalcITO(s);
             s.IDP = (int)CalcIDP(s);
-            s.IDOKST = (int)IDOKST.Zatvoreno;
+            s.IDOKST = (int)StvStatus.Zatvoreno;
             s.DatDospijeca = GetGreater(m.DatDospijeca, d.DatDospijeca);
             s.DatStavke = GetGreater(m.DatStavke, d.DatStavke);
             s.DatObveze = GetGreater(m.DatObveze, d.DatObveze);
@@ -445,11 +445,11 @@ namespace FenneLia.Helper
             s.SaldoPrim = Math.Round(s.SaldoVal * s.TecValIzn, 2);
             s.SaldoSec = Math.Round(s.SaldoPrim / s.TecSecIzn, 2);
         }
-        public Enums.IDOKST CalcIDOKST(Stv s)
+        public Enums.StvStatus CalcIDOKST(Stv s)
         {
             if (s.SaldoVal != 0)
-            { return Enums.IDOKST.Otvoreno; }
-            return Enums.IDOKST.Zatvoreno;
+            { return Enums.StvStatus.Otvoreno; }
+            return Enums.StvStatus.Zatvoreno;
         }
         public Enums.IDP CalcIDP(Stv s)
         {

@@ -114,7 +114,6 @@ namespace FenneLia.Model
     /// <summary>
     /// Šifrarnici (Ozn) koje PkType imenuje, a nemaju vlastiti tip.
     /// </summary>
-    public sealed class DK { }
     public sealed class NP { }
     public sealed class PR { }
     public sealed class IZVOZ { }

@@ -43,7 +43,7 @@ namespace FenneLia.Model
         /// <summary>
         /// Smjer D=duguje, K=potražuje (nije bool; moguće buduće nevezani zapisi)
         /// </summary>
-        [ModelProperty("Smjer", ColKeys.Git + ColKeys.W4, Idx = 7, Flags = PF.Required | PF.FK | PF.Readonly, Recom = RecomEx.PKDK, PkType = typeof(DK))]
+        [ModelProperty("Smjer", ColKeys.Git + ColKeys.W4, Idx = 7, Flags = PF.Required | PF.FK | PF.Readonly, Recom = RecomEx.PKDK, PkType = typeof(Enums.DK))]
         public int DK { get; set; }
 
         /// <summary>

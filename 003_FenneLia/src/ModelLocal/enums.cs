@@ -3,7 +3,8 @@ namespace FenneLia.ModelLocal
     public enum MenuType
     {
         OnTree = 0,
-        InApp = 1
+        InApp = 1,
+        NoMenu = 2
     }
 
     public enum Tip
@@ -30,6 +31,14 @@ namespace FenneLia.ModelLocal
         Image = 7,
         Mht = 8,
         ToPrinter = 9
+    }
+
+    /// <summary>
+    /// Ključevi lokalnih opcija (Cache.GetOpc)
+    /// </summary>
+    public enum KonfigLokOpcEnum
+    {
+        QuotePrintAfterSave
     }
 
     public enum IzvodStatus
