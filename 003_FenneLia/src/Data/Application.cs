@@ -5,6 +5,7 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using FenneLia.ModelLocal;
+using MenuItem = FenneLia.ModelLocal.MenuItem;
 using DevExpress.Data.Linq;
 using FenneLia.Model;
 using DevExpress.XtraEditors;

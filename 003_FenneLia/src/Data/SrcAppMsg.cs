@@ -9,7 +9,7 @@ namespace FenneLia.Data {
     class SrcAppMsg : MasterSource {
 
         public SrcAppMsg() {
-            SourceSet = typeof(Model.Report);
+            SourceSet = typeof(Model.AppMsg);
             EditableFormType = typeof(Forms.AppMsg);
         }
 
@@ -31,7 +31,7 @@ namespace FenneLia.Data {
         }
 
         public override void RecInfo(object id) {
-            base.RecInfoMaster(id, "Report");
+            base.RecInfoMaster(id, "AppMsg");
         }
 
         public override void SetGridColumns(GridView gv) {

@@ -52,7 +52,7 @@ namespace FenneLia.Data {
         }
 
         public override void RecInfo(object id) {
-            base.RecInfoMaster(id, "Report");
+            base.RecInfoMaster(id, "Ozv");
         }
 
         public override void SetGridColumns(GridView gv) {

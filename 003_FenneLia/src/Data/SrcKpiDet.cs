@@ -71,7 +71,7 @@ namespace FenneLia.Data
 
         public override void RecInfo(object id)
         {
-            RecInfoMaster(id, "Kpi");
+            RecInfoMaster(id, "KpiDet");
         }
 
         public override void SetGridColumns(GridView gv)

@@ -24,7 +24,7 @@ namespace FenneLia.ERac
       //Environment 0 - test
       //          1 -live
 
-      var env = PrilaRen.Api.Environment.TestProduction;
+      var env = PrilaRen.Api.Environment.Demo;
       if (Cfg.Instance.IDPod != 9999)
         env = PrilaRen.Api.Environment.Production;
       else
@@ -105,7 +105,7 @@ namespace FenneLia.ERac
     public void CheckRac(Model.Rac r)
     {
 
-      PrilaRen.Api.Environment env = PrilaRen.Api.Environment.TestProduction;
+      PrilaRen.Api.Environment env = PrilaRen.Api.Environment.Demo;
       if (Cfg.Instance.IDPod != 9999)
         env = PrilaRen.Api.Environment.Production;
 

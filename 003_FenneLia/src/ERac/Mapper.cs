@@ -82,7 +82,7 @@ namespace FenneLia.ERac
         private void BG_00_OsnovniPojmovi(InvoiceType i, Rac r)
         {
 
-            i.ID = new IDType() { Value = r.FisklaniBroj() ?? "" };
+            i.ID = new IDType() { Value = Data.SrcRac.FisklaniBroj(r) ?? "" };
             i.IssueTime = new IssueTimeType() { Value = r.DatIzrade };
             i.IssueDate = new IssueDateType() { Value = r.DatIzrade };
             i.DueDate = new DueDateType() { Value = r.DatDospijeca };
@@ -323,7 +323,7 @@ namespace FenneLia.ERac
             {
                 new InstructionNoteType()
                 {
-                    Value = "Plaćanje po računu " + r.FisklaniBroj()                    
+                    Value = "Plaćanje po računu " + Data.SrcRac.FisklaniBroj(r)                    
                 }
             };
 

@@ -25,7 +25,7 @@ namespace FenneLia.Export
       if (rac.VS != 710 && rac.VS != 711)
         return "";
 
-      msg = $"UFA {rac.Broj}/{rac.Prostor}/{rac.Blagajna} {rac.DatIsporuke}";
+      msg = $"IFA {rac.Broj}/{rac.Prostor}/{rac.Blagajna} {rac.DatIsporuke}";
 
       var p = ctx.Partner.Find(rac.IDPartner_Racun);
 

@@ -23,7 +23,7 @@ namespace FenneLia.Export
     {
       var rac = r as FenneLia.Model.RacUlazni;
 
-      msg = $"{"IFA"} {rac.Broj} {rac.DatIsporuke}";
+      msg = $"{"UFA"} {rac.Broj} {rac.DatIsporuke}";
 
       var p = ctx.Partner.Find(rac.IDPartner);
 

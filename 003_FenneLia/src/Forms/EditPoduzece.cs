@@ -10,6 +10,7 @@ using FenneLia.DataLoader;
 using System.Data.Entity;
 using DevExpress.XtraEditors;
 using FenneLia.Helper;
+using DocTemplate = FenneLia.Helper.DocTemplate;
 
 namespace FenneLia.Forms
 {

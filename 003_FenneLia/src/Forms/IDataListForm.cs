@@ -1,6 +1,7 @@
 using DevExpress.XtraGrid.Views.Grid;
 using FenneLia.Data;
 using FenneLia.ModelLocal;
+using MenuItem = FenneLia.ModelLocal.MenuItem;
 using System.Windows.Forms;
 
 namespace FenneLia.Forms

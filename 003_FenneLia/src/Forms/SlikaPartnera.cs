@@ -585,7 +585,7 @@ WHERE
 
         private void LoadToolbox()
         {
-            imgList = Forms.Cfg.Instance.ButtonImages;
+            imgList = Cfg.Instance.ButtonImages;
             barManager1.Images = imgList;
 
             btnExport.ImageIndex = imgList.Images.IndexOfKey("export");

@@ -610,7 +610,7 @@ namespace FenneLia.Helper
 			rec.TecSecDat = Util.NullifyDate(DateTime.Now);
 			rec.TecSecIzn = 1;
 
-			if (secVal.KodNum != Cfg.Instance.SecValKodNum)
+			if (secVal.KodNum != Cfg.Instance.PrimValNumKod)
 			{
 				if (t2 != null)
 				{

@@ -439,7 +439,7 @@ namespace FenneLia.Helper
                     }
 
                     bool isDojavljen =  ((doc.SKL_IDOK == 1) ? true : false);
-                    if (!UpdatePakAmb(doc.DatDokumenta, det.IDRobaAmb, det.KolA, (SKL_UI)det.SKL_UI, db, trans, Convert.ToBoolean(sklMod.SKL_IZAL), det.RB, Convert.ToBoolean(sklMod.SKL_IZAL), isDojavljen, sklInv, org.ID))
+                    if (!UpdatePakAmb(doc.DatDokumenta, det.IDRobaAmb, det.KolA, (SKL_UI)det.SKL_UI, db, trans, Convert.ToBoolean(sklMod.SKL_IZAL), det.RB, Convert.ToBoolean(sklMod.SKL_IAMB), isDojavljen, sklInv, org.ID))
                     {
                         return false;
                     }

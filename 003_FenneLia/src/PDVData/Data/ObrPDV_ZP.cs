@@ -51,7 +51,7 @@ namespace FenneLia.PDVData.Data
                         i4 = iznos;
                         break;
                     default:
-                        throw new Exception("Knjiga " + pd.ToString() + "nije predviđena za S obrazac");
+                        throw new Exception("Knjiga " + pd.ToString() + "nije predviđena za ZP obrazac");
                 }
                 sIsporuka item = null;
                 dict.TryGetValue(VAT, out item);

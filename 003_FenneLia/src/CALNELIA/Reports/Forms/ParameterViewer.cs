@@ -235,7 +235,7 @@ namespace CALNELIA.Reports.Forms
 
         private int? PicFromEditor(RepPar p)
         {
-            if (p.GetEditor() == RepPar.DxEdt.Nema || ( p.GetEditor() == RepPar.DxEdt.OwnCheck && p.DxSRC.ToLower() == "no_check"))
+            if (p.GetEditor() == RepPar.DxEdt.Unknown || ( p.GetEditor() == RepPar.DxEdt.OwnCheck && p.DxSRC.ToLower() == "no_check"))
                 return null;
             return (int)ParamPic.NoParams;
         }
@@ -373,14 +373,14 @@ namespace CALNELIA.Reports.Forms
 
             foreach(var param in all)
             {
-                if (param.Value.ParamType == RepParamFromScreen.ParamTpe.FinReport)
+                if (param.Value.ParamType == FenneLia.Enums.RepParamFromScreentype.ForReport)
                     additionalParamsReport.Add(param.Key, param.Value);
                 else
                     additionalParamsQuery.Add(param.Key, param.Value);
             }
             foreach (var param in addUser)
             {
-                if (param.Value.ParamType == RepParamFromScreen.ParamTpe.FinReport)
+                if (param.Value.ParamType == FenneLia.Enums.RepParamFromScreentype.ForReport)
                     additionalParamsReport.Add(param.Key, param.Value);
                 else
                     additionalParamsQuery.Add(param.Key, param.Value);
@@ -766,7 +766,7 @@ namespace CALNELIA.Reports.Forms
                 p.OD = date1.ToString("yyyy-MM-dd"); //Svakko će biti prazan + docas svakako ide kroz stringliterale u SP i onaj converter radi ovo
                 p.From.Val = date1;
                 p.DO = lastM.ToString("yyyy-MM-dd");
-                p.To.Val = date1;
+                p.To.Val = lastM;
             }
         }
 

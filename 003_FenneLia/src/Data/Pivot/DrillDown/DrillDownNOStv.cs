@@ -2,6 +2,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FenneLia.Enums;
 using FenneLia.Forms;
 using FenneLia.ModelLocal;
+using MenuItem = FenneLia.ModelLocal.MenuItem;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -236,7 +236,7 @@ namespace FenneLia.Forms.Reports.Validation
         {
             string ident = v.Val.ToString();
 
-            Roba r = ctx.Roba.Where(x => x.IDENT == ident && x.IDPod == Cfg.Instance.IDPod).FirstOrDefault();
+            Model.Roba r = ctx.Roba.Where(x => x.IDENT == ident && x.IDPod == Cfg.Instance.IDPod).FirstOrDefault();
 
             if (r == null)
             {
