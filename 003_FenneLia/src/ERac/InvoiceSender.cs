@@ -34,7 +34,7 @@ namespace FenneLia.ERac
       FenneLiaEntities ctx = new FenneLiaEntities();
 
       PrilaRen.Models.Credentials credentials = GetCredentials(ctx);
-      var client = new PrilaRen.Api.Client(env, credentials);
+      var client = new PrilaRen.Api.Client(env, credentials, System.Configuration.ConfigurationManager.AppSettings["PrilaRenUrl"]);
 
       string dir = AppSpecific.DefaultErac() + @"\";
 
@@ -113,7 +113,7 @@ namespace FenneLia.ERac
       FenneLiaEntities ctx = new FenneLiaEntities();
 
       PrilaRen.Models.Credentials credentials = GetCredentials(ctx);
-      var client = new PrilaRen.Api.Client(env, credentials);
+      var client = new PrilaRen.Api.Client(env, credentials, System.Configuration.ConfigurationManager.AppSettings["PrilaRenUrl"]);
 
       PrilaRen.Models.QueryParamsDocumentProcess qp = new PrilaRen.Models.QueryParamsDocumentProcess();
       qp.From = new DateTime(r.DatIzrade.Year, 1, 1).AddYears(-1);
