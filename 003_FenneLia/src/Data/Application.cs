@@ -122,14 +122,14 @@ namespace FenneLia.Data {
             if (js == null) return 0;
             if (js.IDVeza!=null)
                 switch ((Enums.VSDoc) js.VS) {
-                    case Enums.VSDoc.StIzlazni:
-                    case Enums.VSDoc.StIzlPov:
+                    case Enums.VSDoc.Racun:
+                    case Enums.VSDoc.RacunStorno:
                         var rac = ctx.Rac.Find(js.IDVeza);
                         rac.IDStv = null;
                         Cfg.Instance.DirtyScreen(typeof(SrcRac));
                         break;
-                    case Enums.VSDoc.StUlazni:
-                    case Enums.VSDoc.PrimkaDob:
+                    case Enums.VSDoc.RacunUlazni:
+                    case Enums.VSDoc.PrimkaDobavljaca:
                         var racUlazni = ctx.RacUlazni.Find(js.IDVeza);
                         racUlazni.IDStv = null;
                         Cfg.Instance.DirtyScreen(typeof(SrcRacUlazni));

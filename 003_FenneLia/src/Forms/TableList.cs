@@ -502,11 +502,11 @@ namespace FenneLia.Forms
                     }
                     if(p.IPD == (long)MasterSource.ECheckBoxStatus.IsChecked)
                     {
-                        p.IPD = (long)MasterSource.ECheckBoxStatus.NotChecked;
+                        p.IPD = (int)MasterSource.ECheckBoxStatus.NotChecked;
                     }
                     else
                     {
-                        p.IPD = (long)MasterSource.ECheckBoxStatus.IsChecked;
+                        p.IPD = (int)MasterSource.ECheckBoxStatus.IsChecked;
                     }
 
                     ctx.SaveChanges();
