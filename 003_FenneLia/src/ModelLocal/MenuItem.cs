@@ -178,7 +178,7 @@ namespace FenneLia.ModelLocal
                     PrgName = tok[5].Trim(),
                     PrgDesc = tok[6].Trim(),
                     GetAuth = (tok[7].Trim() == "999" ? true : false),
-                    MenuKind = (tok[8].Trim().ToUpper() == "NO_MENU" ? MenuType.NoMenu : MenuType.InApp)
+                    MenuKind = (tok[8].Trim().ToUpper() == "NO_MENU" ? MenuType.InApp : MenuType.OnTree)
                 };
                 
                 list.Add(item);

@@ -3,8 +3,7 @@ namespace FenneLia.ModelLocal
     public enum MenuType
     {
         OnTree = 0,
-        InApp = 1,
-        NoMenu = 2
+        InApp = 1
     }
 
     public enum Tip
