@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using CALNELIA.Demonstration.Forms;
 using CALNELIA.Validation;
 using FenneLia.Data;
 using FenneLia.Forms.Helper;
@@ -51,7 +50,7 @@ namespace FenneLia.Forms
         public override void LoadRecord()
         {
             valMax = new FenneLiaVal(ctx);
-            if (EditMode == Enums.FormEditMode.Edit)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.PartnerGotovina.Find(IDRec);
                 txtNaziv.Text = rec.NazivuIzvodu;
@@ -88,7 +87,7 @@ namespace FenneLia.Forms
         }
         private bool ExistNaziv(string naziv)
         {
-            if (EditMode == Enums.FormEditMode.New)
+            if (EditMode == FormEditMode.New)
             {
                 var postojeca = ctx.PartnerGotovina.Where(x => x.NazivuIzvodu == naziv).FirstOrDefault();
                 if (postojeca != null)

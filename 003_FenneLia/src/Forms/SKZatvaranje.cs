@@ -13,33 +13,25 @@ using DevExpress.XtraPrinting;
 using System.Configuration;
 using CALNELIA.Utility;
 using FenneLia.Model;
-using FenneLia.Form;
 using FenneLia.Helper;
 using System.Management;
-using FenneLia.Processing;
 using FenneLia.Forms.Helper;
 using FenneLia.Data;
-using FenneLia.Printing;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using System.Data.Entity.Core;
 using System.Data.Entity.Infrastructure;
-using FenneLia.Report;
-using CALNELIA.Reporting.DevEx;
-using CALNELIA.Reporting.Helper;
 using System.Data.Entity.Validation;
 using Microsoft.Reporting.WinForms;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using FenneLia.MenuItemRunners;
 using CALNELIA.Validation;
 using FenneLia.Validation;
 using FenneLia.ModelLocal;
 using FenneLia.Processors;
 using DevExpress.Xpo.DB.Helpers;
 using static FenneLia.Forms.SKZatvaranjeBrisanje;
-using FenneLia.Constants;
 
 namespace FenneLia.Forms
 {
@@ -181,7 +173,7 @@ delete from stv where vs in (751,251)
         {
             edtPar_ = new FenneLia.Forms.Helper.EditButtonHolder(this, edtPar, lblParNaziv, new FenneLia.Data.SrcPartner());
             foreach (DevExpress.XtraEditors.Controls.EditorButton b in edtPar_.edt.Properties.Buttons)
-                if ((Helper.EditButtonHolder.ButtonType)b.Tag != Helper.EditButtonHolder.ButtonType.ButtonEdit) b.Visible = false;
+                if ((Helper.EditButtonHolder.ButtonType)b.Tag != Helper.EditButtonHolder.ButtonType.Find) b.Visible = false;
         }
 
         void edtPar_KeyDown(object sender, KeyEventArgs e)

@@ -6,7 +6,6 @@ using DevExpress.Data.Linq.Helpers;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using DevExpress.Data.Linq;
-using CALNELIA.Extensions;
 
 
 namespace FenneLia.Forms.Reports.Validation
@@ -237,7 +236,7 @@ namespace FenneLia.Forms.Reports.Validation
         {
             string ident = v.Val.ToString();
 
-            Roba r = ctx.Roba.Where(x => x.IDENT == ident && x.IDPod == Cfg.Instance.IDPod).FirstOrDefault();
+            Model.Roba r = ctx.Roba.Where(x => x.IDENT == ident && x.IDPod == Cfg.Instance.IDPod).FirstOrDefault();
 
             if (r == null)
             {
