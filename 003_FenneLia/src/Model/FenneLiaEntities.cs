@@ -1,6 +1,8 @@
 namespace FenneLia.Model {
 	using System.Data.Entity;
 	using System.Data.Entity.Infrastructure;
+	using System.ComponentModel.DataAnnotations.Schema;
+	using System.Data.Entity.ModelConfiguration.Conventions;
 
 	public class FenneLiaEntities : DbContext
 	{
@@ -9,9 +11,109 @@ namespace FenneLia.Model {
 		{
 		}
 
+		static FenneLiaEntities()
+		{
+			// Baza se kreira kod prvog korištenja i puni osnovnim podacima (FenneLiaSeed.sql)
+			Database.SetInitializer(new FenneLiaInitializer());
+		}
+
 		protected override void OnModelCreating(DbModelBuilder modelBuilder)
 		{
-			throw new UnintentionalCodeFirstException();
+			// Tablice se zovu kao klase, bez množine
+			modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
+			// Brisanje detalja radi sam program
+			modelBuilder.Conventions.Remove<OneToManyCascadeDeleteConvention>();
+			// Tečajevi, količine i cijene s više decimala
+			modelBuilder.Properties<decimal>().Configure(c => c.HasPrecision(18, 6));
+			// rowversion
+			modelBuilder.Properties<byte[]>().Where(p => p.Name == "SysVer" || p.Name == "SysVersion").Configure(c => c.IsRowVersion());
+
+			// Stupci koji se zovu kao tablica
+			modelBuilder.Entity<Prg>().Property(x => x.PRG1).HasColumnName("PRG");
+			modelBuilder.Entity<Usr>().Property(x => x.USR1).HasColumnName("USR");
+			modelBuilder.Entity<Kat>().Property(x => x.KAT1).HasColumnName("KAT");
+			modelBuilder.Entity<Konto>().Property(x => x.Konto1).HasColumnName("Konto");
+			modelBuilder.Entity<Poruka>().Property(x => x.Poruka1).HasColumnName("Poruka");
+			modelBuilder.Entity<Rad>().Property(x => x.RAD1).HasColumnName("RAD");
+			modelBuilder.Entity<Tecaj>().Property(x => x.Tecaj1).HasColumnName("Tecaj");
+
+			// Ključevi
+			modelBuilder.Entity<OpcPod>().HasKey(x => new { x.IDPod, x.ID });
+			modelBuilder.Entity<Brojaci>().HasKey(x => new { x.IDPod, x.VS, x.Godina });
+			modelBuilder.Entity<RacFiskBr>().HasKey(x => new { x.IDPod, x.IDPProstor, x.IDBlagajna, x.Godina });
+			modelBuilder.Entity<AppVal>().HasKey(x => new { x.IDPod, x.IDUsr, x.Key });
+			modelBuilder.Entity<PorukaDoc>().HasKey(x => new { x.VS, x.IDDoc, x.Rb });
+			modelBuilder.Entity<IzvadakPartner>().HasKey(x => new { x.IDPod, x.IDPartner, x.DK, x.IBAN });
+			modelBuilder.Entity<PdvPodaci>().HasKey(x => x.IDPod).Property(x => x.IDPod).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+			modelBuilder.Entity<AppUpgrade>().HasKey(x => x.Ver).Property(x => x.Ver).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+			modelBuilder.Entity<MenuSec>().HasKey(x => x.Data);
+
+			// Ključevi koje zadaje program
+			modelBuilder.Entity<Pod>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+			modelBuilder.Entity<Cpr>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+			modelBuilder.Entity<AppMsg>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+
+			// Veze
+			modelBuilder.Entity<Banka>().HasRequired(x => x.Drz).WithMany(x => x.Banka).HasForeignKey(x => x.IDDrz);
+			modelBuilder.Entity<Blagajna>().HasRequired(x => x.PProstor).WithMany(x => x.Blagajna).HasForeignKey(x => x.IDPProstor);
+			modelBuilder.Entity<IzvadakTransakcija>().HasRequired(x => x.Izvadak).WithMany(x => x.IzvadakTransakcija).HasForeignKey(x => x.IDIzvadak);
+			modelBuilder.Entity<KalkDet>().HasRequired(x => x.Kalk).WithMany(x => x.KalkDet).HasForeignKey(x => x.IDKalk);
+			modelBuilder.Entity<KasaDet>().HasRequired(x => x.Kasa).WithMany(x => x.KasaDet).HasForeignKey(x => x.IDKasa);
+			modelBuilder.Entity<KatPartner>().HasRequired(x => x.Partner).WithMany(x => x.KatPartner).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<KpiDet>().HasRequired(x => x.Kpi).WithMany(x => x.KpiDet).HasForeignKey(x => x.IDKpi);
+			modelBuilder.Entity<Naselje>().HasRequired(x => x.Posta).WithMany(x => x.Naselje).HasForeignKey(x => x.IDPosta);
+			modelBuilder.Entity<Ozv>().HasRequired(x => x.Ozn1).WithMany(x => x.Ozv).HasForeignKey(x => x.OZN);
+			modelBuilder.Entity<PartnerIBAN>().HasRequired(x => x.Partner).WithMany(x => x.PartnerIBAN).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<PartnerKontakt>().HasRequired(x => x.Partner).WithMany(x => x.PartnerKontakt).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<PartnerPor>().HasRequired(x => x.Partner).WithMany(x => x.PartnerPor).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<PartnerPor>().HasRequired(x => x.Poruka).WithMany(x => x.PartnerPor).HasForeignKey(x => x.IDPoruka);
+			modelBuilder.Entity<Pdv>().HasRequired(x => x.Drz).WithMany(x => x.Pdv).HasForeignKey(x => x.IDDrz);
+			modelBuilder.Entity<Pdv>().HasRequired(x => x.Partner).WithMany(x => x.Pdv).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<Pdv>().HasRequired(x => x.PdvPer).WithMany(x => x.Pdv).HasForeignKey(x => x.IDPdvPer);
+			modelBuilder.Entity<Pdv>().HasRequired(x => x.Val).WithMany(x => x.Pdv).HasForeignKey(x => x.IDVal);
+			modelBuilder.Entity<PdvDet>().HasRequired(x => x.Pdv).WithMany(x => x.PdvDet).HasForeignKey(x => x.IDPdv);
+			modelBuilder.Entity<PdvDet>().HasRequired(x => x.PorezDet).WithMany(x => x.PdvDet).HasForeignKey(x => x.IDPorezDet);
+			modelBuilder.Entity<PorezDet>().HasRequired(x => x.Porez).WithMany(x => x.PorezDet).HasForeignKey(x => x.IDPorez);
+			modelBuilder.Entity<Rac>().HasRequired(x => x.Drz).WithMany(x => x.Rac).HasForeignKey(x => x.IDDrz);
+			modelBuilder.Entity<Rac>().HasRequired(x => x.Partner).WithMany(x => x.Rac).HasForeignKey(x => x.IDPartner_Racun);
+			modelBuilder.Entity<Rac>().HasRequired(x => x.Val).WithMany(x => x.Rac).HasForeignKey(x => x.IDVal);
+			modelBuilder.Entity<RacDet>().HasRequired(x => x.Rac).WithMany(x => x.RacDet).HasForeignKey(x => x.IDRac);
+			modelBuilder.Entity<RacDet>().HasRequired(x => x.Roba).WithMany(x => x.RacDet).HasForeignKey(x => x.IDRoba);
+			modelBuilder.Entity<RacDet>().HasRequired(x => x.PorezDet).WithMany(x => x.RacDet).HasForeignKey(x => x.IDPorDet);
+			modelBuilder.Entity<RacFiskBr>().HasRequired(x => x.Pod).WithMany(x => x.RacFiskBr).HasForeignKey(x => x.IDPod);
+			modelBuilder.Entity<RacFiskBr>().HasRequired(x => x.PProstor).WithMany(x => x.RacFiskBr).HasForeignKey(x => x.IDPProstor);
+			modelBuilder.Entity<RacUlazni>().HasRequired(x => x.Drz).WithMany(x => x.RacUlazni).HasForeignKey(x => x.IDDrz);
+			modelBuilder.Entity<RacUlazni>().HasRequired(x => x.Partner).WithMany(x => x.RacUlazni).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<RacUlazni>().HasRequired(x => x.Val).WithMany(x => x.RacUlazni).HasForeignKey(x => x.IDVal);
+			modelBuilder.Entity<RacUlazniDet>().HasRequired(x => x.RacUlazni).WithMany(x => x.RacUlazniDet).HasForeignKey(x => x.IDRacUlazni);
+			modelBuilder.Entity<RacUlazniDet>().HasRequired(x => x.Roba).WithMany(x => x.RacUlazniDet).HasForeignKey(x => x.IDRoba);
+			modelBuilder.Entity<RadNal>().HasRequired(x => x.Partner).WithMany(x => x.RadNal).HasForeignKey(x => x.IDPartner_RadniNalog);
+			modelBuilder.Entity<RadNal>().HasRequired(x => x.Partner1).WithMany(x => x.RadNal1).HasForeignKey(x => x.IDPartner_Isporuka);
+			modelBuilder.Entity<RadNal>().HasRequired(x => x.Roba).WithMany(x => x.RadNal).HasForeignKey(x => x.IDRoba);
+			modelBuilder.Entity<RadNalDet>().HasRequired(x => x.RadNal).WithMany(x => x.RadNalDet).HasForeignKey(x => x.IDRadNal);
+			modelBuilder.Entity<Roba>().HasOptional(x => x.Partner).WithMany(x => x.Roba).HasForeignKey(x => x.IDPartner_DOB);
+			modelBuilder.Entity<Roba>().HasOptional(x => x.Partner1).WithMany(x => x.Roba1).HasForeignKey(x => x.IDPartner_PRO);
+			modelBuilder.Entity<SklCij>().HasRequired(x => x.Roba).WithMany(x => x.SklCij).HasForeignKey(x => x.IDRoba);
+			modelBuilder.Entity<SklDokDet>().HasRequired(x => x.SklDok).WithMany(x => x.SklDokDet).HasForeignKey(x => x.IDSklDok);
+			modelBuilder.Entity<SklInv>().HasRequired(x => x.Org).WithMany(x => x.SklInv).HasForeignKey(x => x.IDOrg);
+			modelBuilder.Entity<SklMod>().HasRequired(x => x.Org).WithMany(x => x.SklMod).HasForeignKey(x => x.IDOrg);
+			modelBuilder.Entity<SklZal>().HasRequired(x => x.Org).WithMany(x => x.SklZal).HasForeignKey(x => x.IDOrg);
+			modelBuilder.Entity<SklZal>().HasRequired(x => x.Roba).WithMany(x => x.SklZal).HasForeignKey(x => x.IDRoba);
+			modelBuilder.Entity<SklZal>().HasRequired(x => x.SklInv).WithMany(x => x.SklZal).HasForeignKey(x => x.IDSklInv);
+			modelBuilder.Entity<SklZal>().HasRequired(x => x.SklPoz).WithMany(x => x.SklZal).HasForeignKey(x => x.IDSklPoz);
+			modelBuilder.Entity<Stv>().HasRequired(x => x.Drz).WithMany(x => x.Stv).HasForeignKey(x => x.IDDrz);
+			modelBuilder.Entity<Stv>().HasRequired(x => x.Partner).WithMany(x => x.Stv).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<Stv>().HasRequired(x => x.Val).WithMany(x => x.Stv).HasForeignKey(x => x.IDVal);
+			modelBuilder.Entity<StvGot>().HasRequired(x => x.Drz).WithMany(x => x.StvGot).HasForeignKey(x => x.IDDrz);
+			modelBuilder.Entity<StvGot>().HasRequired(x => x.Partner).WithMany(x => x.StvGot).HasForeignKey(x => x.IDPartner);
+			modelBuilder.Entity<StvGot>().HasRequired(x => x.Val).WithMany(x => x.StvGot).HasForeignKey(x => x.IDVal);
+			modelBuilder.Entity<Tecaj>().HasRequired(x => x.Val).WithMany(x => x.Tecaj).HasForeignKey(x => x.IDVal);
+			modelBuilder.Entity<Uvj>().HasRequired(x => x.Kat).WithMany(x => x.Uvj).HasForeignKey(x => x.IDKat);
+			modelBuilder.Entity<Uvj>().HasRequired(x => x.Pod).WithMany(x => x.Uvj).HasForeignKey(x => x.IDPod);
+			modelBuilder.Entity<Uvj>().HasRequired(x => x.PorezDet).WithMany(x => x.Uvj).HasForeignKey(x => x.IDPorezDet);
+			modelBuilder.Entity<Uvj>().HasRequired(x => x.Roba).WithMany(x => x.Uvj).HasForeignKey(x => x.IDRoba);
+			modelBuilder.Entity<Ztv>().HasRequired(x => x.Stv).WithMany(x => x.Ztv).HasForeignKey(x => x.IDStv);
+			modelBuilder.Entity<Ztv>().HasRequired(x => x.Stv1).WithMany(x => x.Ztv1).HasForeignKey(x => x.IDStvVeza);
 		}
 	
 		public virtual DbSet<AppErr> AppErr { get; set; }
