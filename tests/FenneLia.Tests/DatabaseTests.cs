@@ -1,6 +1,7 @@
 using System;
 using System.Data.Entity;
 using System.Linq;
+using CALNELIA.Utility;
 using FenneLia.Model;
 using Xunit;
 
@@ -47,6 +48,21 @@ namespace FenneLia.Tests
             }
         }
 
+        [Theory]
+        [InlineData("admin", "admin", 999)]
+        [InlineData("Demo", "demo", 9)]
+        public void PrijavaKaoLogin(string user, string pass, int tusr)
+        {
+            using (var ctx = new FenneLiaEntities())
+            {
+                // Forms/Login.cs: kriptirana lozinka, usporedba bez obzira na velika i mala slova
+                string lozinka = StringCipher.Encrypt(pass);
+                var usr = ctx.Usr.Where(x => x.USR1.ToLower() == user.ToLower() && x.Lozinka.ToLower() == lozinka.ToLower()).ToList();
+                Assert.Equal(tusr, Assert.Single(usr).TUSR);
+                Assert.Empty(ctx.Usr.Where(x => x.USR1.ToLower() == user.ToLower() && x.Lozinka == "x").ToList());
+            }
+        }
+
         [Fact]
         public void UpisIdentitetaIZadanogKljuca()
         {
@@ -55,7 +71,7 @@ namespace FenneLia.Tests
             {
                 var log = new AppLog { IDPod = 9999, Module = "FenneLia - Login", Message = "Prijava na sustav", SysTime = DateTime.Now };
                 ctx.AppLog.Add(log);
-                ctx.Pod.Add(new Pod { ID = 9998, Naziv = "Drugo poduzeće", IDPartner = pod9999Partner(ctx), DigCertType = -1, OIB = "", SysTime = DateTime.Now });
+                ctx.Pod.Add(new Pod { ID = 9998, Naziv = "Drugo poduzeće", IDPartner = ctx.Pod.Find(9999).IDPartner, DigCertType = -1, OIB = "", SysTime = DateTime.Now });
                 ctx.SaveChanges();
                 id = log.ID;
                 Assert.True(id > 0);
@@ -69,11 +85,6 @@ namespace FenneLia.Tests
                 pod.Naziv = "Drugo poduzeće d.o.o.";
                 ctx.SaveChanges();
             }
-        }
-
-        private static int pod9999Partner(FenneLiaEntities ctx)
-        {
-            return ctx.Pod.Find(9999).IDPartner;
         }
 
         [Fact]

@@ -317,8 +317,8 @@ INSERT INTO DocTemplate (IDPod, VS, TemplateName, DocNameOnReport, RDLCName, Hea
 
 -- Korisnici: admin/admin, demo/demo (lozinke kriptirane sa StringCipher.Encrypt)
 INSERT INTO Usr (USR, Naziv, Lozinka, OIB, TUSR, SysUser, SysTime) VALUES
-('admin', 'Admin korisnik', 'ENC_admin', '98765432109', 999, 0, CURRENT_TIMESTAMP),
-('demo', 'Demo korisnik', 'ENC_demo', '98765432109', 9, 0, CURRENT_TIMESTAMP);
+('admin', 'Admin korisnik', '7D147CDAFFBD0A8E945B74A6703BE6B3', '98765432109', 999, 0, CURRENT_TIMESTAMP),
+('demo', 'Demo korisnik', '44C0FEA54C58353476E0DD1CB07235CF', '98765432109', 9, 0, CURRENT_TIMESTAMP);
 
 -- Opcije (Data/OpcVal.cs); Val = Def
 INSERT INTO Opc (ID, Val, Def, SYSPOS, SysUser, SysTime) VALUES
@@ -328,7 +328,7 @@ INSERT INTO Opc (ID, Val, Def, SYSPOS, SysUser, SysTime) VALUES
 ('MailHost', 'smtp.mail.example', 'smtp.mail.example', 30, 0, CURRENT_TIMESTAMP),
 ('MailPort', '587', '587', 40, 0, CURRENT_TIMESTAMP),
 ('MailUser', 'korisnik@mail.example', 'korisnik@mail.example', 50, 0, CURRENT_TIMESTAMP),
-('MailPass', 'ENC_x', 'ENC_x', 60, 0, CURRENT_TIMESTAMP),
+('MailPass', 'CB7DF6B97B226DE105FEC8B5AB81A5A9', 'CB7DF6B97B226DE105FEC8B5AB81A5A9', 60, 0, CURRENT_TIMESTAMP),
 ('MailSSL', 'True', 'True', 70, 0, CURRENT_TIMESTAMP),
 ('MailFrom', 'korisnik@mail.example', 'korisnik@mail.example', 80, 0, CURRENT_TIMESTAMP),
 ('MailCC', 'korisnik@mail.example', 'korisnik@mail.example', 90, 0, CURRENT_TIMESTAMP),
@@ -478,4 +478,4 @@ INSERT INTO Prg (PRG, Naziv, Opis, OVL, SysUser, SysTime)
 SELECT PrgCode, PrgName, PrgDesc, CASE WHEN GetAuth = 1 THEN 999 ELSE 0 END, 0, CURRENT_TIMESTAMP FROM Menu;
 
 -- Registracija: zapis koji još nije pokrenut (RegData bez licence i ključa, StartCountDown 100)
-INSERT INTO Cpr (ID, Line) VALUES (1, 'REG');
+INSERT INTO Cpr (ID, Line) VALUES (1, '==gPhRXYEdWZS9CPK4jczVVb150L8EjPyNXVtVnT8ACIK4DZvBVb150L8EjPk9GUtVnT8ACIK4jb39GR05WdvNEdyFGdT9CPwATM+42dvREduV3bDRnchR3U8ACIK4zLgMHZJdHS8ACIK4TZtFmTyV2cVBHcB9CPrlmbzlmcvtGIv1WZE5TZtFmTyV2cVBHcBxDIgogPk9WayVGUkVGZuVGd4V0L8ADM6ADM6ADMUJjMtITMtMjMwIjPk9WayVGUkVGZuVGd4VEPgAiC+8GVklGbhZ1L8ADM6ADM6ADMUJjMtITMtMjMwIjPvRFZpxWYWxDIgogPt9mcGRWasFmVvwDMwoDMwoDMwQVMw0SMw0CNyAjM+02byZEZpxWYWxDIgogPlRXYERnchR3U0NncpZ0L8ADM6ADM6ADMUFDMtEDMtEDMwAjPlRXYERnchR3U0NncpZEPgAiC+MXd0FGdT52bpRXYyR3cpdWZS9CPkVGdhJHdzl2ZlJ1X09mT+MXd0FGdT52bpRXYyR3cpdWZSxDIgogPiU2YuFGdz5WatEWblh2YTxUTY9SMwAjMvcmcv5yM35yd3d3LvoDc0RHai0TazhnOz5GbthHIiEWblh2YTxUTY9SMwAjMvcmcv5yM35yd3d3LvoDc0RHai0DZzhnOz5GbthHIhRXYEdWZSxjC+8jI2ETLmRXdi0zZulGZvNmblBiIw4SMi0jbvl2cyVmdgwWb49DP');
