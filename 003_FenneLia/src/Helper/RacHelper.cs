@@ -1,7 +1,5 @@
 using log4net;
-using FenneLia.Forms.Document;
 using FenneLia.Forms.Helper;
-using FenneLia.Forms.Maticni;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using System;
@@ -612,7 +610,7 @@ namespace FenneLia.Helper
 			rec.TecSecDat = Util.NullifyDate(DateTime.Now);
 			rec.TecSecIzn = 1;
 
-			if (secVal.KodNum != Cfg.Instance.SecValKodNum)
+			if (secVal.KodNum != Cfg.Instance.PrimValNumKod)
 			{
 				if (t2 != null)
 				{
