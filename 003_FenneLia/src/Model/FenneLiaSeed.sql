@@ -125,16 +125,13 @@ INSERT INTO Ozv (OZN, Vri, Naziv, Sort, Reserved, PROM, SysUser, SysTime) VALUES
 ('TIPP', 1, 'Korporacija', 0, '', 1, 0, CURRENT_TIMESTAMP),
 ('TIPP', 2, 'Pravna osoba', 10, '', 1, 0, CURRENT_TIMESTAMP),
 ('TIPP', 3, 'Dio pravne osobe', 20, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 0, N'Društvo', 0, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 1, N'Poduzeće', 10, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 2, 'Poslovnica', 20, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 3, 'Radna jedinica', 30, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 4, N'Skladište', 40, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 5, 'Pogon', 50, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 6, N'Mjesto troška', 60, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 7, 'Diskont', 70, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 8, N'Obračunsko mjesto', 80, '', 1, 0, CURRENT_TIMESTAMP),
-('TIPOJ', 9, 'Dio firme', 90, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 1, N'Poduzeće', 0, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 2, 'Poslovnica', 10, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 3, 'Radna jedinica', 20, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 4, N'Skladište', 30, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 5, 'Pogon', 40, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 6, N'Mjesto troška', 50, '', 1, 0, CURRENT_TIMESTAMP),
+('TIPOJ', 7, 'Diskont', 60, '', 1, 0, CURRENT_TIMESTAMP),
 ('TIPATR', 1, 'Atribut robe', 0, '', 1, 0, CURRENT_TIMESTAMP),
 ('TIPATR', 2, 'Atribut partnera', 10, '', 1, 0, CURRENT_TIMESTAMP),
 ('SKL_VRC', 1, N'Obračunska cijena', 0, '', 1, 0, CURRENT_TIMESTAMP),
@@ -229,38 +226,38 @@ INSERT INTO Ozv (OZN, Vri, Naziv, Sort, Reserved, PROM, SysUser, SysTime) VALUES
 ('PPRIJAVA', 2, 'Odjavljen', 20, '', 1, 0, CURRENT_TIMESTAMP);
 
 INSERT INTO Val (Naziv, NazivEng, Kod, KodNum, SortOrder, VALPRIKAZ, PROM, SysUser, SysTime) VALUES
-('Euro', 'Euro', 'EUR', 978, 1, 0, 1, 0, CURRENT_TIMESTAMP),
-('Hrvatska kuna', 'Croatian kuna', 'HRK', 191, 0, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Švicarski franak', 'Swiss franc', 'CHF', 756, 2, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Američki dolar', 'US dollar', 'USD', 840, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-('Funta sterlinga', 'Pound sterling', 'GBP', 826, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-('Kanadski dolar', 'Canadian dollar', 'CAD', 124, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-('Australski dolar', 'Australian dollar', 'AUD', 36, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Češka kruna', 'Czech koruna', 'CZK', 203, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-('Danska kruna', 'Danish krone', 'DKK', 208, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Mađarska forinta', 'Hungarian forint', 'HUF', 348, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-('Japanski jen', 'Japanese yen', 'JPY', 392, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Norveška kruna', 'Norwegian krone', 'NOK', 578, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Švedska kruna', 'Swedish krona', 'SEK', 752, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-('Poljski zlot', 'Polish zloty', 'PLN', 985, 10, 0, 1, 0, CURRENT_TIMESTAMP),
-(N'Bosanskohercegovačka marka', 'Convertible mark', 'BAM', 977, 100, 1, 1, 0, CURRENT_TIMESTAMP),
-('Srpski dinar', 'Serbian dinar', 'RSD', 941, 100, 1, 1, 0, CURRENT_TIMESTAMP);
+('Euro', 'Euro', 'EUR', 978, 1, 0, 3, 0, CURRENT_TIMESTAMP),
+('Hrvatska kuna', 'Croatian kuna', 'HRK', 191, 0, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Švicarski franak', 'Swiss franc', 'CHF', 756, 2, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Američki dolar', 'US dollar', 'USD', 840, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+('Funta sterlinga', 'Pound sterling', 'GBP', 826, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+('Kanadski dolar', 'Canadian dollar', 'CAD', 124, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+('Australski dolar', 'Australian dollar', 'AUD', 36, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Češka kruna', 'Czech koruna', 'CZK', 203, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+('Danska kruna', 'Danish krone', 'DKK', 208, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Mađarska forinta', 'Hungarian forint', 'HUF', 348, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+('Japanski jen', 'Japanese yen', 'JPY', 392, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Norveška kruna', 'Norwegian krone', 'NOK', 578, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Švedska kruna', 'Swedish krona', 'SEK', 752, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+('Poljski zlot', 'Polish zloty', 'PLN', 985, 10, 0, 3, 0, CURRENT_TIMESTAMP),
+(N'Bosanskohercegovačka marka', 'Convertible mark', 'BAM', 977, 100, 1, 3, 0, CURRENT_TIMESTAMP),
+('Srpski dinar', 'Serbian dinar', 'RSD', 941, 100, 1, 3, 0, CURRENT_TIMESTAMP);
 
 INSERT INTO Drz (Naziv, NazivEng, Kod2, Kod3, KodNum, DRZKLAS, IDVal, PROM, SysUser, SysTime) VALUES
-('Hrvatska', 'Croatia', 'HR', 'HRV', 191, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 1, 0, CURRENT_TIMESTAMP),
-(N'Njemačka', 'Germany', 'DE', 'DEU', 276, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 1, 0, CURRENT_TIMESTAMP),
-('Austrija', 'Austria', 'AT', 'AUT', 40, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 1, 0, CURRENT_TIMESTAMP),
-('Slovenija', 'Slovenia', 'SI', 'SVN', 705, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 1, 0, CURRENT_TIMESTAMP),
-('Italija', 'Italy', 'IT', 'ITA', 380, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 1, 0, CURRENT_TIMESTAMP),
-(N'Mađarska', 'Hungary', 'HU', 'HUN', 348, 10, (SELECT ID FROM Val WHERE Kod = 'HUF'), 1, 0, CURRENT_TIMESTAMP),
-(N'Češka', 'Czechia', 'CZ', 'CZE', 203, 10, (SELECT ID FROM Val WHERE Kod = 'CZK'), 1, 0, CURRENT_TIMESTAMP),
-('Poljska', 'Poland', 'PL', 'POL', 616, 10, (SELECT ID FROM Val WHERE Kod = 'PLN'), 1, 0, CURRENT_TIMESTAMP),
-('Francuska', 'France', 'FR', 'FRA', 250, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 1, 0, CURRENT_TIMESTAMP),
-(N'Švicarska', 'Switzerland', 'CH', 'CHE', 756, 0, (SELECT ID FROM Val WHERE Kod = 'CHF'), 1, 0, CURRENT_TIMESTAMP),
-('Ujedinjeno Kraljevstvo', 'United Kingdom', 'GB', 'GBR', 826, 0, (SELECT ID FROM Val WHERE Kod = 'GBP'), 1, 0, CURRENT_TIMESTAMP),
-(N'Sjedinjene Američke Države', 'United States', 'US', 'USA', 840, 0, (SELECT ID FROM Val WHERE Kod = 'USD'), 1, 0, CURRENT_TIMESTAMP),
-('Bosna i Hercegovina', 'Bosnia and Herzegovina', 'BA', 'BIH', 70, 0, (SELECT ID FROM Val WHERE Kod = 'BAM'), 1, 0, CURRENT_TIMESTAMP),
-('Srbija', 'Serbia', 'RS', 'SRB', 688, 0, (SELECT ID FROM Val WHERE Kod = 'RSD'), 1, 0, CURRENT_TIMESTAMP);
+('Hrvatska', 'Croatia', 'HR', 'HRV', 191, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 3, 0, CURRENT_TIMESTAMP),
+(N'Njemačka', 'Germany', 'DE', 'DEU', 276, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 3, 0, CURRENT_TIMESTAMP),
+('Austrija', 'Austria', 'AT', 'AUT', 40, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 3, 0, CURRENT_TIMESTAMP),
+('Slovenija', 'Slovenia', 'SI', 'SVN', 705, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 3, 0, CURRENT_TIMESTAMP),
+('Italija', 'Italy', 'IT', 'ITA', 380, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 3, 0, CURRENT_TIMESTAMP),
+(N'Mađarska', 'Hungary', 'HU', 'HUN', 348, 10, (SELECT ID FROM Val WHERE Kod = 'HUF'), 3, 0, CURRENT_TIMESTAMP),
+(N'Češka', 'Czechia', 'CZ', 'CZE', 203, 10, (SELECT ID FROM Val WHERE Kod = 'CZK'), 3, 0, CURRENT_TIMESTAMP),
+('Poljska', 'Poland', 'PL', 'POL', 616, 10, (SELECT ID FROM Val WHERE Kod = 'PLN'), 3, 0, CURRENT_TIMESTAMP),
+('Francuska', 'France', 'FR', 'FRA', 250, 10, (SELECT ID FROM Val WHERE Kod = 'EUR'), 3, 0, CURRENT_TIMESTAMP),
+(N'Švicarska', 'Switzerland', 'CH', 'CHE', 756, 0, (SELECT ID FROM Val WHERE Kod = 'CHF'), 3, 0, CURRENT_TIMESTAMP),
+('Ujedinjeno Kraljevstvo', 'United Kingdom', 'GB', 'GBR', 826, 0, (SELECT ID FROM Val WHERE Kod = 'GBP'), 3, 0, CURRENT_TIMESTAMP),
+(N'Sjedinjene Američke Države', 'United States', 'US', 'USA', 840, 0, (SELECT ID FROM Val WHERE Kod = 'USD'), 3, 0, CURRENT_TIMESTAMP),
+('Bosna i Hercegovina', 'Bosnia and Herzegovina', 'BA', 'BIH', 70, 0, (SELECT ID FROM Val WHERE Kod = 'BAM'), 3, 0, CURRENT_TIMESTAMP),
+('Srbija', 'Serbia', 'RS', 'SRB', 688, 0, (SELECT ID FROM Val WHERE Kod = 'RSD'), 3, 0, CURRENT_TIMESTAMP);
 
 -- Fiksni tečaj konverzije kune u euro
 INSERT INTO Tecaj (Datum, IDVal, VRK, ValJed, Tecaj, SysUser, SysTime) VALUES
@@ -285,8 +282,8 @@ INSERT INTO PorezDet (IDPorez, Stopa, PORTIP, DatumPrimjene, DatumDo, Napomena, 
 ((SELECT ID FROM Porez WHERE Kod = 'PDV'), 25, 1, '2012-03-01T00:00:00', '2050-01-01T00:00:00', '', 0, CURRENT_TIMESTAMP);
 
 INSERT INTO Klas (IDPod, KLSTIP, Sifra, Naziv, SortOrder, PROM, SysUser, SysTime) VALUES
-(-2147483648, 2, '0000', 'Negrupirano', 100, 1, 0, CURRENT_TIMESTAMP),
-(9999, 1, '0000', 'Ostala roba', 100, 1, 0, CURRENT_TIMESTAMP);
+(-2147483648, 2, '0000', 'Negrupirano', 100, 3, 0, CURRENT_TIMESTAMP),
+(9999, 1, '0000', 'Ostala roba', 100, 3, 0, CURRENT_TIMESTAMP);
 
 INSERT INTO Partner (SIFF, Naziv, NazivKratki, IDKlas, IAKT, Ulica, Mjesto, PTT, PTTNaziv, IDDrz, IDOrg, OIB, TIP, TIPPDV, RACPOR, SEKTOR, ERACPAR, Napomena, URL, Email, IsMax, SysUser, SysTime) VALUES
 ('0', 'Nepoznati partner', 'Nepoznati partner', (SELECT ID FROM Klas WHERE IDPod = -2147483648 AND Sifra = '0000'), 1, '', '', '', '', (SELECT ID FROM Drz WHERE Kod2 = 'HR'), 0, '', 0, 0, 1, 0, 0, '', '', '', 'false', 0, CURRENT_TIMESTAMP),
@@ -296,7 +293,7 @@ INSERT INTO PartnerKontakt (IDPartner, Kontakt, Naslov, Tel, Mob, Fax, Mail, Nap
 
 -- Testno poduzeće
 INSERT INTO Pod (ID, Naziv, IDPartner, DigCertType, OIB, SysUser, SysTime) VALUES (9999, 'FenneLia d.o.o.', (SELECT ID FROM Partner WHERE SIFF = 'B200'), -1, '', 0, CURRENT_TIMESTAMP);
-INSERT INTO Org (IDPod, OJ, Naziv, NazivKratki, Adresa, TIPOJ, SysUser, SysTime) VALUES (9999, 0, 'FenneLia d.o.o.', 'FenneLia d.o.o.', '', 0, 0, CURRENT_TIMESTAMP);
+INSERT INTO Org (IDPod, OJ, Naziv, NazivKratki, Adresa, TIPOJ, SysUser, SysTime) VALUES (9999, 0, 'FenneLia d.o.o.', 'FenneLia d.o.o.', '', 1, 0, CURRENT_TIMESTAMP);
 INSERT INTO PProstor (IDPod, Oznaka, Ulica, Kbr, KbrDod, PTT, Naselje, Opcina, OstaliTipovi, RadnoVrijeme, DatumPocetka, OznakaZatvaranja, SpecNamjena, StatusPrijave, StatusDatum, FISNUM, SysUser, SysTime) VALUES
 (9999, 'PP1', 'Ulica 1', '1', '', '10000', 'Zagreb', 'Zagreb', '', 'pon-pet 8h-16h', '2024-01-01T00:00:00', '', '', 0, '2024-01-01T00:00:00', 0, 0, CURRENT_TIMESTAMP);
 INSERT INTO Blagajna (IDPod, IDPProstor, BrojBlagajne, Opis, FISBRTIP, FISRACSLA, SysUser, SysTime) VALUES
