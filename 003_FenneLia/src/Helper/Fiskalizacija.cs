@@ -16,11 +16,11 @@ namespace FenneLia.Helper
             }
             if (Cfg.Instance.CertType == Enums.CertType.Test)
             {
-                cisUrl = "https://cistest.apis-it.hr:8449/FiskalizacijaServiceTest";
+                cisUrl = System.Configuration.ConfigurationManager.AppSettings["CisUrlTest"] ?? "https://cistest.apis-it.hr:8449/FiskalizacijaServiceTest";
             }
             else
             {
-                cisUrl = "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
+                cisUrl = System.Configuration.ConfigurationManager.AppSettings["CisUrl"] ?? "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
             }
 
         }
@@ -29,6 +29,7 @@ namespace FenneLia.Helper
             try
             {
                 CentralniInformacijskiSustav cis = new CentralniInformacijskiSustav();
+                cis.CisUrl = cisUrl;
                 if (cis.Echo("Test"))
                 {
                     System.Windows.Forms.MessageBox.Show("Veza prema poreznoj upravi je ispravna!", "Pozor", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
