@@ -6,22 +6,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Telronia.Data;
-using CALNELIA.Data.Buffer;
-using CALNELIA.Forms;
 using CALNELIA.Utility;
 using CALNELIA.Validation;
 using FenneLia.Data;
-using FenneLia.Data.DialogLauncher;
-using FenneLia.Data.SrcOznake;
 using FenneLia.Forms.Helper;
 using FenneLia.Helper;
-using FenneLia.Helpers;
-using FenneLia.Helpers.StreamMetakada;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using FenneLia.Validation;
-using PisPrinting.Forms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -361,7 +353,7 @@ namespace FenneLia.Forms
         {
             valMax = new FenneLiaVal(ctx);
             inLoad = true;
-            if (EditMode == FormEditMode.Write)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.RadNal.Find(IDRec);
                 lkpVS.EditValue = rec.VS;
