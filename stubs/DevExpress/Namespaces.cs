@@ -84,13 +84,6 @@ namespace DevExpress.Xpo.DB.Helpers
     }
 }
 
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     internal static class NamespaceMarker
