@@ -74,6 +74,7 @@ namespace PisHub3.Forms
 
         private void btnDemo_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
@@ -185,8 +186,9 @@ namespace PisHub3.Forms
                 rd.ValidFrom = Util.NullifyDate(DateTime.Now);
                 rd.ValidTo = Util.NullifyDate(rd.FirstStartDate.AddDays(31));
                 rd.ExtendedPeriod = rd.ValidTo;
-                rd.RegistrationStatus = RegStatus.Not_Registrated;
+                rd.RegistrationStatus = RegStatus.Demo;
                 rd.HwIds = collector.GetHwIdList();
+                rd.SetReg();
             }
 
             if (rd.RegistrationStatus == RegStatus.Demo)
@@ -325,6 +327,7 @@ namespace PisHub3.Forms
 
                 this.Cursor = Cursors.Default;
                 MessageBox.Show("Aplikacija je uspješno registrirana do " + reg.ValidTo.ToString() + "!", "Pozor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else
