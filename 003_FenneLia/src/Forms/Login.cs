@@ -142,7 +142,6 @@ namespace FenneLia.Forms
             }
 
 
-            LoginAccepted = true;
             int firmID = 0;
             if (cmbPod.SelectedItem != null)
             {
@@ -186,6 +185,7 @@ namespace FenneLia.Forms
 
             CheckCert();
 
+            LoginAccepted = true;
             this.Close();
 
         }
