@@ -11,7 +11,7 @@ namespace FenneLia.Tests
         public void StringCipher_IsDeterministicReversibleAndComparableIgnoringCase()
         {
             string c1 = StringCipher.Encrypt("Lozinka čćžšđ 1");
-            string c2 = MK.Utility.StringCipher.Encrypt("Lozinka čćžšđ 1");
+            string c2 = StringCipher.Encrypt("Lozinka čćžšđ 1");
 
             Assert.Equal(c1, c2);
             Assert.NotEqual(c1, StringCipher.Encrypt("Lozinka čćžšđ 2"));
@@ -39,7 +39,7 @@ namespace FenneLia.Tests
             Assert.False(IBAN.Validate_IBAN_Ino(""));
 
             Assert.Equal("HR12 1001 0051 8630 0016 0", IBAN.DecorateIBAN("hr1210010051863000160"));
-            Assert.Equal(IBAN.DecorateIBAN("HR1210010051863000160"), MK.Utility.Util.ArrangeIBAN("HR12 1001 0051 8630 0016 0"));
+            Assert.Equal(IBAN.DecorateIBAN("HR1210010051863000160"), Util.ArrangeIBAN("HR12 1001 0051 8630 0016 0"));
         }
     }
 }

@@ -35,10 +35,11 @@ namespace FenneLia.Tests
                 var val = new ValidationEngine(frm, rules);
 
                 Assert.False(val.PerformValidation());
-                Assert.Contains("kontrolnu znamenku", new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(frm).GetError(txtEAN) ?? "kontrolnu znamenku");
+                Assert.False(frm.ValidateChildren(ValidationConstraints.None));
 
                 txtEAN.Text = "4006381333931";
                 Assert.True(val.PerformValidation());
+                Assert.True(frm.ValidateChildren(ValidationConstraints.None));
 
                 txtEAN.Text = "1";
                 val.Disabled = true;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using FenneLia;
@@ -15,7 +16,7 @@ namespace CALNELIA.Utility
     /// <summary>
     /// Pomoćne metode za grid i editore.
     /// </summary>
-    public abstract class DevEx
+    public static class DevEx
     {
         #region Stupci
 
@@ -64,12 +65,12 @@ namespace CALNELIA.Utility
         public static void SetDecFormatSpecific(List<string> cols, GridView gv, string fmt)
         {
             SetDecFormat(cols, gv, fmt);
-            foreach (var c in Cols(cols, gv).Where(x => x.ColumnEdit != null))
+            foreach (var te in Cols(cols, gv).Select(x => x.ColumnEdit).OfType<RepositoryItemTextEdit>())
             {
-                c.ColumnEdit.DisplayFormat.FormatType = FormatType.Numeric;
-                c.ColumnEdit.DisplayFormat.FormatString = fmt;
-                c.ColumnEdit.EditFormat.FormatType = FormatType.Numeric;
-                c.ColumnEdit.EditFormat.FormatString = fmt;
+                te.DisplayFormat.FormatType = FormatType.Numeric;
+                te.DisplayFormat.FormatString = fmt;
+                te.EditFormat.FormatType = FormatType.Numeric;
+                te.EditFormat.FormatString = fmt;
             }
         }
 
@@ -79,7 +80,7 @@ namespace CALNELIA.Utility
             c.DisplayFormat.FormatString = "dd.MM.yyyy HH:mm:ss";
         }
 
-        public static void SetDateShort(GridColumn c)
+        public static void SetDateShort(this GridColumn c)
         {
             c.DisplayFormat.FormatType = FormatType.DateTime;
             c.DisplayFormat.FormatString = "dd.MM.yyyy";
