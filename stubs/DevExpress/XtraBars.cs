@@ -553,12 +553,24 @@ namespace DevExpress.XtraBars
         public string Text { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
-        public BarDockStyle DockStyle { get; set; }
+        private BarDockStyle dockStyle;
+        private StandaloneBarDockControl standalone;
+
+        public BarDockStyle DockStyle
+        {
+            get { return dockStyle; }
+            set { dockStyle = value; Manager?.RebuildBars(); }
+        }
+
         public BarCanDockStyle CanDockStyle { get; set; }
         public Point FloatLocation { get; set; }
         public BarOptions OptionsBar { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
-        public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
+        public StandaloneBarDockControl StandaloneBarDockControl
+        {
+            get { return standalone; }
+            set { standalone = value; Manager?.RebuildBars(); }
+        }
     }
 
     public class Bars : CollectionBase

@@ -577,7 +577,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 RowModified = false;
             }
             selected.RemoveAll(o => !list.Contains(o));
-            int h = focusedRow != null ? GetRowHandleOfRow(focusedRow) : GridControl.InvalidRowHandle;
+            int h = focusedRow != null && oldHandle != 0 ? GetRowHandleOfRow(focusedRow) : GridControl.InvalidRowHandle;
             if (h < 0 && keepFocus && oldHandle >= 0 && oldHandle < rows.Count)
             {
                 h = oldHandle;
@@ -1027,16 +1027,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             focusedRowHandle = handle;
-            if (!MultiSelectActive)
+            selected.Clear();
+            object r = GetRow(handle);
+            if (r != null)
             {
-                selected.Clear();
-                object r = GetRow(handle);
-                if (r != null)
-                {
-                    selected.Add(r);
-                }
+                selected.Add(r);
             }
             Grid?.SyncFocus();
+            Grid?.SyncSelection();
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
         }
 
