@@ -157,6 +157,5 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public string SkinName { get; set; }
-        public bool UseDefaultLookAndFeel { get; set; } = true;
     }
 }

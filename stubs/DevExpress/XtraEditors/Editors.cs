@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
-        public bool IsModified { get; set; }
+        internal bool IsModified;
 
         /// <summary>True while the editor has the input focus.</summary>
         public bool IsEditorActive
@@ -494,7 +494,7 @@ namespace DevExpress.XtraEditors
             remove { Properties.QueryPopUp -= value; }
         }
 
-        public bool IsPopupOpen
+        internal bool IsPopupOpen
         {
             get { return popup != null; }
         }
@@ -546,7 +546,7 @@ namespace DevExpress.XtraEditors
         {
         }
 
-        public void ShowPopup()
+        internal void ShowPopup()
         {
             if (popup != null || Properties.ReadOnly || !Properties.RaiseQueryPopUp(this))
             {
@@ -595,7 +595,7 @@ namespace DevExpress.XtraEditors
             ClosePopup();
         }
 
-        public void ClosePopup()
+        internal void ClosePopup()
         {
             Form f = popup;
             if (f == null)

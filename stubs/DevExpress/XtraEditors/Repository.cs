@@ -186,7 +186,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
 
         public override string EditorTypeName
         {
@@ -200,7 +199,6 @@ namespace DevExpress.XtraEditors.Repository
 
         internal void RaiseButtonClick(object editor, EditorButton button)
         {
-            ButtonPressed?.Invoke(editor, new ButtonPressedEventArgs(button));
             ButtonClick?.Invoke(editor, new ButtonPressedEventArgs(button));
         }
     }

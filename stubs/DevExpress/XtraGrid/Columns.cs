@@ -26,7 +26,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public bool AllowFocus { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool FixedWidth { get; set; }
     }
 
     public class OptionsColumnFilter
@@ -149,7 +148,7 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public int SortIndex { get; internal set; } = -1;
+        internal int SortIndex = -1;
 
         public RepositoryItem ColumnEdit
         {
@@ -257,13 +256,6 @@ namespace DevExpress.XtraGrid.Columns
         public int Add(GridColumn column)
         {
             return List.Add(column);
-        }
-
-        public GridColumn AddField(string fieldName)
-        {
-            GridColumn c = new GridColumn { FieldName = fieldName };
-            Add(c);
-            return c;
         }
 
         protected override void OnInsertComplete(int index, object value)

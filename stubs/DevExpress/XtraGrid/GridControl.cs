@@ -199,11 +199,6 @@ namespace DevExpress.XtraGrid
         {
         }
 
-        public void ForceInitialize()
-        {
-            ApplyColumns();
-        }
-
         private int FilterRows
         {
             get { return View != null && View.OptionsView.ShowAutoFilterRow ? 1 : 0; }
@@ -755,20 +750,11 @@ namespace DevExpress.XtraGrid
             {
                 info.Column = Grid.Columns[ht.ColumnIndex].Tag as GridColumn;
             }
-            if (ht.Type == DataGridViewHitTestType.ColumnHeader)
-            {
-                info.InColumn = true;
-                info.InColumnPanel = true;
-            }
-            else if (ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= FilterRows)
+            if (ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= FilterRows)
             {
                 info.RowHandle = HandleOf(ht.RowIndex);
                 info.InRow = true;
                 info.InRowCell = true;
-            }
-            else if (ht.Type == DataGridViewHitTestType.Cell)
-            {
-                info.InFilterPanel = true;
             }
             return info;
         }

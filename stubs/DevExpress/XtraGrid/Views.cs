@@ -688,19 +688,14 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return rows.Count; }
         }
 
-        public int DataRowCount
-        {
-            get { return rows.Count; }
-        }
-
         /// <summary>Place in the source list of a row handle, or -1.</summary>
-        public int GetDataSourceRowIndex(int rowHandle)
+        internal int GetDataSourceRowIndex(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1;
         }
 
         /// <summary>Row handle of a place in the source list, or InvalidRowHandle (filtered out or none).</summary>
-        public int GetRowHandle(int dataSourceIndex)
+        internal int GetRowHandle(int dataSourceIndex)
         {
             int h = rows.IndexOf(dataSourceIndex);
             return h >= 0 ? h : GridControl.InvalidRowHandle;
@@ -714,11 +709,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRow()
         {
             return GetRow(focusedRowHandle);
-        }
-
-        public bool IsValidRowHandle(int rowHandle)
-        {
-            return rowHandle >= 0 && rowHandle < rows.Count;
         }
 
         #endregion
@@ -751,14 +741,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetListValue(listSourceRowIndex, fieldName);
         }
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName)
+        internal string GetRowCellDisplayText(int rowHandle, string fieldName)
         {
             GridColumn c = Columns.ColumnByFieldName(fieldName);
             object v = GetRowCellValue(rowHandle, fieldName);
             return c == null ? Convert.ToString(v) : GetRowCellDisplayText(rowHandle, c, v);
         }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             return GetRowCellDisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
         }
@@ -1104,16 +1094,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void UnselectRow(int rowHandle)
-        {
-            object r = GetRow(rowHandle);
-            if (r != null && selected.Remove(r))
-            {
-                Grid?.SyncSelection();
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
-            }
-        }
-
         public void ClearSelection()
         {
             selected.Clear();
@@ -1144,12 +1124,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return Grid?.ActiveEditor; }
         }
 
-        public bool IsEditing
-        {
-            get { return ActiveEditor != null; }
-        }
-
-        public void ShowEditor()
+        internal void ShowEditor()
         {
             Grid?.ShowEditor();
         }
@@ -1158,11 +1133,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void CloseEditor()
         {
             Grid?.CloseEditor();
-        }
-
-        public void HideEditor()
-        {
-            Grid?.HideEditor();
         }
 
         /// <summary>Closes the editor and ends the row's edit (ValidateRow).</summary>
@@ -1521,11 +1491,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return Grid != null ? Grid.CalcHitInfo(pt) : new GridHitInfo();
         }
 
-        public GridHitInfo CalcHitInfo(int x, int y)
-        {
-            return CalcHitInfo(new Point(x, y));
-        }
-
         public void MakeRowVisible(int rowHandle)
         {
             Grid?.MakeRowVisible(rowHandle);
@@ -1670,8 +1635,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; internal set; }
         public bool InRowCell { get; internal set; }
         public bool InRow { get; internal set; }
-        public bool InColumn { get; internal set; }
-        public bool InColumnPanel { get; internal set; }
-        public bool InFilterPanel { get; internal set; }
     }
 }
