@@ -17,11 +17,11 @@ namespace FenneLia.Helper
             }
             if (Cfg.Instance.CertType == Enums.CertType.Test)
             {
-                cisUrl = "https://cistest.apis-it.hr:8449/FiskalizacijaServiceTest";
+                cisUrl = System.Configuration.ConfigurationManager.AppSettings["CisUrlTest"] ?? "https://cistest.apis-it.hr:8449/FiskalizacijaServiceTest";
             }
             else
             {
-                cisUrl = "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
+                cisUrl = System.Configuration.ConfigurationManager.AppSettings["CisUrl"] ?? "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
             }
 
         }
