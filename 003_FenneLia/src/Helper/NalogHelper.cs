@@ -7,7 +7,6 @@ using FenneLia.ModelLocal;
 using FenneLia.ModelLocal.SEPA;
 using BankovniIzvadak.ModelIzvadak;
 using Izvadak = FenneLia.Model.Izvadak;
-using CALNELIA.Repository;
 using CALNELIA.Utility;
 
 namespace FenneLia.Helper
