@@ -32,6 +32,14 @@ namespace FenneLia.ModelLocal
         ToPrinter = 9
     }
 
+    /// <summary>
+    /// Ključevi lokalnih opcija (Cache.GetOpc)
+    /// </summary>
+    public enum KonfigLokOpcEnum
+    {
+        QuotePrintAfterSave
+    }
+
     public enum IzvodStatus
     {
         OK = 0,
