@@ -635,7 +635,7 @@ namespace FenneLia.Data
 
         }
 
-        public static void Org(DevExpress.XtraEditors.GridLookUpEdit gridLkpEdit, FenneLiaEntities ctx, int fromTipOj, int toTipOj)
+        public static void Org(DevExpress.XtraEditors.GridLookUpEdit gridLkpEdit, FenneLiaEntities ctx, int fromTipOj = int.MinValue, int toTipOj = int.MaxValue)
         {
             gridLkpEdit.Properties.ValueMember = "ID";
             gridLkpEdit.Properties.DisplayMember = "Naziv";
@@ -683,7 +683,7 @@ namespace FenneLia.Data
 
         }
 
-        public static void OrgNoPod(DevExpress.XtraEditors.GridLookUpEdit gridLkpEdit, FenneLiaEntities ctx, int fromTipOj, int toTipOj)
+        public static void OrgNoPod(DevExpress.XtraEditors.GridLookUpEdit gridLkpEdit, FenneLiaEntities ctx, int fromTipOj = int.MinValue, int toTipOj = int.MaxValue)
         {
             gridLkpEdit.Properties.ValueMember = "ID";
             gridLkpEdit.Properties.DisplayMember = "Naziv";

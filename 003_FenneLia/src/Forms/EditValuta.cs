@@ -48,7 +48,7 @@ namespace FenneLia.Forms
         {
             valMax = new FenneLiaVal(ctx);
 
-            if (EditMode == CALNELIA.WindowsControls.Forms.FormEditMode.Edit)
+            if (EditMode == FormEditMode.Edit)
             {
                 rec = ctx.Val.Find(IDRec);
                 txtKod.Text = rec.Kod.ToString();
