@@ -12,8 +12,14 @@ namespace FenneLia.ModelLocal
         public string VSName { get; set; }
         public string ValN { get; set; }
         public decimal Iznos { get; set; }
-        public decimal IznosDuguje => IDP == (int)Enums.IDP.Duguje ? Iznos : 0;
-        public decimal IznosPotrazuje => IDP == (int)Enums.IDP.Potrazuje ? Iznos : 0;
+        public decimal IznosDuguje
+        {
+            get { return IDP == (int)Enums.IDP.Duguje ? Iznos : 0; }
+        }
+        public decimal IznosPotrazuje
+        {
+            get { return IDP == (int)Enums.IDP.Potrazuje ? Iznos : 0; }
+        }
         public decimal Saldo { get; set; }
         public decimal SaldoShadow { get; set; }
         public string Opis { get; set; }

@@ -14,7 +14,10 @@ namespace FenneLia.ModelLocal
         public int NP { get; set; }
         public string NPN { get; set; }
         public int? IDVeza { get; set; }
-        public string IDVezaDisplay => IDVeza?.ToString() ?? "";
+        public string IDVezaDisplay
+        {
+            get { return IDVeza?.ToString() ?? ""; }
+        }
         public string BrojDokumenta { get; set; }
         public DateTime DatStavke { get; set; }
         public DateTime DatDospijeca { get; set; }
@@ -30,8 +33,14 @@ namespace FenneLia.ModelLocal
         public decimal IznVal { get; set; }
         public decimal IznPrim { get; set; }
         public decimal IznSec { get; set; }
-        public decimal IznosDuguje => IDP == (int)Enums.IDP.Duguje ? IznVal : 0;
-        public decimal IznosPotrazuje => IDP == (int)Enums.IDP.Potrazuje ? IznVal : 0;
+        public decimal IznosDuguje
+        {
+            get { return IDP == (int)Enums.IDP.Duguje ? IznVal : 0; }
+        }
+        public decimal IznosPotrazuje
+        {
+            get { return IDP == (int)Enums.IDP.Potrazuje ? IznVal : 0; }
+        }
         public decimal SaldoVal { get; set; }
         public decimal SaldoPrim { get; set; }
         public decimal SaldoSec { get; set; }
