@@ -259,7 +259,7 @@ namespace FenneLia.Data
         {
             ImageCollection imageCollection = new ImageCollection();
             cmb.SmallImages = imageCollection;
-            string graphicsDir = AppSpecific.GraphicsDir(graphicsPath) + "\\";
+            string graphicsDir = AppSpecific.GraphicsDir(graphicsPath) + System.IO.Path.DirectorySeparatorChar;
             int itemIdx = 0;
             foreach (var item in items)
             {
