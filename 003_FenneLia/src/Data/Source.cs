@@ -204,6 +204,46 @@ namespace FenneLia.Data
             return r.ID.ToString();
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from r in ctx.Rac
+                    join p in ctx.Partner on r.IDPartner_Racun equals p.ID
+                    join v in ctx.Val on r.IDVal equals v.ID
+                    join np in ctx.Ozv on new { Ozn = "NP", Vri = r.NP } equals new { Ozn = np.OZN, Vri = np.Vri } into npl
+                    from np in npl.DefaultIfEmpty()
+                    join u in ctx.Usr on r.SysUser equals u.ID into ul
+                    from u in ul.DefaultIfEmpty()
+                    join vz in ctx.Rac on r.Veza_IDDoc equals (int?)vz.ID into vzl
+                    from vz in vzl.DefaultIfEmpty()
+                    join rn in ctx.RadNal on r.IDRadNal equals (int?)rn.ID into rnl
+                    from rn in rnl.DefaultIfEmpty()
+                    where r.IDPod == Cfg.Instance.IDPod && r.VS == (int)Enums.VSDoc.Ponuda
+                    orderby r.ID descending
+                    select new
+                    {
+                        r.ID,
+                        r.VS,
+                        PRILOG = ctx.RacPrilog.Any(x => x.IDRac == r.ID) ? 1 : 0,
+                        r.Godina,
+                        r.Broj,
+                        r.DatIzrade,
+                        p.Naziv,
+                        v.Kod,
+                        NP = np.Naziv,
+                        r.ValRac,
+                        r.PrimRac,
+                        r.SecRac,
+                        Veza = (int?)vz.Broj,
+                        Korisnik = u.Naziv,
+                        VezaRadNal = (int?)rn.Broj,
+                        VezaKupac = r.Doc_Vas
+                    }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities DB = new FenneLiaEntities();

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using MK.Utility;
 using FenneLia.Model;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace FenneLia.Data
@@ -17,6 +18,50 @@ namespace FenneLia.Data
             SourceSet = typeof(RadNal);
 
             EditableFormType = typeof(Forms.EditRadNal);
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from n in ctx.RadNal
+                    join p in ctx.Partner on n.IDPartner_RadniNalog equals p.ID
+                    join r in ctx.Roba on n.IDRoba equals r.ID
+                    join v in ctx.Val on n.IDVal equals v.ID
+                    join k in ctx.Klas on p.IDKlas equals k.ID into kl
+                    from k in kl.DefaultIfEmpty()
+                    join np in ctx.Ozv on new { Ozn = "NP", Vri = n.NP } equals new { Ozn = np.OZN, Vri = np.Vri } into npl
+                    from np in npl.DefaultIfEmpty()
+                    join rad in ctx.Rad on n.IDRad equals rad.ID into radl
+                    from rad in radl.DefaultIfEmpty()
+                    join vz in ctx.RadNal on n.Veza_IDDoc equals (int?)vz.ID into vzl
+                    from vz in vzl.DefaultIfEmpty()
+                    join rac in ctx.Rac on n.IDRac equals (int?)rac.ID into racl
+                    from rac in racl.DefaultIfEmpty()
+                    where n.IDPod == Cfg.Instance.IDPod
+                    orderby n.ID descending
+                    select new
+                    {
+                        n.ID,
+                        n.Veza_IDDoc,
+                        GrupaPartnera = k.Naziv,
+                        n.VS,
+                        n.Broj,
+                        n.RnBrSer,
+                        n.DatIsporuke,
+                        n.DatDokumenta,
+                        n.DatPrijava,
+                        NazivPartnera = p.Naziv,
+                        NazivRobe = r.Naziv,
+                        Korisnik = rad.Naziv,
+                        n.RNSTS,
+                        NP = np.Naziv,
+                        v.Kod,
+                        Veza = vz == null ? "" : vz.Broj.ToString(),
+                        Racun = rac == null ? "" : rac.Broj.ToString() + "/" + rac.Prostor + "/" + rac.Blagajna.ToString()
+                    }
+            };
         }
 
         public override int Delete(object id)

@@ -329,6 +329,7 @@ namespace FenneLia.Forms
       else
       {
         rh.FoundUvj = r.Uvj;
+        rh.FoundKatPartner = r.KatPartner;
         txtCij.Text = r.Uvj.Cijena.ToString();
         txtRabDet.Text = r.Uvj.RabatPosto.ToString();
         lblPorezDet.Text = r.Uvj.IDPorezDet.ToString();

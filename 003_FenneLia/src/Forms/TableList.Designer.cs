@@ -477,10 +477,10 @@ namespace FenneLia.Forms
         }
         #endregion
 
-        private DevExpress.XtraGrid.GridControl gc;
-        private DevExpress.XtraGrid.Views.Grid.GridView gv;
-        private DevExpress.XtraBars.BarManager barMgr;
-        private DevExpress.XtraBars.Bar bar1;
+        protected DevExpress.XtraGrid.GridControl gc;
+        protected DevExpress.XtraGrid.Views.Grid.GridView gv;
+        protected DevExpress.XtraBars.BarManager barMgr;
+        protected DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarButtonItem btnNew;
         private DevExpress.XtraBars.BarButtonItem btnEdit;
         private DevExpress.XtraBars.BarButtonItem btnDel;

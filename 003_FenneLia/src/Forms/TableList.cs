@@ -725,7 +725,7 @@ namespace FenneLia.Forms
             DevEx.RestoreLayout(gv, DataClass.GetType().ToString());
         }
 
-        private void Reload(FormEditMode mode, object id)
+        protected void Reload(FormEditMode mode, object id)
         {
             hlp.Reload(mode, id);
             DataClass.AfterReload(gv);
@@ -789,6 +789,10 @@ namespace FenneLia.Forms
             {
                 addParams = new DataListHelper.FormAddParams(AddRacunTip);
             }
+            if (DataClass as SrcRac != null)
+            {
+                addParams = new DataListHelper.FormAddParams(AddRacunBlagajna);
+            }
             if (DataClass as SrcAppMsg != null)
             {
                 ShowAppMsg();
@@ -831,6 +835,17 @@ namespace FenneLia.Forms
                 throw new Exception("Form is not of type  EditRac!");
             }
             frm.RacunMode = EditRac.RacMode.Ponuda;
+        }
+
+        void AddRacunBlagajna(Form f)
+        {
+            EditRac frm = f as EditRac;
+            if (f as EditRac == null)
+            {
+                throw new Exception("Form is not of type  EditRac!");
+            }
+            frm.IDPProstor = (DataClass as SrcRac).IDProstor;
+            frm.IDBlagajna = (DataClass as SrcRac).IDBlagajna;
         }
 
         //---

@@ -23,6 +23,7 @@ namespace FenneLia.Helper
             {
                 cisUrl = System.Configuration.ConfigurationManager.AppSettings["CisUrl"] ?? "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
             }
+            fs.CreateFiskDirs();
 
         }
         public bool ProvjeraVeze()
