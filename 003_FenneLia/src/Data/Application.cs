@@ -116,6 +116,11 @@ namespace FenneLia.Data {
             SourceSet = typeof(Model.Stv);
             EditableFormType = typeof(Forms.EditStv);
         }
+        public override LinqServerModeSource DataSource() {
+            LinqServerModeSource ls = new LinqServerModeSource();
+            ls.QueryableSource = new FenneLia.Helper.SKHelper().GetStvDisp(ctx);
+            return ls;
+        }
         public override int Delete(object id) {
             FenneLiaEntities ctx = new Model.FenneLiaEntities();
             Model.Stv js = ctx.Stv.Find(id);

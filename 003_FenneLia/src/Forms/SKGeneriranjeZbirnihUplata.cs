@@ -562,6 +562,69 @@ delete from stv where vs in (751,251)
             pnlLower.Visible = visible;
         }
 
+        /// <summary>
+        /// Zbirne uplate (StvGot) u gornjoj tablici
+        /// </summary>
+        private void DisplayNaloziZaZatvaranje()
+        {
+            var q = skHlp.FilterStvDisp(skHlp.GetStvGotDisp(ctx), bwParam.From, bwParam.To, txtBrojIzvoda.Text, edtPar_.Rec,
+                chkOtv.Checked, chkZat.Checked, chkKupci.Checked, chkDobavljaci.Checked, null);
+
+            bool wasInLoad = inLoad;
+            inLoad = true;
+            gc.DataSource = new BindingList<StvDisp>(q.ToList());
+            inLoad = wasInLoad;
+            DisplayOtvoreniZaPartnera(true);
+        }
+
+        /// <summary>
+        /// Otvoreni računi plaćeni načinom plaćanja zbirne uplate, za generiranje uplata.
+        /// setDates: razdoblje računa do datuma zbirne uplate, inače razdoblje upisano u donjem dijelu
+        /// </summary>
+        private void DisplayOtvoreniZaPartnera(bool setDates)
+        {
+            SetLowerGridCopntrolVisibility(true);
+            var upper = gv.GetFocusedRow() as StvDisp;
+            if (upper == null)
+            {
+                gcStvPar.DataSource = new BindingList<StvDisp>();
+                UpdateSelSum();
+                return;
+            }
+            if (setDates || dtStvOd.Text == "" || dtStvDo.Text == "")
+            {
+                dtStvOd.DateTime = bwParam.From;
+                dtStvDo.DateTime = upper.DatStavke;
+            }
+            DateTime od = Util.NullifyDate(dtStvOd.DateTime);
+            DateTime doNext = Util.NullifyDate(dtStvDo.DateTime).AddDays(1);
+
+            vsUpperFilterStv = skHlp.GetFilterZatvaranja(100);
+            var q = skHlp.GetStvDisp(ctx).Where(x => x.NP == upper.NP && x.IDVal == upper.IDVal && vsUpperFilterStv.Contains(x.VS)
+                && x.DatStavke >= od && x.DatStavke < doNext);
+            if (!chkLowerZatvorene.Checked)
+                q = q.Where(x => x.IDOKST == (int)Enums.StvStatus.Otvoreno);
+            gcStvPar.DataSource = new BindingList<StvDisp>(q.OrderBy(x => x.DatStavke).ThenBy(x => x.ID).ToList());
+            UpdateSelSum();
+        }
+
+        /// <summary>
+        /// Uplate generirane iz zbirne uplate (VS 100, veza na zbirnu uplatu)
+        /// </summary>
+        private void DisplayGeneriranihUplata()
+        {
+            var upper = gv.GetFocusedRow() as StvDisp;
+            SetLowerGridCopntrolVisibility(false);
+            if (upper == null)
+            {
+                gcStvPar.DataSource = new BindingList<StvDisp>();
+                return;
+            }
+            var q = skHlp.GetStvDisp(ctx).Where(x => x.VS == 100 && x.IDVeza == upper.ID);
+            gcStvPar.DataSource = new BindingList<StvDisp>(q.OrderBy(x => x.ID).ToList());
+            UpdateSelSum();
+        }
+
         private void UpdateSelSum()
         {
             int l = gc.Left;

@@ -332,6 +332,29 @@ namespace FenneLia.Forms
     private void SumAll()
     {
     }
+
+    private void DisplayNaloziZaZatvaranje()
+    {
+        if (!(edtPar_.Rec is FenneLia.Model.Partner))
+        {
+            gc.DataSource = new BindingList<StvDisp>();
+            return;
+        }
+        SKHelper skHlp = new SKHelper();
+        List<int> vsOstale = SKHelper.VSPlacanje.Concat(SKHelper.VSPlacanjeStorno).Concat(SKHelper.VSOK).ToList();
+        List<int> vs = new List<int>();
+        if (chkVSPlacanje.Checked) vs.AddRange(SKHelper.VSPlacanje);
+        if (chkVSPlacanjeStorno.Checked) vs.AddRange(SKHelper.VSPlacanjeStorno);
+        if (chkVSOK.Checked) vs.AddRange(SKHelper.VSOK);
+
+        var q = skHlp.FilterStvDisp(skHlp.GetStvDisp(ctx), bwParam.From, bwParam.To, "", edtPar_.Rec,
+            chkOtv.Checked, chkZat.Checked, chkKupci.Checked, chkDobavljaci.Checked, null);
+        if (chkVSStavke.Checked)
+            q = q.Where(x => vs.Contains(x.VS) || !vsOstale.Contains(x.VS));
+        else
+            q = q.Where(x => vs.Contains(x.VS));
+        gc.DataSource = new BindingList<StvDisp>(q.ToList());
+    }
     private void SetGridUpper()
     {
        SKGui.SetGridUpper(gv);

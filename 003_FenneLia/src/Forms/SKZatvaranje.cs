@@ -565,6 +565,41 @@ delete from stv where vs in (751,251)
         }
 
 
+        void DisplayNaloziZaZatvaranje()
+        {
+            List<int> vs = new List<int>();
+            if (chkVSPlacanje.Checked) vs.AddRange(SKHelper.VSPlacanje);
+            if (chkVSPlacanjeStorno.Checked) vs.AddRange(SKHelper.VSPlacanjeStorno);
+            if (chkVSOK.Checked) vs.AddRange(SKHelper.VSOK);
+
+            var q = skHlp.FilterStvDisp(skHlp.GetStvDisp(ctx), bwParam.From, bwParam.To, txtBrojIzvoda.Text, edtPar_.Rec,
+                chkOtv.Checked, chkZat.Checked, chkKupci.Checked, chkDobavljaci.Checked, vs);
+
+            bool wasInLoad = inLoad;
+            inLoad = true;
+            gc.DataSource = new BindingList<StvDisp>(q.ToList());
+            inLoad = wasInLoad;
+            DisplayOtvoreniZaPartnera();
+        }
+
+        void DisplayOtvoreniZaPartnera()
+        {
+            var upper = gv.GetFocusedRow() as StvDisp;
+            if (upper == null)
+            {
+                gcStvPar.DataSource = new BindingList<StvDisp>();
+                UpdateSelSum();
+                return;
+            }
+            vsUpperFilterStv = skHlp.GetFilterZatvaranja(upper.VS);
+            var q = skHlp.GetStvDisp(ctx).Where(x => x.IDPartner == upper.IDPartner && vsUpperFilterStv.Contains(x.VS));
+            if (!chkLowerZatvorene.Checked)
+                q = q.Where(x => x.IDOKST == (int)Enums.StvStatus.Otvoreno);
+            gcStvPar.DataSource = new BindingList<StvDisp>(q.OrderBy(x => x.DatDospijeca).ThenBy(x => x.ID).ToList());
+            lblPartner.Text = "Otvorene stavke - " + upper.Naziv;
+            UpdateSelSum();
+        }
+
         void SetGridUpper()
         {
             SKGui.SetGridUpper(gv);

@@ -66,6 +66,180 @@ namespace FenneLia.Helper
             return vsToFilter;
         }
 
+        /// <summary>
+        /// Vrste stavaka po izboru na ekranima SK: plaćanja, storno plaćanja i obavijesti o knjiženju (OK)
+        /// </summary>
+        public static readonly List<int> VSPlacanje = new List<int> { 100, 210 };
+        public static readonly List<int> VSPlacanjeStorno = new List<int> { 101, 211 };
+        public static readonly List<int> VSOK = new List<int> { 711, 721, 731, 741, 201, 221, 231, 241 };
+
+        /// <summary>
+        /// Stavke SK poduzeća za prikaz u gridovima (StvDisp)
+        /// </summary>
+        public IQueryable<StvDisp> GetStvDisp(FenneLiaEntities ctx)
+        {
+            return from s in ctx.Stv
+                   join p in ctx.Partner on s.IDPartner equals p.ID
+                   join v in ctx.Val on s.IDVal equals v.ID
+                   join ovs in ctx.Ozv.Where(o => o.OZN == "VS") on s.VS equals ovs.Vri into gvs
+                   from ovs in gvs.DefaultIfEmpty()
+                   join onp in ctx.Ozv.Where(o => o.OZN == "NP") on s.NP equals onp.Vri into gnp
+                   from onp in gnp.DefaultIfEmpty()
+                   join t in ctx.IzvadakTransakcija on (int?)s.ID equals t.IDStv into gt
+                   from t in gt.DefaultIfEmpty()
+                   join r in ctx.Rac on s.IDVeza equals (int?)r.ID into gr
+                   from r in gr.DefaultIfEmpty()
+                   where s.IDPod == Cfg.Instance.IDPod
+                   select new StvDisp
+                   {
+                       ID = s.ID,
+                       VS = s.VS,
+                       VSN = ovs.Naziv,
+                       NP = s.NP,
+                       NPN = onp.Naziv,
+                       IDVeza = s.IDVeza,
+                       BrojDokumenta = s.BrojDokumenta,
+                       DatStavke = s.DatStavke,
+                       DatDospijeca = s.DatDospijeca,
+                       DatObveze = s.DatObveze,
+                       IDPartner = s.IDPartner,
+                       SIFF = p.SIFF,
+                       Naziv = p.Naziv,
+                       Opis = s.Opis,
+                       IDVal = s.IDVal,
+                       VALN = v.Kod,
+                       TecValIzn = s.TecValIzn,
+                       IDP = s.IDP,
+                       IznVal = s.IznVal,
+                       IznPrim = s.IznPrim,
+                       IznSec = s.IznSec,
+                       SaldoVal = s.SaldoVal,
+                       SaldoPrim = s.SaldoPrim,
+                       SaldoSec = s.SaldoSec,
+                       IDOKST = s.IDOKST,
+                       StvStatus = s.SaldoVal == 0 ? (int)Enums.StvStatus.Zatvoreno : s.SaldoVal == s.IznVal ? (int)Enums.StvStatus.Otvoreno : (int)Enums.StvStatus.OtvorenoDijelom,
+                       PozivPlat = t.PozivPlatitelj,
+                       PozivPrim = t != null ? t.PozivPrimatelj : (s.VS == 710 || s.VS == 711) && r != null ? "HR" + r.Model + " " + r.Poziv : null,
+                       Izvod = s.IzvodBroj
+                   };
+        }
+
+        /// <summary>
+        /// Zbirne uplate (StvGot) za prikaz u gridovima (StvDisp)
+        /// </summary>
+        public IQueryable<StvDisp> GetStvGotDisp(FenneLiaEntities ctx)
+        {
+            return from s in ctx.StvGot
+                   join p in ctx.Partner on s.IDPartner equals p.ID
+                   join v in ctx.Val on s.IDVal equals v.ID
+                   join ovs in ctx.Ozv.Where(o => o.OZN == "VS") on s.VS equals ovs.Vri into gvs
+                   from ovs in gvs.DefaultIfEmpty()
+                   join onp in ctx.Ozv.Where(o => o.OZN == "NP") on s.NP equals onp.Vri into gnp
+                   from onp in gnp.DefaultIfEmpty()
+                   join t in ctx.IzvadakTransakcija on (int?)s.ID equals t.IDStvGot into gt
+                   from t in gt.DefaultIfEmpty()
+                   where s.IDPod == Cfg.Instance.IDPod
+                   select new StvDisp
+                   {
+                       ID = s.ID,
+                       VS = s.VS,
+                       VSN = ovs.Naziv,
+                       NP = s.NP,
+                       NPN = onp.Naziv,
+                       IDVeza = s.IDVeza,
+                       BrojDokumenta = s.BrojDokumenta,
+                       DatStavke = s.DatStavke,
+                       DatDospijeca = s.DatDospijeca,
+                       DatObveze = s.DatObveze,
+                       IDPartner = s.IDPartner,
+                       SIFF = p.SIFF,
+                       Naziv = p.Naziv,
+                       Opis = s.Opis,
+                       IDVal = s.IDVal,
+                       VALN = v.Kod,
+                       TecValIzn = s.TecValIzn,
+                       IDP = s.IDP,
+                       IznVal = s.IznVal,
+                       IznPrim = s.IznPrim,
+                       IznSec = s.IznSec,
+                       SaldoVal = s.SaldoVal,
+                       SaldoPrim = s.SaldoPrim,
+                       SaldoSec = s.SaldoSec,
+                       IDOKST = s.IDOKST,
+                       StvStatus = s.SaldoVal == 0 ? (int)Enums.StvStatus.Zatvoreno : s.SaldoVal == s.IznVal ? (int)Enums.StvStatus.Otvoreno : (int)Enums.StvStatus.OtvorenoDijelom,
+                       PozivPlat = t.PozivPlatitelj,
+                       PozivPrim = t.PozivPrimatelj,
+                       Izvod = s.IzvodBroj
+                   };
+        }
+
+        /// <summary>
+        /// Filtar gornje tablice ekrana SK po izboru korisnika
+        /// </summary>
+        public IQueryable<StvDisp> FilterStvDisp(IQueryable<StvDisp> q, DateTime from, DateTime to, string brojIzvoda, object partner,
+            bool otvorene, bool zatvorene, bool kupci, bool dobavljaci, List<int> vs)
+        {
+            int izvod;
+            if (int.TryParse(brojIzvoda, out izvod))
+            {
+                q = q.Where(x => x.Izvod == izvod);
+            }
+            else
+            {
+                DateTime toNext = to.Date.AddDays(1);
+                q = q.Where(x => x.DatStavke >= from && x.DatStavke < toNext);
+            }
+            if (partner is Partner)
+            {
+                int idPartner = ((Partner)partner).ID;
+                q = q.Where(x => x.IDPartner == idPartner);
+            }
+            if (!otvorene) q = q.Where(x => x.IDOKST != (int)StvStatus.Otvoreno);
+            if (!zatvorene) q = q.Where(x => x.IDOKST != (int)StvStatus.Zatvoreno);
+            if (!kupci) q = q.Where(x => x.VS < 100 || x.VS >= 200 && x.VS < 700);
+            if (!dobavljaci) q = q.Where(x => x.VS < 200 || x.VS >= 300);
+            if (vs != null) q = q.Where(x => vs.Contains(x.VS));
+            return q.OrderBy(x => x.DatStavke).ThenBy(x => x.ID);
+        }
+
+        /// <summary>
+        /// Zatvaranja u kojima stavka sudjeluje kao gornja ili kao zatvorena stavka
+        /// </summary>
+        public List<SKHistItem> GetPovijest(int idStv)
+        {
+            var ctx = new FenneLiaEntities();
+            return (from z in ctx.Ztv
+                    join s1 in ctx.Stv on z.IDStv equals s1.ID
+                    join s2 in ctx.Stv on z.IDStvVeza equals s2.ID
+                    join v1 in ctx.Val on s1.IDVal equals v1.ID
+                    join v2 in ctx.Val on s2.IDVal equals v2.ID
+                    join o1 in ctx.Ozv.Where(o => o.OZN == "VS") on s1.VS equals o1.Vri into g1
+                    from o1 in g1.DefaultIfEmpty()
+                    join o2 in ctx.Ozv.Where(o => o.OZN == "VS") on s2.VS equals o2.Vri into g2
+                    from o2 in g2.DefaultIfEmpty()
+                    where (z.IDStv == idStv || z.IDStvVeza == idStv) && z.IZAP == (int)IZAP.MASTER_VEZA
+                    orderby z.DatumZatvaranja, z.ID
+                    select new SKHistItem
+                    {
+                        IDStv = z.IDStv,
+                        VS1 = s1.VS,
+                        VSN1 = o1.Naziv,
+                        IDStvVeza = z.IDStvVeza,
+                        VS2 = s2.VS,
+                        VSN2 = o2.Naziv,
+                        DatumZatvaranja = z.DatumZatvaranja,
+                        IZAP = z.IZAP,
+                        IADD = z.IADD,
+                        IznVal = z.IznVal,
+                        VALN1 = v1.Kod,
+                        IznStv = z.IznStv,
+                        VALN2 = v2.Kod,
+                        IznPrim = z.IznPrim,
+                        IznSec = z.IznSec,
+                        GUID = z.GUID
+                    }).ToList();
+        }
+
         public bool Zatvori(StvDisp master, BindingList<FenneLia.ModelLocal.StvDisp> stvList, BindingList<SKItem> listaZatvaranja)
         {
             using (var ctx = new FenneLiaEntities())

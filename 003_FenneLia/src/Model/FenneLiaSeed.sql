@@ -263,6 +263,15 @@ INSERT INTO Drz (Naziv, NazivEng, Kod2, Kod3, KodNum, DRZKLAS, IDVal, PROM, SysU
 INSERT INTO Tecaj (Datum, IDVal, VRK, ValJed, Tecaj, SysUser, SysTime) VALUES
 ('2023-01-01T00:00:00', (SELECT ID FROM Val WHERE Kod = 'HRK'), 101, 1, 7.5345, 0, CURRENT_TIMESTAMP);
 
+-- Zakonska zatezna kamata (stopa ESB-a na glavne operacije refinanciranja na prvi dan polugodišta + 8 postotnih poena)
+INSERT INTO Kamata (KAMV, OdDatuma, Stopa, KAMGM, PROM, SysUser, SysTime) VALUES
+(0, '2023-01-01T00:00:00', 10.50, 0, 0, 0, CURRENT_TIMESTAMP),
+(0, '2023-07-01T00:00:00', 12.00, 0, 0, 0, CURRENT_TIMESTAMP),
+(0, '2024-01-01T00:00:00', 12.50, 0, 0, 0, CURRENT_TIMESTAMP),
+(0, '2024-07-01T00:00:00', 12.25, 0, 0, 0, CURRENT_TIMESTAMP),
+(0, '2025-01-01T00:00:00', 11.15, 0, 0, 0, CURRENT_TIMESTAMP),
+(0, '2025-07-01T00:00:00', 10.15, 0, 0, 0, CURRENT_TIMESTAMP);
+
 INSERT INTO Konto (Konto, Naziv, NazivKratki, PROM, SysUser, SysTime) VALUES
 ('120', N'Potraživanja od kupaca', 'Kupci', 3, 0, CURRENT_TIMESTAMP),
 ('220', N'Obveze prema dobavljačima', N'Dobavljači', 3, 0, CURRENT_TIMESTAMP);

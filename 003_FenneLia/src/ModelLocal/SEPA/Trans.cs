@@ -9,7 +9,8 @@ namespace FenneLia.ModelLocal.SEPA
     {
         public enum VrstaStavke
         {
-            DBIT_Odobrenje
+            DBIT_Odobrenje,
+            CRDT_Terecenje
         }
 
         public VrstaStavke VrstaTranskcije { get; set; }

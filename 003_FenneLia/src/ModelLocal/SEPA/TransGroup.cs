@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace FenneLia.ModelLocal.SEPA
 {
@@ -20,5 +21,6 @@ namespace FenneLia.ModelLocal.SEPA
         public decimal DugIznos { get; set; }
         public decimal PotIznos { get; set; }
         public decimal NovoStanjeIznos { get; set; }
+        public List<Trans> Transakcije { get; set; } = new List<Trans>();
     }
 }
