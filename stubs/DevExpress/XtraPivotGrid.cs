@@ -1,6 +1,7 @@
 // Stands in for DevExpress (DevExpress.XtraPivotGrid): a pivot table. The rows of DataSource are grouped by the
 // visible fields of the row and column areas (dates by year or month when GroupInterval says so) and the data-area
-// fields are totalled per group, with grand totals; the result is shown in a read-only DataGridView. Own code.
+// fields are totalled per group, with grand totals; the result is shown in a read-only DataGridView;
+// a double click on a cell hands out the source rows behind it (drill-down). Own code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -155,11 +156,64 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowColumnGrandTotals { get; set; } = true;
     }
 
+    public delegate void PivotCellEventHandler(object sender, PivotCellEventArgs e);
+
+    public class PivotCellEventArgs : EventArgs
+    {
+        private readonly PivotGridControl pivot;
+        private readonly string rowKey;
+        private readonly string colKey;
+
+        internal PivotCellEventArgs(PivotGridControl pivot, string rowKey, string colKey)
+        {
+            this.pivot = pivot;
+            this.rowKey = rowKey;
+            this.colKey = colKey;
+        }
+
+        /// <summary>The data source rows totalled in this cell.</summary>
+        public PivotDrillDownDataSource CreateDrillDownDataSource()
+        {
+            return new PivotDrillDownDataSource(pivot.DrillDownRows(rowKey, colKey));
+        }
+    }
+
+    /// <summary>The rows behind a pivot cell, bindable to a grid.</summary>
+    public class PivotDrillDownDataSource : IListSource
+    {
+        private readonly DataTable rows;
+
+        internal PivotDrillDownDataSource(DataTable rows)
+        {
+            this.rows = rows;
+        }
+
+        public int RowCount
+        {
+            get { return rows.Rows.Count; }
+        }
+
+        public bool ContainsListCollection
+        {
+            get { return false; }
+        }
+
+        public IList GetList()
+        {
+            return rows.DefaultView;
+        }
+    }
+
     public class PivotGridControl : UserControl, IPrintable, IPrintTable
     {
         private readonly DataGridView grid;
         private object dataSource;
         private bool refreshPending;
+        private List<string> shownRowKeys = new List<string>();
+        private List<string> shownColKeys = new List<string>();
+
+        /// <summary>Double click on a cell of the table; e.CreateDrillDownDataSource() gives the rows behind it.</summary>
+        public event PivotCellEventHandler CellDoubleClick;
 
         public PivotGridControl()
         {
@@ -175,6 +229,14 @@ namespace DevExpress.XtraPivotGrid
                 BackgroundColor = System.Drawing.SystemColors.Window
             };
             Controls.Add(grid);
+            grid.CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < shownRowKeys.Count && e.ColumnIndex >= 0 && e.ColumnIndex < shownColKeys.Count
+                    && shownColKeys[e.ColumnIndex] != null)
+                {
+                    CellDoubleClick?.Invoke(this, new PivotCellEventArgs(this, shownRowKeys[e.RowIndex], shownColKeys[e.ColumnIndex]));
+                }
+            };
         }
 
         public PivotGridFieldCollection Fields { get; private set; }
@@ -220,6 +282,15 @@ namespace DevExpress.XtraPivotGrid
         /// <summary>The pivot table: one row per group of the row fields, one column per group of the column fields and data field.</summary>
         internal DataTable BuildTable()
         {
+            List<string> rk, ck;
+            return BuildTable(out rk, out ck);
+        }
+
+        /// <summary>The table, with the group key of each table row and of each data column (null for row-field columns, "*" for totals).</summary>
+        private DataTable BuildTable(out List<string> tableRowKeys, out List<string> tableColKeys)
+        {
+            tableRowKeys = new List<string>();
+            tableColKeys = new List<string>();
             List<PivotGridField> rowF = AreaFields(PivotArea.RowArea);
             List<PivotGridField> colF = AreaFields(PivotArea.ColumnArea);
             List<PivotGridField> dataF = AreaFields(PivotArea.DataArea);
@@ -227,6 +298,7 @@ namespace DevExpress.XtraPivotGrid
             foreach (PivotGridField f in rowF)
             {
                 t.Columns.Add(Unique(t, f.Title), typeof(object));
+                tableColKeys.Add(null);
             }
             IList rows = dataSource == null ? new ArrayList() : ListBindingHelper.GetList(dataSource) as IList ?? new ArrayList();
             PropertyDescriptorCollection props = dataSource == null ? PropertyDescriptorCollection.Empty : ListBindingHelper.GetListItemProperties(dataSource);
@@ -268,6 +340,7 @@ namespace DevExpress.XtraPivotGrid
                     string name = string.Join(" | ", ck.Select(Convert.ToString).Concat(dataF.Count > 1 || ck.Length == 0 ? new[] { f.Title } : new string[0]));
                     dataCols.Add(Unique(t, name));
                     t.Columns.Add(dataCols.Last(), typeof(decimal));
+                    tableColKeys.Add(KeyComparer.Text(ck));
                 }
             }
             if (colTotals)
@@ -275,17 +348,20 @@ namespace DevExpress.XtraPivotGrid
                 foreach (PivotGridField f in dataF)
                 {
                     t.Columns.Add(Unique(t, "Ukupno" + (dataF.Count > 1 ? " | " + f.Title : "")), typeof(decimal));
+                    tableColKeys.Add("*");
                 }
             }
             foreach (object[] rk in rowOrder)
             {
                 AddRow(t, rk, KeyComparer.Text(rk), colOrder, dataF, sums, colTotals);
+                tableRowKeys.Add(KeyComparer.Text(rk));
             }
             if (OptionsView.ShowRowGrandTotals && rowF.Count > 0)
             {
                 object[] total = new object[rowF.Count];
                 total[0] = "Ukupno";
                 AddRow(t, total, "*", colOrder, dataF, sums, colTotals);
+                tableRowKeys.Add("*");
             }
             return t;
         }
@@ -361,7 +437,7 @@ namespace DevExpress.XtraPivotGrid
             {
                 return;
             }
-            DataTable t = BuildTable();
+            DataTable t = BuildTable(out shownRowKeys, out shownColKeys);
             grid.DataSource = t;
             List<PivotGridField> rowF = AreaFields(PivotArea.RowArea);
             List<PivotGridField> dataF = AreaFields(PivotArea.DataArea);
@@ -377,6 +453,46 @@ namespace DevExpress.XtraPivotGrid
                 grid.Columns[i].DefaultCellStyle.Format = f != null && !string.IsNullOrEmpty(f.CellFormat.FormatString) ? f.CellFormat.FormatString : "N2";
                 grid.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
+        }
+
+        /// <summary>The rows of DataSource whose row and column groups are the given keys ("*" = any).</summary>
+        internal DataTable DrillDownRows(string rowKey, string colKey)
+        {
+            List<PivotGridField> rowF = AreaFields(PivotArea.RowArea);
+            List<PivotGridField> colF = AreaFields(PivotArea.ColumnArea);
+            IList rows = dataSource == null ? new ArrayList() : ListBindingHelper.GetList(dataSource) as IList ?? new ArrayList();
+            PropertyDescriptorCollection props = dataSource == null ? PropertyDescriptorCollection.Empty : ListBindingHelper.GetListItemProperties(dataSource);
+            Func<object, PivotGridField, object> get = (r, f) =>
+            {
+                PropertyDescriptor p = props.Find(f.FieldName ?? "", true);
+                return p == null ? null : p.GetValue(r);
+            };
+            DataTable source = rows.Count > 0 && rows[0] is DataRowView ? ((DataRowView)rows[0]).Row.Table : null;
+            DataTable t = source != null ? source.Clone() : new DataTable();
+            if (source == null)
+            {
+                foreach (PropertyDescriptor p in props)
+                {
+                    t.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                }
+            }
+            foreach (object r in rows)
+            {
+                if ((rowKey != "*" && KeyComparer.Text(rowF.Select(f => f.GroupValue(get(r, f))).ToArray()) != rowKey)
+                    || (colKey != "*" && KeyComparer.Text(colF.Select(f => f.GroupValue(get(r, f))).ToArray()) != colKey))
+                {
+                    continue;
+                }
+                if (source != null)
+                {
+                    t.ImportRow(((DataRowView)r).Row);
+                }
+                else
+                {
+                    t.Rows.Add(props.Cast<PropertyDescriptor>().Select(p => p.GetValue(r) ?? DBNull.Value).ToArray());
+                }
+            }
+            return t;
         }
 
         PrintTable IPrintTable.GetPrintTable()
