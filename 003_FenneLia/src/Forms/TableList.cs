@@ -105,7 +105,7 @@ namespace FenneLia.Forms
                     return;
                 }
 
-                Reports.ReportSources rs = new Reports.ReportSources();
+                FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
                 Model.FenneLiaEntities ctx = new Model.FenneLiaEntities();
                 foreach (int i in gv.GetSelectedRows())
                 {
@@ -195,7 +195,7 @@ namespace FenneLia.Forms
             }
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            Reports.ReportSources rs = new Reports.ReportSources();
+            FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
             rs.MainForm = this;
             List<int> l = new List<int>();
             foreach (int i in gv.GetSelectedRows())
@@ -269,7 +269,7 @@ namespace FenneLia.Forms
             }
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            Reports.ReportSources rs = new Reports.ReportSources();
+            FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
             rs.MainForm = this;
             List<int> l = new List<int>();
             foreach (int i in gv.GetSelectedRows())
@@ -566,7 +566,7 @@ namespace FenneLia.Forms
             }
             
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            Reports.ReportSources rs = new Reports.ReportSources();
+            FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
             rs.MainForm = this;
             List<int> l = new List<int>();
             foreach(int i in gv.GetSelectedRows())

@@ -421,6 +421,8 @@ INSERT INTO Menu ("order", "level", TreeCaption, FastRun, PicName, PrgCode, PrgN
 (270, 1, N'Predlošci dokumenata', 'DA_DocTemplate', 'view', 'PR0070', N'Predlošci dokumenata', N'Zaglavlja i podnožja dokumenata', N'Zaglavlja i podnožja dokumenata', 0, 1, 1, CURRENT_TIMESTAMP),
 (280, 1, 'Digitalni certifikat', 'MF_DigitalniCertifikat', 'login', 'PR0080', 'Digitalni certifikat', 'Certifikat za fiskalizaciju', 'Certifikat za fiskalizaciju', 0, 1, 1, CURRENT_TIMESTAMP),
 (290, 1, 'Provjera veze', 'MF_ProvjeraVeze', 'fiskalizacijastatus', 'PR0090', 'Provjera veze', 'Provjera veze s poreznom upravom', 'Provjera veze s poreznom upravom', 0, 1, 1, CURRENT_TIMESTAMP),
+(295, 1, N'Izvještaji prodaje', 'DA_Izvjestaj', 'reportpp', 'PR00900R', N'Izvještaji prodaje', N'Knjiga izlaznih računa', N'Knjiga izlaznih računa', 0, 1, 1, CURRENT_TIMESTAMP),
+(296, 1, N'Izvještaji radnih naloga', 'DA_Izvjestaj', 'reportpp', 'RN00900R', N'Izvještaji radnih naloga', N'Radni nalozi po robi i partnerima', N'Radni nalozi po robi i partnerima', 0, 1, 1, CURRENT_TIMESTAMP),
 (300, 0, 'Saldakonti', 'KL_Saldakonti', 'nodechild', 'SK00', 'Saldakonti', 'Otvorene stavke', 'Otvorene stavke', 0, 1, 1, CURRENT_TIMESTAMP),
 (310, 1, 'Stavke', 'DA_Stavka', 'view', 'SK0010', 'Stavke saldakonti', N'Stavke kupaca i dobavljača', N'Stavke kupaca i dobavljača', 0, 1, 1, CURRENT_TIMESTAMP),
 (320, 1, 'Zatvaranje', 'DA_Zatvaranje', 'zatvaranjepovijest', 'SK0020', 'Zatvaranje stavaka', 'Zatvaranje otvorenih stavaka', 'Zatvaranje otvorenih stavaka', 0, 1, 1, CURRENT_TIMESTAMP),
@@ -438,6 +440,7 @@ INSERT INTO Menu ("order", "level", TreeCaption, FastRun, PicName, PrgCode, PrgN
 (440, 1, N'Skladišne cijene', 'DA_SklCijene', 'view', 'SL0030', N'Skladišne cijene', N'Cijene na skladištu', N'Cijene na skladištu', 0, 1, 1, CURRENT_TIMESTAMP),
 (450, 1, N'Stanje skladišta', 'DA_SklPregled', 'view', 'SL0040', N'Stanje skladišta', 'Pregled zaliha', 'Pregled zaliha', 0, 1, 1, CURRENT_TIMESTAMP),
 (460, 1, N'Podešavanja skladišta', 'DA_SklPodesavanja', 'view', 'SL0050', N'Podešavanja skladišta', N'Skladišni modeli', N'Skladišni modeli', 0, 1, 1, CURRENT_TIMESTAMP),
+(465, 1, N'Izvještaji nabave', 'DA_Izvjestaj', 'reportpp', 'NB00900R', N'Izvještaji nabave', 'Kalkulacije', 'Kalkulacije', 0, 1, 1, CURRENT_TIMESTAMP),
 (470, 0, 'PDV', 'KL_Pdv', 'nodechild', 'PD00', 'PDV', 'Porez na dodanu vrijednost', 'Porez na dodanu vrijednost', 0, 1, 1, CURRENT_TIMESTAMP),
 (480, 1, 'Stavke PDV-a', 'DA_PdvStavke', 'view', 'PD0010', 'Stavke PDV-a', 'Knjige URA i IRA', 'Knjige URA i IRA', 0, 1, 1, CURRENT_TIMESTAMP),
 (490, 1, 'Periodi', 'DA_PdvPeriod', 'view', 'PD0020', 'PDV periodi', 'Otvaranje i zatvaranje perioda', 'Otvaranje i zatvaranje perioda', 0, 1, 1, CURRENT_TIMESTAMP),
@@ -449,6 +452,7 @@ INSERT INTO Menu ("order", "level", TreeCaption, FastRun, PicName, PrgCode, PrgN
 (550, 1, 'Knjige KPI', 'DA_Kpi', 'view', 'OB0010', 'Knjige KPI', 'Knjige po godinama', 'Knjige po godinama', 0, 1, 1, CURRENT_TIMESTAMP),
 (560, 1, 'Primici i izdaci', 'DA_KpiPrimitakIzdatak', 'view', 'OB0020', 'Primici i izdaci', 'Stavke knjige', 'Stavke knjige', 0, 1, 1, CURRENT_TIMESTAMP),
 (570, 1, N'Preuzimanje računa', 'DA_KpiZaprimanje', 'view', 'OB0030', 'Preuzimanje u KPI', N'Preuzimanje računa u KPI', N'Preuzimanje računa u KPI', 0, 1, 1, CURRENT_TIMESTAMP),
+(575, 1, N'Izvještaji KPI', 'DA_Izvjestaj', 'reportpp', 'OB00900R', N'Izvještaji KPI', 'Knjiga primitaka i izdataka', 'Knjiga primitaka i izdataka', 0, 1, 1, CURRENT_TIMESTAMP),
 (580, 0, N'Izvještaji', 'KL_Izvjestaji', 'nodechild', 'IZ00', N'Izvještaji', N'Izvještaji i analize', N'Izvještaji i analize', 0, 1, 1, CURRENT_TIMESTAMP),
 (590, 1, 'Analiza prodaje', 'DA_PivotPR', 'view', 'IZ0010', 'Analiza prodaje', 'Pivot prodaje', 'Pivot prodaje', 0, 1, 1, CURRENT_TIMESTAMP),
 (600, 1, 'Analiza novca', 'DA_PivotNO', 'view', 'IZ0020', 'Analiza novca', 'Pivot saldakonti', 'Pivot saldakonti', 0, 1, 1, CURRENT_TIMESTAMP),
@@ -473,6 +477,48 @@ INSERT INTO Menu ("order", "level", TreeCaption, FastRun, PicName, PrgCode, PrgN
 (790, 1, 'Sigurnosna kopija', 'MF_Backup', 'backup', 'AD0140', 'Sigurnosna kopija', 'Backup i restore baze', 'Backup i restore baze', 1, 1, 1, CURRENT_TIMESTAMP);
 INSERT INTO Prg (PRG, Naziv, Opis, OVL, SysUser, SysTime)
 SELECT PrgCode, PrgName, PrgDesc, CASE WHEN GetAuth = 1 THEN 999 ELSE 0 END, 0, CURRENT_TIMESTAMP FROM Menu;
+
+-- Izvještaji (Reports/Sources): Report.Class je klasa izvora, ReportParam.Table tablica ili pogled upita (pogledi vw* su T-SQL na SQL Serveru).
+-- Editor: dat = datum, chk = provjera i izbor (EditorSource = Forms/Reports/Validation), prazno = upis; DefaultFrom/To: IDPod, StartEndMonth.
+INSERT INTO ReportGroup (Code, Name, SysUser, SysTime) VALUES
+('IZ', N'Opći izvještaji', 0, CURRENT_TIMESTAMP), ('PR', 'Prodaja', 0, CURRENT_TIMESTAMP), ('RN', 'Radni nalozi', 0, CURRENT_TIMESTAMP),
+('NB', 'Nabava', 0, CURRENT_TIMESTAMP), ('OB', 'Obrt - KPI', 0, CURRENT_TIMESTAMP);
+INSERT INTO Report (IDReportGroup, Code, Class, Name, "desc", Activity, SortOrder, UserControl, UserCode, SysUser, SysTime)
+SELECT g.ID, v.Code, v.Class, v.Name, v.Opis, 1, v.SortOrder, v.UC, '', 0, CURRENT_TIMESTAMP FROM ReportGroup g JOIN (VALUES
+('IZ', 'IZ0010R', 'FenneLia.Reports.Sources.Partneri', 'Partneri', N'Popis partnera', 10, ''),
+('PR', 'PR009R', 'FenneLia.Reports.Sources.PR_KnjigaIFA', N'Knjiga izlaznih računa', N'Knjiga izlaznih računa (IFA)', 90, 'PRKnjigaIFA'),
+('RN', 'RN0020R', 'FenneLia.Reports.Sources.RN_PoRobi', 'Radni nalozi po robi', 'Radni nalozi po robi', 20, ''),
+('RN', 'RN0030', 'FenneLia.Reports.Sources.RN_PoPartneru_Robi', 'Radni nalozi po partneru i robi', 'Radni nalozi po partneru i robi', 30, ''),
+('RN', 'RN0035', 'FenneLia.Reports.Sources.RN_RadniNalog_Lista', 'Popis radnih naloga', 'Popis radnih naloga', 35, ''),
+('NB', 'NB0010R', 'FenneLia.Reports.Sources.NB_Kalkulacije', 'Kalkulacije', 'Kalkulacije ulaza', 10, ''),
+('OB', 'OB0010R', 'FenneLia.Reports.Sources.OB_KnjigaKPI', 'Knjiga primitaka i izdataka', 'Knjiga primitaka i izdataka (KPI)', 10, '')
+) v (Grp, Code, Class, Name, Opis, SortOrder, UC) ON g.Code = v.Grp;
+INSERT INTO ReportParam (IDReport, Sn, Name, Activity, FieldID, Field, FieldType, "table", Editor, EditorSource, DefaultFrom, DefaultTo, SysUser, SysTime)
+SELECT r.ID, v.Sn, v.Name, 1, v.Fld, v.Fld, v.Typ, v.Tbl, v.Edt, v.Src, v.DefOd, v.DefDo, 0, CURRENT_TIMESTAMP FROM Report r JOIN (VALUES
+('IZ0010R', 1, N'Šifra partnera', 'SIFF', 'string', 'Partner', 'chk', 'partner', '', ''),
+('IZ0010R', 2, 'Naziv', 'Naziv', 'string', 'Partner', '', 'none', '', ''),
+('PR009R', 1, N'Poduzeće', 'IDPod', 'int', 'vwPR_KnjigaIFA', 'chk', 'poduzece', 'IDPod', 'IDPod'),
+('PR009R', 2, 'Datum isporuke', 'DatIsporuke', 'date', 'vwPR_KnjigaIFA', 'dat', 'none', 'StartEndMonth', 'StartEndMonth'),
+('PR009R', 3, 'Partner', 'SIFF', 'string', 'vwPR_KnjigaIFA', 'chk', 'partner', '', ''),
+('PR009R', 4, 'Valuta', 'Valuta', 'string', 'vwPR_KnjigaIFA', 'chk', 'valuta', '', ''),
+('RN0020R', 1, N'Poduzeće', 'IDPod', 'int', 'vwRN_PoRobi', 'chk', 'poduzece', 'IDPod', 'IDPod'),
+('RN0020R', 2, 'Datum naloga', 'DatDokumenta', 'date', 'vwRN_PoRobi', 'dat', 'none', 'StartEndMonth', 'StartEndMonth'),
+('RN0020R', 3, 'Roba', 'IDENT', 'string', 'vwRN_PoRobi', 'chk', 'roba', '', ''),
+('RN0030', 1, N'Poduzeće', 'IDPod', 'int', 'vwRN_PoPartneru_Robi', 'chk', 'poduzece', 'IDPod', 'IDPod'),
+('RN0030', 2, 'Datum naloga', 'DatDokumenta', 'date', 'vwRN_PoPartneru_Robi', 'dat', 'none', 'StartEndMonth', 'StartEndMonth'),
+('RN0030', 3, 'Partner', 'SIFF', 'string', 'vwRN_PoPartneru_Robi', 'chk', 'partner', '', ''),
+('RN0030', 4, 'Roba', 'IDENT', 'string', 'vwRN_PoPartneru_Robi', 'chk', 'roba', '', ''),
+('RN0035', 1, N'Poduzeće', 'IDPod', 'int', 'vwRN_RadniNalog_Lista', 'chk', 'poduzece', 'IDPod', 'IDPod'),
+('RN0035', 2, 'Datum naloga', 'DatDokumenta', 'date', 'vwRN_RadniNalog_Lista', 'dat', 'none', 'StartEndMonth', 'StartEndMonth'),
+('RN0035', 3, 'Partner', 'SIFF', 'string', 'vwRN_RadniNalog_Lista', 'chk', 'partner', '', ''),
+('RN0035', 4, 'Radnik', 'RAD', 'int', 'vwRN_RadniNalog_Lista', 'chk', 'radnik', '', ''),
+('NB0010R', 1, N'Poduzeće', 'IDPod', 'int', 'vwNB_Kalkulacija', 'chk', 'poduzece', 'IDPod', 'IDPod'),
+('NB0010R', 2, 'Datum kalkulacije', 'DatIzrade', 'date', 'vwNB_Kalkulacija', 'dat', 'none', 'StartEndMonth', 'StartEndMonth'),
+('NB0010R', 3, N'Dobavljač', 'SIFF', 'string', 'vwNB_Kalkulacija', 'chk', 'partner', '', ''),
+('OB0010R', 1, N'Poduzeće', 'IDPod', 'int', 'vwOB_KnjigaKPI', 'chk', 'poduzece', 'IDPod', 'IDPod'),
+('OB0010R', 2, 'Godina knjige', 'Godina', 'int', 'vwOB_KnjigaKPI', 'chk', 'kpi', '', ''),
+('OB0010R', 3, 'Datum', 'Datum', 'date', 'vwOB_KnjigaKPI', 'dat', 'none', 'StartEndMonth', 'StartEndMonth')
+) v (Code, Sn, Name, Fld, Typ, Tbl, Edt, Src, DefOd, DefDo) ON r.Code = v.Code;
 
 -- Registracija: zapis koji još nije pokrenut (RegData bez licence i ključa, StartCountDown 100)
 INSERT INTO Cpr (ID, Line) VALUES (1, '==gPhRXYEdWZS9CPK4jczVVb150L8EjPyNXVtVnT8ACIK4DZvBVb150L8EjPk9GUtVnT8ACIK4jb39GR05WdvNEdyFGdT9CPwATM+42dvREduV3bDRnchR3U8ACIK4zLgMHZJdHS8ACIK4TZtFmTyV2cVBHcB9CPrlmbzlmcvtGIv1WZE5TZtFmTyV2cVBHcBxDIgogPk9WayVGUkVGZuVGd4V0L8ADM6ADM6ADMUJjMtITMtMjMwIjPk9WayVGUkVGZuVGd4VEPgAiC+8GVklGbhZ1L8ADM6ADM6ADMUJjMtITMtMjMwIjPvRFZpxWYWxDIgogPt9mcGRWasFmVvwDMwoDMwoDMwQVMw0SMw0CNyAjM+02byZEZpxWYWxDIgogPlRXYERnchR3U0NncpZ0L8ADM6ADM6ADMUFDMtEDMtEDMwAjPlRXYERnchR3U0NncpZEPgAiC+MXd0FGdT52bpRXYyR3cpdWZS9CPkVGdhJHdzl2ZlJ1X09mT+MXd0FGdT52bpRXYyR3cpdWZSxDIgogPiU2YuFGdz5WatEWblh2YTxUTY9SMwAjMvcmcv5yM35yd3d3LvoDc0RHai0TazhnOz5GbthHIiEWblh2YTxUTY9SMwAjMvcmcv5yM35yd3d3LvoDc0RHai0DZzhnOz5GbthHIhRXYEdWZSxjC+8jI2ETLmRXdi0zZulGZvNmblBiIw4SMi0jbvl2cyVmdgwWb49DP');

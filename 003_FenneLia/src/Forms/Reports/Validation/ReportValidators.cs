@@ -223,6 +223,15 @@ namespace FenneLia.Forms.Reports.Validation
             FieldName = "Roba";
         }
 
+        public override LinqServerModeSource GetLookupSource()
+        {
+            LinqServerModeSource ls = new LinqServerModeSource()
+            {
+                QueryableSource = ctx.Roba.Where(i => i.IDPod == Cfg.Instance.IDPod && i.VKL >= VKLFrom && i.VKL <= VKLTo).Select(i => new { ID = i.ID, IDENT = i.IDENT, Naziv = i.Naziv, VKL = i.VKL })
+            };
+            return ls;
+        }
+
         public override ValParamObject GetParamObject()
         {
             ValParamObject vp = new ValParamObject()
