@@ -294,6 +294,26 @@ namespace FenneLia.Data
             return r.ID.ToString();
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from r in ctx.RacUlazni
+                                  join p in ctx.Partner on r.IDPartner equals p.ID
+                                  join v in ctx.Val on r.IDVal equals v.ID
+                                  join ok in ctx.Ozv on new { Ozn = "SKL_IDOK", Vri = r.IDOK } equals new { Ozn = ok.OZN, Vri = ok.Vri }
+                                  where r.IDPod == Cfg.Instance.IDPod
+                                  orderby r.ID descending
+                                  select new
+                                  {
+                                      r.ID, r.Broj, r.DatIsporuke, r.DatDospijeca, p.Naziv, v.Kod, r.ValRac, r.PrimRac, r.SecRac, r.Napomena,
+                                      r.IDOK, IDOKN = ok.Naziv, r.PLASTS,
+                                      SK = r.IDStv != null, PDV = r.IDPdv != null, KPI = r.IDKpiDet != null,
+                                      Kalkulacija = r.Veza_IDKalk == null ? "" : r.Veza_IDKalk.Value.ToString()
+                                  }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities DB = new FenneLiaEntities();

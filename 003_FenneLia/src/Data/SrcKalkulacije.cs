@@ -16,6 +16,23 @@ namespace FenneLia.Data
             EditableFormType = typeof(Forms.EditCalc);
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from k in ctx.Kalk
+                                  join p in ctx.Partner on k.IDPartner equals p.ID
+                                  join r in ctx.RacUlazni on k.IDRacUlazni equals r.ID
+                                  where k.IDPod == Cfg.Instance.IDPod
+                                  orderby k.ID descending
+                                  select new
+                                  {
+                                      k.ID, k.Broj, k.DatIsporuke, k.DatIzrade, Partner = p.Naziv, k.Napomena,
+                                      IDRacuna = r.ID, BrojRacuna = r.Broj, DatumRacuna = r.DatIzrade, IznosRacuna = r.ValRac
+                                  }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities ctx = new FenneLiaEntities();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using CALNELIA.Utility;
 using FenneLia.Model;
 using FenneLia.Forms;
@@ -17,6 +18,24 @@ namespace FenneLia.Data
         {
             SourceSet = typeof(KpiDet);
             EditableFormType = typeof(EditKpiDet);
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from d in ctx.KpiDet
+                                  join k in ctx.Kpi on d.IDKpi equals k.ID
+                                  join t in ctx.Ozv on new { Ozn = "KPITip", Vri = d.KPITip } equals new { Ozn = t.OZN, Vri = t.Vri }
+                                  where k.IDPod == Cfg.Instance.IDPod
+                                  orderby d.ID descending
+                                  select new
+                                  {
+                                      d.ID, k.Godina, Status = t.Naziv, Dojava = d.IDOK, d.Nadnevak, d.IDRacUlazni, d.IDRac, d.Temeljnica, d.Opis,
+                                      d.PrimGot, d.PrimTra, d.PrimNar, d.PrimPdv, d.PrimUkupno,
+                                      d.IzdGot, d.IzdTra, d.IzdNar, d.IzdCl33, d.IzdPdv, d.IzdUkupno
+                                  }
+            };
         }
 
         public override int Delete(object id)

@@ -335,6 +335,34 @@ namespace FenneLia.Forms
             }
         }
 
+        void DisplayDetails()
+        {
+            var lines = (from d in ctxRead.KalkDet
+                         join rb in ctxRead.Roba on d.IDRoba equals rb.ID
+                         where d.IDKalk == rec.ID
+                         orderby d.Rbr
+                         select new { d, rb.IDENT, rb.Naziv, rb.JM }).ToList();
+
+            var list = new BindingList<KalkDetDTO>();
+            foreach (var x in lines)
+            {
+                var dto = new KalkDetDTO { IDENT = x.IDENT, NazivRobe = x.Naziv, Jm = Cfg.Instance.Cache.GetOzn("JM", x.JM) };
+                foreach (var p in typeof(Model.KalkDet).GetProperties().Where(p => p.CanWrite && p.Name != "Kalk"))
+                {
+                    p.SetValue(dto, p.GetValue(x.d));
+                }
+                list.Add(dto);
+            }
+
+            gc.DataSource = list;
+            gc.RefreshDataSource();
+            SetGridLayout();
+            if (list.Count > 0)
+            {
+                memNapomenaDet.Text = list[0].Napomena;
+            }
+        }
+
         void DisplayUlazniRacDescription()
         {
             lblRacBroj_DatumIsporuke.Text = "";

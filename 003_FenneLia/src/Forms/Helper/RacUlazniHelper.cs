@@ -173,8 +173,8 @@ namespace FenneLia.Forms.Helper
                     porezItem = porBag[ut.Stopa];
                 }
 
-                porezItem.SumPorPerLine = ut.ValPor;
-                porezItem.Osnovica = ut.ValOsn - ut.ValRab;
+                porezItem.SumPorPerLine += ut.ValPor;
+                porezItem.Osnovica += ut.ValOsn - ut.ValRab;
                 porezItem.Porez = 0;
 
                 // izracunat cijene i sve ostalo u KN                
