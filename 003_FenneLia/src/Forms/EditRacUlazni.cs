@@ -350,7 +350,7 @@ namespace FenneLia.Forms
         /// <summary>
         /// Porez po stavkama i stopama (ispravak zaokruženja na stavci, kod unosa robe), iznosi u primarnoj i sekundarnoj valuti, sume zaglavlja
         /// </summary>
-        internal void Izracunaj(RacUlazni r, bool unosRobe)
+        internal static void Izracunaj(RacUlazniHelper hlp, RacUlazni r, bool unosRobe)
         {
             var porBag = new Dictionary<decimal, PorezItem>();
             hlp.RecalcRac(r, porBag);
@@ -385,7 +385,7 @@ namespace FenneLia.Forms
             {
                 var r = new RacUlazni { TecValIzn = 1, TecSecIzn = 1 };
                 GetDetails().ForEach(d => r.RacUlazniDet.Add(d));
-                Izracunaj(r, Unos == UfaUnos.UnosRobe);
+                Izracunaj(hlp, r, Unos == UfaUnos.UnosRobe);
                 lblUkupno.Text = $"Osnovica: {r.ValOsn - r.ValRab:N2}   Porez: {r.ValPor:N2}   Ukupno: {r.ValRac:N2}";
             }
             catch (Exception ex)
@@ -443,7 +443,7 @@ namespace FenneLia.Forms
                 d.SysTime = DateTime.Now;
                 rec.RacUlazniDet.Add(d);
             }
-            Izracunaj(rec, Unos == UfaUnos.UnosRobe);
+            Izracunaj(hlp, rec, Unos == UfaUnos.UnosRobe);
 
             // dojava i ispravak sume: upisani iznos računa prema iznosu stavaka
             var dlg = new NBDojava();
