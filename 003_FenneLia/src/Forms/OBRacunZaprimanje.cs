@@ -12,9 +12,8 @@ namespace FenneLia.Forms
     /// <summary>
     /// Preuzimanje izlaznih i ulaznih računa razdoblja u knjigu primitaka i izdataka (KPI)
     /// </summary>
-    public partial class OBRacunZaprimanje : XtraFormDialog, IModal
+    public partial class OBRacunZaprimanje : XtraFormDialog
     {
-        public Form MainForm { get; set; }
         FenneLiaEntities ctx = new FenneLiaEntities();
         int brojRacuna;
 
