@@ -21,6 +21,45 @@ namespace FenneLia.Data
             EditableFormType = typeof(PDVEditStavke);
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from p in ctx.Pdv
+                    join par in ctx.Partner on p.IDPartner equals par.ID
+                    join pd in ctx.Ozv.Where(x => x.OZN == "PD") on p.PD equals pd.Vri into pdl
+                    from pd in pdl.DefaultIfEmpty()
+                    join vpd in ctx.Ozv.Where(x => x.OZN == "VPD") on p.VPD equals vpd.Vri into vpdl
+                    from vpd in vpdl.DefaultIfEmpty()
+                    join vs in ctx.Ozv.Where(x => x.OZN == "VS") on p.VS equals vs.Vri into vsl
+                    from vs in vsl.DefaultIfEmpty()
+                    where p.IDPod == Cfg.Instance.IDPod
+                    select new
+                    {
+                        p.ID,
+                        p.PD,
+                        Knjiga = pd.Naziv,
+                        p.VPD,
+                        Vrsta = vpd.Naziv,
+                        Partner = par.Naziv,
+                        p.VS,
+                        VSN = vs.Naziv,
+                        p.BRDK,
+                        p.DatDok,
+                        p.DatUpis,
+                        p.PrimOsn,
+                        p.PrimPor,
+                        p.PrimIzn,
+                        p.DojavaDat,
+                        p.DojavaBr,
+                        p.DatPerDojava,
+                        p.IPD,
+                        IPDN = p.IPD == (int)Enums.IPD.Dojavljen ? "Dojavljen" : "Nije dojavljen"
+                    }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities DB = new FenneLiaEntities();
@@ -141,6 +180,38 @@ namespace FenneLia.Data
         {
             SourceSet = typeof(PdvKontiranje);
             EditableFormType = typeof(PDVEditKontiranje);
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from k in ctx.PdvKontiranje
+                    join kon in ctx.Konto on k.IDKonto equals kon.ID
+                    join pd in ctx.Ozv.Where(x => x.OZN == "PD") on k.PD equals pd.Vri into pdl
+                    from pd in pdl.DefaultIfEmpty()
+                    join vpd in ctx.Ozv.Where(x => x.OZN == "VPD") on k.VPD equals (int?)vpd.Vri into vpdl
+                    from vpd in vpdl.DefaultIfEmpty()
+                    join drz in ctx.Ozv.Where(x => x.OZN == "DRZKLAS") on k.KONTODRZ equals (int?)drz.Vri into drzl
+                    from drz in drzl.DefaultIfEmpty()
+                    join por in ctx.PorezDet on k.IDPorezDet equals (int?)por.ID into porl
+                    from por in porl.DefaultIfEmpty()
+                    orderby k.PD, k.VPD
+                    select new
+                    {
+                        k.ID,
+                        k.PD,
+                        PDN = pd.Naziv,
+                        k.VPD,
+                        VPDN = vpd.Naziv,
+                        DRZ = k.KONTODRZ,
+                        DRZN = drz.Naziv,
+                        Stopa = (decimal?)por.Stopa,
+                        Konto = kon.Konto1,
+                        kon.NazivKratki
+                    }
+            };
         }
 
         public override int Delete(object id)

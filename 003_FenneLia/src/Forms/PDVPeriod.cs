@@ -192,6 +192,36 @@ namespace FenneLia.Forms
             gvPer.FocusedRowHandle = gvPer.LocateByValue("ID", per.ID);
         }
 
+        private void DisplayData()
+        {
+            var q = from p in ctx.PdvPer
+                    join u1 in ctx.Usr on p.OtvPrimIDUsr equals u1.ID into u1l
+                    from u1 in u1l.DefaultIfEmpty()
+                    join u2 in ctx.Usr on p.OtvSecIDUsr equals (int?)u2.ID into u2l
+                    from u2 in u2l.DefaultIfEmpty()
+                    join u3 in ctx.Usr on p.ZatIDUsr equals (int?)u3.ID into u3l
+                    from u3 in u3l.DefaultIfEmpty()
+                    where p.IDPod == Cfg.Instance.IDPod
+                    orderby p.DatPoc descending
+                    select new
+                    {
+                        p.ID,
+                        p.PER,
+                        p.DatPoc,
+                        p.DatZav,
+                        Status = p.PER,
+                        p.OtvPrimDat,
+                        p.OtvSecDat,
+                        p.ZatDat,
+                        PrimUsr = u1.Naziv,
+                        SecUsr = u2.Naziv,
+                        ThirdUsr = u3.Naziv
+                    };
+
+            gcPer.DataSource = q.ToList();
+            SetGridColumns(gvPer);
+        }
+
         private void SetGridColumns(GridView gv)
         {
             gv.OptionsView.ShowGroupPanel = false;

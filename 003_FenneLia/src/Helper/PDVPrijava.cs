@@ -81,7 +81,7 @@ namespace FenneLia.Helper
 
     string MakeData(string caption, string data,bool bold=false)
     {
-      if (data.Trim().Length == 0)
+      if (data == null || data.Trim().Length == 0)
       {
         data = "<color=red>Obavezno upišite podatak !</color>";
       }

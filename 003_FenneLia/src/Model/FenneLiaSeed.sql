@@ -46,7 +46,9 @@ INSERT INTO Ozn (ID, Opis, SysUser, SysTime) VALUES
 ('KAMGM', N'Obračun kamate', 0, CURRENT_TIMESTAMP),
 ('KAMV', 'Vrsta kamate', 0, CURRENT_TIMESTAMP),
 ('VKK', 'Vrsta kase', 0, CURRENT_TIMESTAMP),
-('PPRIJAVA', 'Status prijave prostora', 0, CURRENT_TIMESTAMP);
+('PPRIJAVA', 'Status prijave prostora', 0, CURRENT_TIMESTAMP),
+('PD', N'PDV knjiga', 0, CURRENT_TIMESTAMP),
+('DRZKLAS', N'Tip države', 0, CURRENT_TIMESTAMP);
 INSERT INTO Ozv (OZN, Vri, Naziv, Sort, Reserved, PROM, SysUser, SysTime) VALUES
 ('NP', 0, 'Gotovina', 0, '', 1, 0, CURRENT_TIMESTAMP),
 ('NP', 1, 'Kartice', 10, '', 1, 0, CURRENT_TIMESTAMP),
@@ -223,7 +225,20 @@ INSERT INTO Ozv (OZN, Vri, Naziv, Sort, Reserved, PROM, SysUser, SysTime) VALUES
 ('VKK', 2, 'Kartice', 20, '', 1, 0, CURRENT_TIMESTAMP),
 ('PPRIJAVA', 0, 'Nije prijavljen', 0, '', 1, 0, CURRENT_TIMESTAMP),
 ('PPRIJAVA', 1, 'Prijavljen', 10, '', 1, 0, CURRENT_TIMESTAMP),
-('PPRIJAVA', 2, 'Odjavljen', 20, '', 1, 0, CURRENT_TIMESTAMP);
+('PPRIJAVA', 2, 'Odjavljen', 20, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 1, N'URA - tuzemstvo', 10, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 7, N'URA - stjecanje dobara iz EU', 70, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 8, N'URA - usluge iz EU', 80, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 9, N'URA - uvoz', 90, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 10, N'URA - prijenos porezne obveze', 100, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 11, N'IRA - tuzemstvo', 110, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 17, N'IRA - PDV na stjecanje dobara iz EU', 170, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 18, N'IRA - PDV na usluge iz EU', 180, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 19, N'IRA - isporuke dobara u EU', 190, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 20, N'IRA - usluge u EU', 200, '', 1, 0, CURRENT_TIMESTAMP),
+('PD', 21, N'IRA - izvoz', 210, '', 1, 0, CURRENT_TIMESTAMP),
+('DRZKLAS', 0, N'Ostale države', 0, '', 1, 0, CURRENT_TIMESTAMP),
+('DRZKLAS', 10, 'EU', 10, '', 1, 0, CURRENT_TIMESTAMP);
 
 INSERT INTO Val (Naziv, NazivEng, Kod, KodNum, SortOrder, VALPRIKAZ, PROM, SysUser, SysTime) VALUES
 ('Euro', 'Euro', 'EUR', 978, 1, 0, 3, 0, CURRENT_TIMESTAMP),
