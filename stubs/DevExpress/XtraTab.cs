@@ -1,5 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraTab): tab control and pages on the WinForms TabControl. Own code.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
@@ -22,9 +23,17 @@ namespace DevExpress.XtraTab
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
         private XtraTabPage current;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public XtraTabPage SelectedTabPage
         {
