@@ -179,62 +179,6 @@ namespace FenneLia.Data
             return r.ID.ToString();
         }
 
-        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
-        {
-            return new DevExpress.Data.Linq.LinqServerModeSource
-            {
-                QueryableSource =
-                    from r in ctx.Rac
-                    join p in ctx.Partner on r.IDPartner_Racun equals p.ID
-                    join v in ctx.Val on r.IDVal equals v.ID
-                    join k in ctx.Klas on p.IDKlas equals k.ID into kl
-                    from k in kl.DefaultIfEmpty()
-                    join np in ctx.Ozv on new { Ozn = "NP", Vri = r.NP } equals new { Ozn = np.OZN, Vri = np.Vri } into npl
-                    from np in npl.DefaultIfEmpty()
-                    join u in ctx.Usr on r.SysUser equals u.ID into ul
-                    from u in ul.DefaultIfEmpty()
-                    join vz in ctx.Rac on r.Veza_IDDoc equals (int?)vz.ID into vzl
-                    from vz in vzl.DefaultIfEmpty()
-                    where r.IDPod == Cfg.Instance.IDPod && (r.VS == (int)VSDoc.Racun || r.VS == (int)VSDoc.RacunStorno)
-                    orderby r.ID descending
-                    select new
-                    {
-                        r.ID,
-                        r.VS,
-                        r.Veza_IDDoc,
-                        GrupaPartnera = k.Naziv,
-                        PRILOG = ctx.RacPrilog.Any(x => x.IDRac == r.ID) ? 1 : 0,
-                        r.RACSTS,
-                        r.Godina,
-                        r.Broj,
-                        r.Prostor,
-                        r.Blagajna,
-                        r.DatIzrade,
-                        r.DatIsporuke,
-                        r.DatDospijeca,
-                        r.Rok,
-                        p.Naziv,
-                        v.Kod,
-                        NP = np.Naziv,
-                        r.ValRac,
-                        r.PrimRac,
-                        r.SecRac,
-                        r.FISTS,
-                        r.PLASTS,
-                        SK = r.IDStv != null,
-                        PDV = r.IDPdv != null,
-                        KPI = r.IDKpiDet != null,
-                        Korisnik = u.Naziv,
-                        Veza = (int?)vz.Broj,
-                        r.Poziv,
-                        ElectronicId = ctx.RacDig.Where(x => x.IDRac == r.ID).Select(x => (int?)x.eRac_ElectroincId).FirstOrDefault(),
-                        EracPoslan = ctx.RacDig.Any(x => x.IDRac == r.ID) ? (int)ERacPoslan.Poslan
-                            : p.ERACPAR == 1 ? (int)ERacPoslan.NijePoslan : (int)ERacPoslan.NeSaljeSe,
-                        r.Doc_Vas
-                    }
-            };
-        }
-
         public override int Delete(object id)
         {
             System.Windows.Forms.MessageBox.Show("Not implemented!");
@@ -303,6 +247,62 @@ namespace FenneLia.Data
         string Rac(Model.Rac r)
         {
             return r.ID.ToString();
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from r in ctx.Rac
+                    join p in ctx.Partner on r.IDPartner_Racun equals p.ID
+                    join v in ctx.Val on r.IDVal equals v.ID
+                    join k in ctx.Klas on p.IDKlas equals k.ID into kl
+                    from k in kl.DefaultIfEmpty()
+                    join np in ctx.Ozv on new { Ozn = "NP", Vri = r.NP } equals new { Ozn = np.OZN, Vri = np.Vri } into npl
+                    from np in npl.DefaultIfEmpty()
+                    join u in ctx.Usr on r.SysUser equals u.ID into ul
+                    from u in ul.DefaultIfEmpty()
+                    join vz in ctx.Rac on r.Veza_IDDoc equals (int?)vz.ID into vzl
+                    from vz in vzl.DefaultIfEmpty()
+                    where r.IDPod == Cfg.Instance.IDPod && (r.VS == (int)VSDoc.Racun || r.VS == (int)VSDoc.RacunStorno)
+                    orderby r.ID descending
+                    select new
+                    {
+                        r.ID,
+                        r.VS,
+                        r.Veza_IDDoc,
+                        GrupaPartnera = k.Naziv,
+                        PRILOG = ctx.RacPrilog.Any(x => x.IDRac == r.ID) ? 1 : 0,
+                        r.RACSTS,
+                        r.Godina,
+                        r.Broj,
+                        r.Prostor,
+                        r.Blagajna,
+                        r.DatIzrade,
+                        r.DatIsporuke,
+                        r.DatDospijeca,
+                        r.Rok,
+                        p.Naziv,
+                        v.Kod,
+                        NP = np.Naziv,
+                        r.ValRac,
+                        r.PrimRac,
+                        r.SecRac,
+                        r.FISTS,
+                        r.PLASTS,
+                        SK = r.IDStv != null,
+                        PDV = r.IDPdv != null,
+                        KPI = r.IDKpiDet != null,
+                        Korisnik = u.Naziv,
+                        Veza = (int?)vz.Broj,
+                        r.Poziv,
+                        ElectronicId = ctx.RacDig.Where(x => x.IDRac == r.ID).Select(x => (int?)x.eRac_ElectroincId).FirstOrDefault(),
+                        EracPoslan = ctx.RacDig.Any(x => x.IDRac == r.ID) ? (int)ERacPoslan.Poslan
+                            : p.ERACPAR == 1 ? (int)ERacPoslan.NijePoslan : (int)ERacPoslan.NeSaljeSe,
+                        r.Doc_Vas
+                    }
+            };
         }
 
         public static string FisklaniBroj(Rac r)
