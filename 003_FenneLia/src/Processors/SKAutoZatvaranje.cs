@@ -24,7 +24,7 @@ namespace FenneLia.Processors
         {
             if (upper.SaldoVal == 0) return null;
 
-            var kandidati = lower.Where(x => x.ID != upper.ID && x.IDPartner == upper.IDPartner && x.IDVal == upper.IDVal && x.SaldoVal != 0)
+            var kandidati = lower.Where(x => x.ID != upper.ID && x.IDVal == upper.IDVal && x.SaldoVal != 0)
                 .OrderBy(x => x.DatDospijeca).ThenBy(x => x.ID).ToList();
 
             if (zbirni)
