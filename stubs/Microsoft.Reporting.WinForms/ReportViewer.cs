@@ -1,6 +1,8 @@
 // Zamjena (stand-in) za kontrolu ReportViewer (Microsoft ReportViewer WinForms): umjesto iscrtanog izvještaja
-// prikazuje naslov (ime definicije), parametre i po jednu tablicu za svaki izvor podataka lokalnog izvještaja.
+// prikazuje naslov (ime definicije), parametre i po jednu tablicu za svaki izvor podataka lokalnog izvještaja;
+// traka alata izvozi izvještaj (Render) u PDF, Word ili Excel datoteku.
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Microsoft.Reporting.WinForms
@@ -12,8 +14,24 @@ namespace Microsoft.Reporting.WinForms
 
         public ReportViewer()
         {
+            ToolStrip alati = new ToolStrip { Dock = DockStyle.Top };
+            alati.Items.Add(new ToolStripButton("Izvoz u PDF", null, (s, e) => Izvoz("PDF", "PDF (*.pdf)|*.pdf")));
+            alati.Items.Add(new ToolStripButton("Izvoz u Word", null, (s, e) => Izvoz("WORD", "Word (*.doc)|*.doc")));
+            alati.Items.Add(new ToolStripButton("Izvoz u Excel", null, (s, e) => Izvoz("EXCEL", "Excel (*.xls)|*.xls")));
             Controls.Add(kartice);
             Controls.Add(naslov);
+            Controls.Add(alati);
+        }
+
+        void Izvoz(string oblik, string filter)
+        {
+            using (SaveFileDialog d = new SaveFileDialog { Filter = filter, FileName = Path.GetFileNameWithoutExtension(LocalReport.ReportEmbeddedResource ?? "") })
+            {
+                if (d.ShowDialog(this) == DialogResult.OK)
+                {
+                    File.WriteAllBytes(d.FileName, LocalReport.Render(oblik));
+                }
+            }
         }
 
         public LocalReport LocalReport { get; } = new LocalReport();
