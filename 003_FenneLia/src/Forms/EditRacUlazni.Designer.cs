@@ -30,6 +30,8 @@ namespace FenneLia.Forms
         private DevExpress.XtraEditors.TextEdit txtIznos;
         private DevExpress.XtraEditors.LabelControl lbUnos;
         private DevExpress.XtraEditors.RadioGroup rgUnos;
+        private DevExpress.XtraEditors.LabelControl lbPD;
+        private DevExpress.XtraEditors.GridLookUpEdit lkpPD;
         private DevExpress.XtraEditors.LabelControl lblStatus;
         private DevExpress.XtraEditors.LabelControl lbNapomena;
         private DevExpress.XtraEditors.MemoEdit memNapomena;
@@ -38,6 +40,7 @@ namespace FenneLia.Forms
         private DevExpress.XtraGrid.Views.Grid.GridView gv;
         private DevExpress.XtraGrid.Views.Grid.GridView gvVal;
         private DevExpress.XtraGrid.Views.Grid.GridView gvNP;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvPD;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -84,6 +87,8 @@ namespace FenneLia.Forms
             this.txtIznos = new DevExpress.XtraEditors.TextEdit();
             this.lbUnos = new DevExpress.XtraEditors.LabelControl();
             this.rgUnos = new DevExpress.XtraEditors.RadioGroup();
+            this.lbPD = new DevExpress.XtraEditors.LabelControl();
+            this.lkpPD = new DevExpress.XtraEditors.GridLookUpEdit();
             this.lblStatus = new DevExpress.XtraEditors.LabelControl();
             this.lbNapomena = new DevExpress.XtraEditors.LabelControl();
             this.memNapomena = new DevExpress.XtraEditors.MemoEdit();
@@ -92,6 +97,7 @@ namespace FenneLia.Forms
             this.gv = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gvVal = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gvNP = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gvPD = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.edtPar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBroj.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lkpVal.Properties)).BeginInit();
@@ -104,11 +110,13 @@ namespace FenneLia.Forms
             ((System.ComponentModel.ISupportInitialize)(this.txtPoziv.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtIznos.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rgUnos.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lkpPD.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.memNapomena.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gc)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvVal)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvNP)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvPD)).BeginInit();
             this.SuspendLayout();
             // 
             // lbPar
@@ -304,27 +312,44 @@ namespace FenneLia.Forms
             new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Porezni razredi")});
             this.rgUnos.TabIndex = 23;
             // 
+            // lbPD
+            // 
+            this.lbPD.Location = new System.Drawing.Point(420, 201);
+            this.lbPD.Name = "lbPD";
+            this.lbPD.Text = "PDV knjiga";
+            this.lbPD.TabIndex = 24;
+            // 
+            // lkpPD
+            // 
+            this.lkpPD.Location = new System.Drawing.Point(530, 198);
+            this.lkpPD.Name = "lkpPD";
+            this.lkpPD.Size = new System.Drawing.Size(200, 20);
+            this.lkpPD.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.lkpPD.Properties.View = this.gvPD;
+            this.lkpPD.TabIndex = 25;
+            // 
             // lblStatus
             // 
             this.lblStatus.Appearance.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.lblStatus.Location = new System.Drawing.Point(530, 200);
+            this.lblStatus.Location = new System.Drawing.Point(760, 200);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Text = "Nije dojavljen";
-            this.lblStatus.TabIndex = 24;
+            this.lblStatus.TabIndex = 26;
             // 
             // lbNapomena
             // 
             this.lbNapomena.Location = new System.Drawing.Point(20, 233);
             this.lbNapomena.Name = "lbNapomena";
             this.lbNapomena.Text = "Napomena";
-            this.lbNapomena.TabIndex = 25;
+            this.lbNapomena.TabIndex = 27;
             // 
             // memNapomena
             // 
             this.memNapomena.Location = new System.Drawing.Point(130, 230);
             this.memNapomena.Name = "memNapomena";
             this.memNapomena.Size = new System.Drawing.Size(840, 40);
-            this.memNapomena.TabIndex = 26;
+            this.memNapomena.TabIndex = 28;
             // 
             // gc
             // 
@@ -338,7 +363,7 @@ namespace FenneLia.Forms
             this.gc.Size = new System.Drawing.Size(976, 290);
             this.gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gv});
-            this.gc.TabIndex = 27;
+            this.gc.TabIndex = 29;
             // 
             // lblUkupno
             // 
@@ -347,7 +372,7 @@ namespace FenneLia.Forms
             this.lblUkupno.Location = new System.Drawing.Point(12, 580);
             this.lblUkupno.Name = "lblUkupno";
             this.lblUkupno.Text = "Ukupno";
-            this.lblUkupno.TabIndex = 28;
+            this.lblUkupno.TabIndex = 30;
             // 
             // gv
             // 
@@ -366,6 +391,12 @@ namespace FenneLia.Forms
             this.gvNP.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
             this.gvNP.Name = "gvNP";
             this.gvNP.OptionsView.ShowGroupPanel = false;
+            // 
+            // gvPD
+            // 
+            this.gvPD.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gvPD.Name = "gvPD";
+            this.gvPD.OptionsView.ShowGroupPanel = false;
             // 
             // EditRacUlazni
             // 
@@ -396,6 +427,8 @@ namespace FenneLia.Forms
             this.Controls.Add(this.txtIznos);
             this.Controls.Add(this.lbUnos);
             this.Controls.Add(this.rgUnos);
+            this.Controls.Add(this.lbPD);
+            this.Controls.Add(this.lkpPD);
             this.Controls.Add(this.lblStatus);
             this.Controls.Add(this.lbNapomena);
             this.Controls.Add(this.memNapomena);
@@ -427,6 +460,8 @@ namespace FenneLia.Forms
             this.Controls.SetChildIndex(this.txtIznos, 0);
             this.Controls.SetChildIndex(this.lbUnos, 0);
             this.Controls.SetChildIndex(this.rgUnos, 0);
+            this.Controls.SetChildIndex(this.lbPD, 0);
+            this.Controls.SetChildIndex(this.lkpPD, 0);
             this.Controls.SetChildIndex(this.lblStatus, 0);
             this.Controls.SetChildIndex(this.lbNapomena, 0);
             this.Controls.SetChildIndex(this.memNapomena, 0);
@@ -444,11 +479,13 @@ namespace FenneLia.Forms
             ((System.ComponentModel.ISupportInitialize)(this.txtPoziv.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtIznos.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rgUnos.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lkpPD.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.memNapomena.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvVal)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvNP)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvPD)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -14,7 +14,7 @@ using FenneLia.Model;
 using FenneLia.ModelLocal;
 using FenneLia.Processors;
 using FenneLia.Validation;
-using Col = FenneLia.Forms.Helper.RacUlazniHelper.Col;
+using UCol = FenneLia.Forms.Helper.RacUlazniHelper.Col;
 
 namespace FenneLia.Forms
 {
@@ -55,6 +55,7 @@ namespace FenneLia.Forms
             edtPar_ = new EditButtonHolder(this, edtPar, lblPar, new SrcPartner());
             Editors.Val(lkpVal, ctxRead);
             Editors.Ozn("NP", lkpNP, ctxRead);
+            Editors.OznWithFilter("PD", lkpPD, ctxRead, new List<int> { 1, 7, 8, 9, 10 }, FilterType.Includes);
             hlp = new RacUlazniHelper { ctxRead = ctxRead, gc = gc, gv = gv };
         }
 
@@ -70,6 +71,7 @@ namespace FenneLia.Forms
                 txtBroj.Text = rec.Broj;
                 lkpVal.EditValue = rec.IDVal;
                 lkpNP.EditValue = rec.NP;
+                lkpPD.EditValue = rec.PD;
                 dtDatIzrade.DateTime = rec.DatIzrade;
                 dtDatIsporuke.DateTime = rec.DatIsporuke;
                 dtDatUrudzbiranja.DateTime = rec.DatUrudzbiranja;
@@ -86,6 +88,7 @@ namespace FenneLia.Forms
                 ctx.RacUlazni.Add(rec);
                 lkpNP.EditValue = Convert.ToInt32(Cfg.Instance.Cache.GetOpc("NB_NacinPlacanja"));
                 lkpVal.EditValue = Cfg.Instance.PrimValID;
+                lkpPD.EditValue = 1;
                 dtDatIzrade.DateTime = DateTime.Now.Date;
                 dtDatIsporuke.DateTime = DateTime.Now.Date;
                 dtDatUrudzbiranja.DateTime = DateTime.Now.Date;
@@ -160,7 +163,7 @@ namespace FenneLia.Forms
         {
             if (Unos == UfaUnos.UnosRobe)
             {
-                gv.SetRowCellValue(e.RowHandle, Col.Rb, gv.RowCount);
+                gv.SetRowCellValue(e.RowHandle, UCol.Rb, gv.RowCount);
             }
         }
 
@@ -186,7 +189,7 @@ namespace FenneLia.Forms
             {
                 if (Unos == UfaUnos.UnosRobe)
                 {
-                    if (e.Column.FieldName == Col.Ident)
+                    if (e.Column.FieldName == UCol.Ident)
                     {
                         FindRoba(e.RowHandle, Convert.ToString(e.Value).Trim());
                     }
@@ -226,24 +229,24 @@ namespace FenneLia.Forms
             }
             if (rb == null)
             {
-                gv.SetRowCellValue(rowHandle, Col.IdRoba, DBNull.Value);
-                gv.SetRowCellValue(rowHandle, Col.Naziv, "???");
+                gv.SetRowCellValue(rowHandle, UCol.IdRoba, DBNull.Value);
+                gv.SetRowCellValue(rowHandle, UCol.Naziv, "???");
                 return;
             }
 
-            gv.SetRowCellValue(rowHandle, Col.IdRoba, rb.ID);
-            gv.SetRowCellValue(rowHandle, Col.Ident, rb.IDENT);
-            gv.SetRowCellValue(rowHandle, Col.Naziv, rb.Naziv);
-            gv.SetRowCellValue(rowHandle, Col.JM, Cfg.Instance.Cache.GetOzn("JM", rb.JM));
-            if (Dec(rowHandle, Col.Kol) == 0)
+            gv.SetRowCellValue(rowHandle, UCol.IdRoba, rb.ID);
+            gv.SetRowCellValue(rowHandle, UCol.Ident, rb.IDENT);
+            gv.SetRowCellValue(rowHandle, UCol.Naziv, rb.Naziv);
+            gv.SetRowCellValue(rowHandle, UCol.JM, Cfg.Instance.Cache.GetOzn("JM", rb.JM));
+            if (Dec(rowHandle, UCol.Kol) == 0)
             {
-                gv.SetRowCellValue(rowHandle, Col.Kol, 1m);
+                gv.SetRowCellValue(rowHandle, UCol.Kol, 1m);
             }
-            if (gv.GetRowCellValue(rowHandle, Col.PorStopa) == DBNull.Value)
+            if (gv.GetRowCellValue(rowHandle, UCol.PorStopa) == DBNull.Value)
             {
                 Tar tar = rb.IDTar == null ? null : ctxRead.Tar.Find(rb.IDTar);
                 decimal stopa = tar != null ? tar.Stopa : Cfg.Instance.Cache.Por[Convert.ToInt32(Cfg.Instance.Cache.GetOpc("IDPorezDet"))].Stopa;
-                gv.SetRowCellValue(rowHandle, Col.PorStopa, stopa);
+                gv.SetRowCellValue(rowHandle, UCol.PorStopa, stopa);
             }
         }
 
@@ -252,19 +255,19 @@ namespace FenneLia.Forms
         /// </summary>
         private void RecalcRow(int rowHandle, string col)
         {
-            decimal kol = Dec(rowHandle, Col.Kol);
-            decimal iznos = Dec(rowHandle, Col.Iznos);
-            if (col == Col.Iznos && kol != 0)
+            decimal kol = Dec(rowHandle, UCol.Kol);
+            decimal iznos = Dec(rowHandle, UCol.Iznos);
+            if (col == UCol.Iznos && kol != 0)
             {
-                gv.SetRowCellValue(rowHandle, Col.Cij, decimal.Round(iznos / kol, 4, MidpointRounding.AwayFromZero));
+                gv.SetRowCellValue(rowHandle, UCol.Cij, decimal.Round(iznos / kol, 4, MidpointRounding.AwayFromZero));
             }
             else
             {
-                iznos = decimal.Round(kol * Dec(rowHandle, Col.Cij), 2, MidpointRounding.AwayFromZero);
-                gv.SetRowCellValue(rowHandle, Col.Iznos, iznos);
+                iznos = decimal.Round(kol * Dec(rowHandle, UCol.Cij), 2, MidpointRounding.AwayFromZero);
+                gv.SetRowCellValue(rowHandle, UCol.Iznos, iznos);
             }
-            decimal osn = iznos - Dec(rowHandle, Col.Rabat);
-            gv.SetRowCellValue(rowHandle, Col.IznosSPorezom, osn + decimal.Round(osn * Dec(rowHandle, Col.PorStopa) / 100, 2, MidpointRounding.AwayFromZero));
+            decimal osn = iznos - Dec(rowHandle, UCol.Rabat);
+            gv.SetRowCellValue(rowHandle, UCol.IznosSPorezom, osn + decimal.Round(osn * Dec(rowHandle, UCol.PorStopa) / 100, 2, MidpointRounding.AwayFromZero));
         }
 
         /// <summary>
@@ -301,17 +304,17 @@ namespace FenneLia.Forms
             foreach (DataRow row in dt.Rows)
             {
                 if (row.RowState == DataRowState.Deleted) continue;
-                var d = new RacUlazniDet { Napomena = row[Col.Napomena] == DBNull.Value ? "" : row[Col.Napomena].ToString(), ValPorErr = 0 };
+                var d = new RacUlazniDet { Napomena = row[UCol.Napomena] == DBNull.Value ? "" : row[UCol.Napomena].ToString(), ValPorErr = 0 };
                 if (Unos == UfaUnos.UnosRobe)
                 {
-                    if (row[Col.IdRoba] == DBNull.Value) continue;
-                    d.IDRoba = Convert.ToInt32(row[Col.IdRoba]);
-                    d.Kol = DecVal(row[Col.Kol]);
-                    d.Cijena = DecVal(row[Col.Cij]);
-                    d.Stopa = DecVal(row[Col.PorStopa]);
+                    if (row[UCol.IdRoba] == DBNull.Value) continue;
+                    d.IDRoba = Convert.ToInt32(row[UCol.IdRoba]);
+                    d.Kol = DecVal(row[UCol.Kol]);
+                    d.Cijena = DecVal(row[UCol.Cij]);
+                    d.Stopa = DecVal(row[UCol.PorStopa]);
                     d.IDPorezDet = FindPorezDet(d.Stopa);
                     d.ValOsn = decimal.Round(d.Kol * d.Cijena, 2, MidpointRounding.AwayFromZero);
-                    d.ValRab = DecVal(row[Col.Rabat]);
+                    d.ValRab = DecVal(row[UCol.Rabat]);
                     d.ValPor = decimal.Round((d.ValOsn - d.ValRab) * d.Stopa / 100, 2, MidpointRounding.AwayFromZero);
                 }
                 else
@@ -425,7 +428,7 @@ namespace FenneLia.Forms
             rec.Napomena = Util.TrimToLen(memNapomena.Text, 500);
             rec.UFAUNOS = Convert.ToInt32(rgUnos.EditValue);
             rec.VRUFA = (int)VRUFA.NabavaRobe;
-            rec.PD = 1;
+            rec.PD = Convert.ToInt32(lkpPD.EditValue);
             rec.VPD = 0;
 
             var rh = new RacHelper(null, null, ctx, null);
@@ -469,7 +472,7 @@ namespace FenneLia.Forms
         }
 
         /// <summary>
-        /// Dojavljeni račun ide u saldakonti i KPI ako su uključene opcije nabave
+        /// Dojavljeni račun ide u saldakonti, PDV i KPI ako su uključene opcije nabave
         /// </summary>
         public override void PostSave()
         {
@@ -479,6 +482,21 @@ namespace FenneLia.Forms
             {
                 new SKPreuzimanje().UFAToStv(ctx, rec);
                 Cfg.Instance.DirtyScreen(typeof(SrcStv));
+            }
+
+            if (Convert.ToBoolean(Cfg.Instance.Cache.GetOpc("NB_InvoiceAutomaticVAT")) && rec.IDPdv == null)
+            {
+                var pdv = new PDVPreuzimanje();
+                PdvPer period = pdv.GetPeriod(Util.NullifyDate(new DateTime(rec.DatIsporuke.Year, rec.DatIsporuke.Month, 1)));
+                if (period != null)
+                {
+                    pdv.UFAToPdv(ctx, rec, period.DatPoc, period.ID);
+                    Cfg.Instance.DirtyScreen(typeof(SrcPdv));
+                }
+                else
+                {
+                    Util.MBoxInfo("Račun nije zaprimljen u PDV jer nema tekućeg perioda!");
+                }
             }
 
             if (Convert.ToBoolean(Cfg.Instance.Cache.GetOpc("NB_InvoiceAutomaticKPI")) && rec.IDKpiDet == null)
@@ -505,6 +523,7 @@ namespace FenneLia.Forms
             dic.Add(txtBroj, new ValList { new ValItem(vr.MinMax, "", new ValParamObject { Min = 1, Max = 50 }) });
             dic.Add(lkpVal, new ValList { new ValItem(vr.LkpNotNull, "") });
             dic.Add(lkpNP, new ValList { new ValItem(vr.LkpNotNull, "") });
+            dic.Add(lkpPD, new ValList { new ValItem(vr.LkpNotNull, "") });
             dic.Add(dtDatIzrade, new ValList { new ValItem(vr.DataEditNotNull, "") });
             dic.Add(dtDatIsporuke, new ValList { new ValItem(vr.DataEditNotNull, "") });
             dic.Add(dtDatUrudzbiranja, new ValList { new ValItem(vr.DataEditNotNull, "") });
