@@ -3,6 +3,7 @@ using MK.Utility;
 using FenneLia.Model;
 using System.Collections.Generic;
 using System.Data.Entity;
+using System.Linq;
 
 namespace FenneLia.Data
 {
@@ -14,6 +15,30 @@ namespace FenneLia.Data
             SourceSet = typeof(SklCij);
 
             EditableFormType = typeof(FenneLia.Forms.SKLEditCij);
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from c in ctx.SklCij
+                                  join r in ctx.Roba on c.IDRoba equals r.ID
+                                  join jm in ctx.Ozv on new { Ozn = "JM", Vri = r.JM } equals new { Ozn = jm.OZN, Vri = jm.Vri }
+                                  join vrc in ctx.Ozv on new { Ozn = "SKL_VRC", Vri = c.SKL_VRC } equals new { Ozn = vrc.OZN, Vri = vrc.Vri }
+                                  where r.IDPod == Cfg.Instance.IDPod
+                                  select new
+                                  {
+                                      c.ID,
+                                      c.DatCijene,
+                                      r.IDENT,
+                                      r.Naziv,
+                                      JMN = jm.Naziv,
+                                      VRC = c.SKL_VRC,
+                                      VRCN = vrc.Naziv,
+                                      c.PrimCij,
+                                      c.SecCij
+                                  }
+            };
         }
 
         public override void RecInfo(object id)

@@ -29,6 +29,33 @@ namespace FenneLia.Data
             IDOrg = int.MinValue;
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from d in ctx.SklDok
+                                  join o in ctx.Ozv on new { Ozn = "VS", Vri = d.VS } equals new { Ozn = o.OZN, Vri = o.Vri }
+                                  where d.IDPod == Cfg.Instance.IDPod && (d.U_IDOrg_Skl == IDOrg || d.I_IDOrg_Skl == IDOrg)
+                                  select new
+                                  {
+                                      d.ID,
+                                      d.VS,
+                                      VSN = o.Naziv,
+                                      d.SKL_IDOK,
+                                      d.DatDokumenta,
+                                      d.Broj,
+                                      d.BrojDokumentaTudjeg,
+                                      Predaje = ctx.Partner.Where(x => x.ID == d.I_IDPartner).Select(x => x.Naziv).FirstOrDefault()
+                                        ?? ctx.Org.Where(x => x.ID == d.I_IDOrg_Skl || x.ID == d.I_IDOrg_Oj).Select(x => x.Naziv).FirstOrDefault()
+                                        ?? ctx.Rad.Where(x => x.ID == d.I_IDUser).Select(x => x.Naziv).FirstOrDefault(),
+                                      Prima = ctx.Partner.Where(x => x.ID == d.U_IDPartner).Select(x => x.Naziv).FirstOrDefault()
+                                        ?? ctx.Org.Where(x => x.ID == d.U_IDOrg_Skl || x.ID == d.U_IDOrg_Oj).Select(x => x.Naziv).FirstOrDefault()
+                                        ?? ctx.Rad.Where(x => x.ID == d.U_IDUser).Select(x => x.Naziv).FirstOrDefault(),
+                                      Kalkulacija = d.Veza_IDKalk == null ? "" : d.Veza_IDKalk.Value.ToString()
+                                  }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities ctx = new FenneLiaEntities();

@@ -41,6 +41,30 @@ namespace FenneLia.Data
             }
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from s in ctx.SklMod
+                                  join o in ctx.Org on s.IDOrg equals o.ID
+                                  join ip in ctx.Ozv on new { Ozn = "SKL_INVPER", Vri = s.SKL_INVPER } equals new { Ozn = ip.OZN, Vri = ip.Vri }
+                                  join sk in ctx.Ozv on new { Ozn = "SKL_ISKL", Vri = s.SKL_ISKL } equals new { Ozn = sk.OZN, Vri = sk.Vri }
+                                  where o.IDPod == Cfg.Instance.IDPod
+                                  select new
+                                  {
+                                      s.ID,
+                                      Org = o.OJ,
+                                      o.NazivKratki,
+                                      InvPer = ip.Naziv,
+                                      Iskl = sk.Naziv,
+                                      Pozicija = s.SKL_IPOZIC != 0,
+                                      Zaliha = s.SKL_IZAL != 0,
+                                      Ambalaza = s.SKL_IAMB != 0,
+                                      BrojPozicija = ctx.SklPoz.Count(x => x.IDOrg == s.IDOrg)
+                                  }
+            };
+        }
+
         public override void RecInfo(object id)
         {
             base.RecInfoMaster(id, "SklMod");

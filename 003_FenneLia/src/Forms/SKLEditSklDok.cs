@@ -1122,6 +1122,49 @@ namespace FenneLia.Forms
             txtCijena.Text = "";
         }
 
+        private void DisplayDetails()
+        {
+            List<int> idRoba = rec.SklDokDet.Select(x => x.IDRoba).Distinct().ToList();
+            List<int> idPoz = rec.SklDokDet.Select(x => x.IDSklPoz).Distinct().ToList();
+            Dictionary<int, Roba> robe = ctxRead.Roba.Where(x => idRoba.Contains(x.ID)).ToDictionary(x => x.ID);
+            Dictionary<int, string> pozicije = ctxRead.SklPoz.Where(x => idPoz.Contains(x.ID)).ToDictionary(x => x.ID, x => x.Poz);
+
+            gc.DataSource = rec.SklDokDet.OrderBy(x => x.RB).Select(x => new
+            {
+                x.RB,
+                x.IDRoba,
+                robe[x.IDRoba].IDENT,
+                Roba = robe[x.IDRoba].Naziv,
+                JM = Cfg.Instance.Cache.GetOzn("JM", robe[x.IDRoba].JM),
+                IDVrsta = x.VRSTA,
+                Vrsta = Cfg.Instance.Cache.GetOzn("VRSTA", x.VRSTA),
+                IDPoz = x.IDSklPoz,
+                Pozicija = pozicije[x.IDSklPoz],
+                x.KolA,
+                x.KolP,
+                x.Kol,
+                x.Cijena,
+                x.Izn,
+                x.PrimIzn,
+                x.SecIzn
+            }).ToList();
+
+            gv.Columns["IDRoba"].Visible = false;
+            gv.Columns["IDVrsta"].Visible = false;
+            gv.Columns["IDPoz"].Visible = false;
+            gv.Columns["Pozicija"].Visible = HasPozicije();
+            gv.Columns["IDENT"].Caption = "Šifra";
+            gv.Columns["KolA"].Caption = "Amb.";
+            gv.Columns["KolP"].Caption = "Pak.";
+            gv.Columns["Kol"].Caption = "Količina";
+            gv.Columns["Izn"].Caption = "Iznos";
+            gv.Columns["PrimIzn"].Caption = "Iznos " + Cfg.Instance.PrimValName;
+            gv.Columns["SecIzn"].Caption = "Iznos " + Cfg.Instance.SecValName;
+            DevEx.SetDecFormat(new List<string>() { "Kol", "Izn", "PrimIzn", "SecIzn" }, gv);
+            DevEx.SetDecFormat(new List<string>() { "Cijena" }, gv, "N4");
+            gc.RefreshDataSource();
+        }
+
         private void ExitGracefuly()
         {
             btnWrite.Enabled = true;

@@ -452,6 +452,80 @@ namespace FenneLia.Forms
 			inLoadInv = false;
 		}
 
+		private void LoadZal()
+		{
+			if (gvInv.FocusedRowHandle < 0)
+			{
+				gcZal.DataSource = null;
+				return;
+			}
+			int id = System.Convert.ToInt32(gvInv.GetFocusedRowCellValue("ID"));
+			DevExpress.Data.Linq.LinqServerModeSource src = new DevExpress.Data.Linq.LinqServerModeSource();
+			src.QueryableSource = from z in ctx.SklZal
+								  join r in ctx.Roba on z.IDRoba equals r.ID
+								  join p in ctx.SklPoz on z.IDSklPoz equals p.ID
+								  join jm in ctx.Ozv on new { Ozn = "JM", Vri = r.JM } equals new { Ozn = jm.OZN, Vri = jm.Vri }
+								  join v in ctx.Ozv on new { Ozn = "VRSTA", Vri = z.VRSTA } equals new { Ozn = v.OZN, Vri = v.Vri }
+								  where z.IDSklInv == id
+								  select new
+								  {
+									  z.ID,
+									  r.IDENT,
+									  r.Naziv,
+									  JM = jm.Naziv,
+									  Pozicija = p.Poz,
+									  Vrsta = v.Naziv,
+									  z.Donos,
+									  z.Ulaz,
+									  z.Izlaz,
+									  z.Stanje,
+									  z.Predano,
+									  Manjak = z.Predano - z.Stanje,
+									  z.PrimCijena,
+									  z.PrimDonos,
+									  z.PrimUlaz,
+									  z.PrimIzlaz,
+									  z.PrimStanje,
+									  z.PrimPredano,
+									  PrimManjak = z.PrimPredano - z.PrimStanje,
+									  z.SecCijena,
+									  z.SecDonos,
+									  z.SecUlaz,
+									  z.SecIzlaz,
+									  z.SecStanje,
+									  z.SecPredano,
+									  SecManjak = z.SecPredano - z.SecStanje
+								  };
+			gcZal.SuspendLayout();
+			gcZal.DataSource = src;
+			if (colVis.Count == 0)
+			{
+				foreach (DevExpress.XtraGrid.Columns.GridColumn column in gvZal.Columns)
+				{
+					colVis[column.FieldName] = column.VisibleIndex;
+				}
+			}
+			gvZal.Columns["ID"].Visible = false;
+			gvZal.Columns["IDENT"].Caption = "Šifra";
+			gvZal.Columns["Pozicija"].Visible = sklMod != null && System.Convert.ToBoolean(sklMod.SKL_IPOZIC);
+			foreach (string prefix in new List<string> { "", "Prim", "Sec" })
+			{
+				string val = (prefix == "Prim") ? (" " + Cfg.Instance.PrimValName) : ((prefix == "Sec") ? (" " + Cfg.Instance.SecValName) : "");
+				foreach (string col in new List<string> { "Cijena", "Donos", "Ulaz", "Izlaz", "Stanje", "Predano", "Manjak" })
+				{
+					if (gvZal.Columns[prefix + col] != null)
+					{
+						gvZal.Columns[prefix + col].Caption = col + val;
+						CALNELIA.Utility.DevEx.SetDecFormat(new List<string> { prefix + col }, gvZal, (col == "Cijena") ? "N4" : "N2");
+					}
+				}
+			}
+			HideShowZalCols(gvZal, "", chkKol.Checked);
+			HideShowZalCols(gvZal, "Prim", chkHRK.Checked);
+			HideShowZalCols(gvZal, "Sec", chkEUR.Checked);
+			gcZal.ResumeLayout();
+		}
+
 		private void HideManjak()
 		{
 			if (gvInv.FocusedRowHandle == 0)

@@ -781,6 +781,10 @@ namespace FenneLia.Forms
             }
             
             DataListHelper.FormAddParams addParams = null;
+            if (DataClass as SrcSklDok != null)
+            {
+                addParams = new DataListHelper.FormAddParams(((TableListSkl)this).AddSklDok);
+            }
             if (DataClass as SrcKlas != null)
             {
                 addParams = new DataListHelper.FormAddParams(AddKlsTip);

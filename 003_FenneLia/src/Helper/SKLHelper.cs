@@ -431,7 +431,7 @@ namespace FenneLia.Helper
 
                     RecalcZal(det, null, DbOp.Insert, zal);
 
-                    if (zal.Stanje < 0 && Convert.ToBoolean(sklMod.SKL_IZAL))
+                    if (zal.Stanje < 0 && !Convert.ToBoolean(sklMod.SKL_IZAL))
                     {
                         trans.Rollback();
                         Util.MBoxErr("Stavka " + j.ToString() + " zaliha ne može biti negativna!");
