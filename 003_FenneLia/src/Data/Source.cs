@@ -21,6 +21,45 @@ namespace FenneLia.Data
             EditableFormType = typeof(PDVEditStavke);
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from p in ctx.Pdv
+                    join par in ctx.Partner on p.IDPartner equals par.ID
+                    join pd in ctx.Ozv.Where(x => x.OZN == "PD") on p.PD equals pd.Vri into pdl
+                    from pd in pdl.DefaultIfEmpty()
+                    join vpd in ctx.Ozv.Where(x => x.OZN == "VPD") on p.VPD equals vpd.Vri into vpdl
+                    from vpd in vpdl.DefaultIfEmpty()
+                    join vs in ctx.Ozv.Where(x => x.OZN == "VS") on p.VS equals vs.Vri into vsl
+                    from vs in vsl.DefaultIfEmpty()
+                    where p.IDPod == Cfg.Instance.IDPod
+                    select new
+                    {
+                        p.ID,
+                        p.PD,
+                        Knjiga = pd.Naziv,
+                        p.VPD,
+                        Vrsta = vpd.Naziv,
+                        Partner = par.Naziv,
+                        p.VS,
+                        VSN = vs.Naziv,
+                        p.BRDK,
+                        p.DatDok,
+                        p.DatUpis,
+                        p.PrimOsn,
+                        p.PrimPor,
+                        p.PrimIzn,
+                        p.DojavaDat,
+                        p.DojavaBr,
+                        p.DatPerDojava,
+                        p.IPD,
+                        IPDN = p.IPD == (int)Enums.IPD.Dojavljen ? "Dojavljen" : "Nije dojavljen"
+                    }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities DB = new FenneLiaEntities();
@@ -143,6 +182,38 @@ namespace FenneLia.Data
             EditableFormType = typeof(PDVEditKontiranje);
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from k in ctx.PdvKontiranje
+                    join kon in ctx.Konto on k.IDKonto equals kon.ID
+                    join pd in ctx.Ozv.Where(x => x.OZN == "PD") on k.PD equals pd.Vri into pdl
+                    from pd in pdl.DefaultIfEmpty()
+                    join vpd in ctx.Ozv.Where(x => x.OZN == "VPD") on k.VPD equals (int?)vpd.Vri into vpdl
+                    from vpd in vpdl.DefaultIfEmpty()
+                    join drz in ctx.Ozv.Where(x => x.OZN == "DRZKLAS") on k.KONTODRZ equals (int?)drz.Vri into drzl
+                    from drz in drzl.DefaultIfEmpty()
+                    join por in ctx.PorezDet on k.IDPorezDet equals (int?)por.ID into porl
+                    from por in porl.DefaultIfEmpty()
+                    orderby k.PD, k.VPD
+                    select new
+                    {
+                        k.ID,
+                        k.PD,
+                        PDN = pd.Naziv,
+                        k.VPD,
+                        VPDN = vpd.Naziv,
+                        DRZ = k.KONTODRZ,
+                        DRZN = drz.Naziv,
+                        Stopa = (decimal?)por.Stopa,
+                        Konto = kon.Konto1,
+                        kon.NazivKratki
+                    }
+            };
+        }
+
         public override int Delete(object id)
         {
             FenneLiaEntities DB = new FenneLiaEntities();
@@ -202,6 +273,46 @@ namespace FenneLia.Data
         private string Rac(Rac r)
         {
             return r.ID.ToString();
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource =
+                    from r in ctx.Rac
+                    join p in ctx.Partner on r.IDPartner_Racun equals p.ID
+                    join v in ctx.Val on r.IDVal equals v.ID
+                    join np in ctx.Ozv on new { Ozn = "NP", Vri = r.NP } equals new { Ozn = np.OZN, Vri = np.Vri } into npl
+                    from np in npl.DefaultIfEmpty()
+                    join u in ctx.Usr on r.SysUser equals u.ID into ul
+                    from u in ul.DefaultIfEmpty()
+                    join vz in ctx.Rac on r.Veza_IDDoc equals (int?)vz.ID into vzl
+                    from vz in vzl.DefaultIfEmpty()
+                    join rn in ctx.RadNal on r.IDRadNal equals (int?)rn.ID into rnl
+                    from rn in rnl.DefaultIfEmpty()
+                    where r.IDPod == Cfg.Instance.IDPod && r.VS == (int)Enums.VSDoc.Ponuda
+                    orderby r.ID descending
+                    select new
+                    {
+                        r.ID,
+                        r.VS,
+                        PRILOG = ctx.RacPrilog.Any(x => x.IDRac == r.ID) ? 1 : 0,
+                        r.Godina,
+                        r.Broj,
+                        r.DatIzrade,
+                        p.Naziv,
+                        v.Kod,
+                        NP = np.Naziv,
+                        r.ValRac,
+                        r.PrimRac,
+                        r.SecRac,
+                        Veza = (int?)vz.Broj,
+                        Korisnik = u.Naziv,
+                        VezaRadNal = (int?)rn.Broj,
+                        VezaKupac = r.Doc_Vas
+                    }
+            };
         }
 
         public override int Delete(object id)
@@ -292,6 +403,26 @@ namespace FenneLia.Data
         private string Rac(RacUlazni r)
         {
             return r.ID.ToString();
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            return new DevExpress.Data.Linq.LinqServerModeSource
+            {
+                QueryableSource = from r in ctx.RacUlazni
+                                  join p in ctx.Partner on r.IDPartner equals p.ID
+                                  join v in ctx.Val on r.IDVal equals v.ID
+                                  join ok in ctx.Ozv on new { Ozn = "SKL_IDOK", Vri = r.IDOK } equals new { Ozn = ok.OZN, Vri = ok.Vri }
+                                  where r.IDPod == Cfg.Instance.IDPod
+                                  orderby r.ID descending
+                                  select new
+                                  {
+                                      r.ID, r.Broj, r.DatIsporuke, r.DatDospijeca, p.Naziv, v.Kod, r.ValRac, r.PrimRac, r.SecRac, r.Napomena,
+                                      r.IDOK, IDOKN = ok.Naziv, r.PLASTS,
+                                      SK = r.IDStv != null, PDV = r.IDPdv != null, KPI = r.IDKpiDet != null,
+                                      Kalkulacija = r.Veza_IDKalk == null ? "" : r.Veza_IDKalk.Value.ToString()
+                                  }
+            };
         }
 
         public override int Delete(object id)

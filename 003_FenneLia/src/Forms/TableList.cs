@@ -105,7 +105,7 @@ namespace FenneLia.Forms
                     return;
                 }
 
-                Reports.ReportSources rs = new Reports.ReportSources();
+                FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
                 Model.FenneLiaEntities ctx = new Model.FenneLiaEntities();
                 foreach (int i in gv.GetSelectedRows())
                 {
@@ -195,7 +195,7 @@ namespace FenneLia.Forms
             }
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            Reports.ReportSources rs = new Reports.ReportSources();
+            FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
             rs.MainForm = this;
             List<int> l = new List<int>();
             foreach (int i in gv.GetSelectedRows())
@@ -269,7 +269,7 @@ namespace FenneLia.Forms
             }
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            Reports.ReportSources rs = new Reports.ReportSources();
+            FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
             rs.MainForm = this;
             List<int> l = new List<int>();
             foreach (int i in gv.GetSelectedRows())
@@ -566,7 +566,7 @@ namespace FenneLia.Forms
             }
             
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            Reports.ReportSources rs = new Reports.ReportSources();
+            FenneLia.Reports.ReportSources rs = new FenneLia.Reports.ReportSources();
             rs.MainForm = this;
             List<int> l = new List<int>();
             foreach(int i in gv.GetSelectedRows())
@@ -725,7 +725,7 @@ namespace FenneLia.Forms
             DevEx.RestoreLayout(gv, DataClass.GetType().ToString());
         }
 
-        private void Reload(FormEditMode mode, object id)
+        protected void Reload(FormEditMode mode, object id)
         {
             hlp.Reload(mode, id);
             DataClass.AfterReload(gv);
@@ -781,6 +781,10 @@ namespace FenneLia.Forms
             }
             
             DataListHelper.FormAddParams addParams = null;
+            if (DataClass as SrcSklDok != null)
+            {
+                addParams = new DataListHelper.FormAddParams(((TableListSkl)this).AddSklDok);
+            }
             if (DataClass as SrcKlas != null)
             {
                 addParams = new DataListHelper.FormAddParams(AddKlsTip);
@@ -788,6 +792,10 @@ namespace FenneLia.Forms
             if (DataClass as SrcPonuda != null)
             {
                 addParams = new DataListHelper.FormAddParams(AddRacunTip);
+            }
+            if (DataClass as SrcRac != null)
+            {
+                addParams = new DataListHelper.FormAddParams(AddRacunBlagajna);
             }
             if (DataClass as SrcAppMsg != null)
             {
@@ -831,6 +839,17 @@ namespace FenneLia.Forms
                 throw new Exception("Form is not of type  EditRac!");
             }
             frm.RacunMode = EditRac.RacMode.Ponuda;
+        }
+
+        void AddRacunBlagajna(Form f)
+        {
+            EditRac frm = f as EditRac;
+            if (f as EditRac == null)
+            {
+                throw new Exception("Form is not of type  EditRac!");
+            }
+            frm.IDPProstor = (DataClass as SrcRac).IDProstor;
+            frm.IDBlagajna = (DataClass as SrcRac).IDBlagajna;
         }
 
         //---
