@@ -9,6 +9,7 @@ namespace FenneLia.Tests
 {
     // FenneLiaEntities on PostgreSQL (connection string FenneLiaEntities in App.config, database fennelia_test):
     // the database is made anew by the program's own initializer and seed.
+    [Collection("Baza")]
     public class DatabaseTests : IClassFixture<DatabaseTests.NovaBaza>
     {
         public class NovaBaza

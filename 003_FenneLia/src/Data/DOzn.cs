@@ -113,6 +113,29 @@ namespace FenneLia.Data
             EditableFormType = typeof(EditPartner);
         }
 
+        public override LinqServerModeSource DataSource()
+        {
+            LinqServerModeSource ls = new LinqServerModeSource();
+            ls.QueryableSource = from p in ctx.Partner
+                                 join k in ctx.Klas on p.IDKlas equals k.ID into kl
+                                 from k in kl.DefaultIfEmpty()
+                                 select new
+                                 {
+                                     p.ID,
+                                     p.SIFF,
+                                     p.Naziv,
+                                     p.Mjesto,
+                                     p.Ulica,
+                                     p.PTT,
+                                     p.PTTNaziv,
+                                     p.OIB,
+                                     IBAN = p.PartnerIBAN.OrderBy(i => i.Prioritet).Select(i => i.IBAN).FirstOrDefault(),
+                                     KlasID = k.Sifra,
+                                     KlasNaziv = k.Naziv
+                                 };
+            return ls;
+        }
+
         public override int Delete(object id)
         { 
         	FenneLiaEntities ctx = new FenneLiaEntities();
@@ -235,6 +258,29 @@ namespace FenneLia.Data
 			EditableFormType = typeof(EditOrganizacija);
             TipOj_From = Int32.MinValue;
             TipOj_To = Int32.MaxValue;
+        }
+
+        public override LinqServerModeSource DataSource()
+        {
+            LinqServerModeSource ls = new LinqServerModeSource();
+            ls.QueryableSource = from o in ctx.Org
+                                 join t in ctx.Ozv on new { Ozn = "TIPOJ", Vri = o.TIPOJ } equals new { Ozn = t.OZN, Vri = t.Vri }
+                                 join n in ctx.Org on o.IDOrgNadredjen equals (int?)n.ID into nad
+                                 from n in nad.DefaultIfEmpty()
+                                 where o.IDPod == Cfg.Instance.IDPod && o.TIPOJ >= TipOj_From && o.TIPOJ <= TipOj_To
+                                 select new
+                                 {
+                                     o.ID,
+                                     Org = o.OJ,
+                                     o.Naziv,
+                                     o.NazivKratki,
+                                     o.Adresa,
+                                     Tip = o.TIPOJ,
+                                     TipN = t.Naziv,
+                                     NadOj = (int?)n.OJ,
+                                     NadOjN = n.Naziv
+                                 };
+            return ls;
         }
 
         public override int Delete(object id)

@@ -26,6 +26,16 @@ namespace FenneLia.Data
             EditableFormType = typeof(EditDrzava);
         }
 
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            var ls = new DevExpress.Data.Linq.LinqServerModeSource();
+            ls.QueryableSource = from d in ctx.Drz
+                                 join v in ctx.Val on d.IDVal equals (int?)v.ID into vl
+                                 from v in vl.DefaultIfEmpty()
+                                 select new { d.ID, d.PROM, d.Kod2, d.Kod3, d.KodNum, d.Naziv, d.NazivEng, Val = v.Kod, ValN = v.Naziv };
+            return ls;
+        }
+
         public override int Delete(object id)
         {
             var ctx = new FenneLiaEntities();
@@ -75,6 +85,15 @@ namespace FenneLia.Data
             SourceSet = typeof(PProstor);
             EditableFormType = typeof(EditBlagajna);
             UnconditionalReload = true;
+        }
+
+        public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+        {
+            var ls = new DevExpress.Data.Linq.LinqServerModeSource();
+            ls.QueryableSource = from p in ctx.PProstor
+                                 where p.IDPod == Cfg.Instance.IDPod
+                                 select new { p.ID, p.Oznaka, p.Naselje, p.Ulica, p.Kbr, Blagajni = p.Blagajna.Count() };
+            return ls;
         }
 
         public override int Delete(object id)

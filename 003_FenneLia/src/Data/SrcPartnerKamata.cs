@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid;
@@ -19,6 +20,23 @@ namespace FenneLia.Data
         {
             SourceSet = typeof(Model.PartnerKamata);
             EditableFormType = typeof(FenneLia.Forms.EditKamataPartner);
+        }
+
+        public override LinqServerModeSource DataSource()
+        {
+            LinqServerModeSource ls = new LinqServerModeSource();
+            ls.QueryableSource = from k in ctx.PartnerKamata
+                                 join p in ctx.Partner on k.IDPartner equals p.ID
+                                 join o in ctx.Ozv on new { Ozn = "KAMV", Vri = k.KAMV } equals new { Ozn = o.OZN, Vri = o.Vri }
+                                 where k.IDPod == Cfg.Instance.IDPod
+                                 select new
+                                 {
+                                     k.ID,
+                                     p.NazivKratki,
+                                     Vrsta = o.Naziv,
+                                     DK = k.DK == (int)Enums.DK.Kupac ? "Kupci" : "Dobavljači"
+                                 };
+            return ls;
         }
 
         public override int Delete(object id)

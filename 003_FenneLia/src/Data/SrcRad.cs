@@ -1,6 +1,7 @@
 using DevExpress.XtraGrid.Views.Grid;
 using FenneLia.Model;
 using System.Data.Linq.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace FenneLia.Data
@@ -11,6 +12,18 @@ namespace FenneLia.Data
   {
    SourceSet=typeof(Model.Rad);
    EditableFormType=typeof(Forms.EditRadnik);
+  }
+  public override DevExpress.Data.Linq.LinqServerModeSource DataSource()
+  {
+   var ls=new DevExpress.Data.Linq.LinqServerModeSource();
+   ls.QueryableSource=from r in ctx.Rad
+                      join t in ctx.Ozv on new{Ozn="TUSR",Vri=r.TUSR} equals new{Ozn=t.OZN,Vri=t.Vri} into tu
+                      from t in tu.DefaultIfEmpty()
+                      join o in ctx.Org on r.IDOj equals o.ID into oj
+                      from o in oj.DefaultIfEmpty()
+                      where r.IDPod==Cfg.Instance.IDPod
+                      select new{r.ID,Šifra=r.RAD1,r.Naziv,r.Tel,r.EMail,Tip=r.TUSR,TipN=t.Naziv,Org=(int?)o.OJ,OrgN=o.Naziv};
+   return ls;
   }
   public override int Delete(object id)
   {

@@ -356,7 +356,7 @@ namespace FenneLia.Forms
             return chksum;
         }
 
-        public void GetChecksumRec(ControlCollection cc, List<string> bag)
+        public void GetChecksumRec(Control.ControlCollection cc, List<string> bag)
         {
             foreach (Control c in cc)
             {
