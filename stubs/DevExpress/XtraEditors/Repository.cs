@@ -55,11 +55,11 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Click;
         public event EventHandler Leave;
 
-        public void BeginInit()
+        public virtual void BeginInit()
         {
         }
 
-        public void EndInit()
+        public virtual void EndInit()
         {
         }
 
@@ -169,12 +169,27 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private TextEditStyles textEditStyle;
+        private readonly EditorButton defaultButton = new EditorButton();
 
         public RepositoryItemButtonEdit()
         {
             Buttons = new EditorButtonCollection();
-            Buttons.Add(new EditorButton());
+            Buttons.Add(defaultButton);
             Buttons.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        // designer code lists all buttons between BeginInit and EndInit: the default button is only kept when it lists none
+        public override void BeginInit()
+        {
+            Buttons.Clear();
+        }
+
+        public override void EndInit()
+        {
+            if (Buttons.Count == 0)
+            {
+                Buttons.Add(defaultButton);
+            }
         }
 
         public EditorButtonCollection Buttons { get; private set; }
