@@ -8,6 +8,7 @@ using FenneLia.Data;
 using FenneLia.Data.Pivot;
 using FenneLia.Data.Pivot.DrillDown;
 using FenneLia.Enums;
+using FenneLia.Forms.Helper;
 using MK.Utility;
 
 namespace FenneLia.Forms

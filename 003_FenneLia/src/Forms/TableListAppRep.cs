@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CALNELIA.Reports.Data;
 using CALNELIA.Reports.Forms;
 using FenneLia.Data;
+using FenneLia.Forms.Helper;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using MK.Utility;

@@ -42,7 +42,7 @@ namespace CALNELIA.Reports.Forms
 
         private void Accept()
         {
-            if (!gv.IsValidRowHandle(gv.FocusedRowHandle) || gv.FocusedRowHandle < 0)
+            if (gv.FocusedRowHandle < 0)
                 return;
             Row.Clear();
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gv.Columns)
