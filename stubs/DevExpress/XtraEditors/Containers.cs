@@ -34,6 +34,17 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
+
+        /// <summary>Mono validates every child control on closing and cancels if one fails, whatever AutoValidate says;
+        /// as on .NET, a form that lets the focus leave an invalid editor can also be closed.</summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (AutoValidate == AutoValidate.EnableAllowFocusChange || AutoValidate == AutoValidate.Disable)
+            {
+                e.Cancel = false;
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
