@@ -114,15 +114,6 @@ namespace FenneLia
         SourceSet = typeof(FenneLia.Model.PartnerGotovina);
         EditableFormType = typeof(FenneLia.Forms.EditPartnerGotovina);
       }
-            public override LinqServerModeSource DataSource() {
-                return new LinqServerModeSource {
-                    QueryableSource = (from g in ctx.PartnerGotovina
-                                       join p in ctx.Partner on g.IDPartner equals p.ID
-                                       join np in ctx.Ozv on new { Ozn = "NP", Vri = g.NP } equals new { Ozn = np.OZN, Vri = np.Vri }
-                                       where g.IDPod == Cfg.Instance.IDPod
-                                       select new { g.ID, g.NazivuIzvodu, NacinPlacanja = np.Naziv, p.SIFF, p.Naziv, p.Mjesto, g.SysUser, g.SysTime }),
-                };
-            }
 
       public override int Delete(object id) {
         FenneLiaEntities pmx = new FenneLiaEntities();
