@@ -55,7 +55,7 @@ namespace FenneLia.Tests
             return ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)ep).GetError(Editor<Control>(f, editor));
         }
 
-        // Spremanje s porukom (MessageBox) koju forma pokaže: poruka se zatvara i vraća.
+        // Spremanje s porukom (MessageBox) koju forma pokaže: poruka se zatvara i vraća (Mono drži tekst u msgbox_text).
         static bool Spremi(XtraFormEditable f, out string poruka)
         {
             string tekst = null;
