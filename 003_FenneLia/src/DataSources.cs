@@ -75,15 +75,16 @@ namespace FenneLia
         SourceSet = typeof(FenneLia.Model.Aut);
         EditableFormType = typeof(FenneLia.Forms.EditAuth);
       }
-            public override LinqServerModeSource DataSource() {
-                return new LinqServerModeSource {
-                    QueryableSource = (from a in ctx.Aut
-                                       join p in ctx.Prg on a.IDPrg equals p.ID
-                                       join u in ctx.Usr on a.IDUsr equals u.ID
-                                       where a.IDPod == Cfg.Instance.IDPod
-                                       select new { a.ID, a.IDPrg, a.IDUsr, AppID = p.PRG1, Program = p.Naziv, Korisnik = u.Naziv }),
-                };
-            }
+
+      public override LinqServerModeSource DataSource() {
+        return new LinqServerModeSource {
+          QueryableSource = (from a in ctx.Aut
+                             join p in ctx.Prg on a.IDPrg equals p.ID
+                             join u in ctx.Usr on a.IDUsr equals u.ID
+                             where a.IDPod == Cfg.Instance.IDPod
+                             select new { a.ID, a.IDPrg, a.IDUsr, AppID = p.PRG1, Program = p.Naziv, Korisnik = u.Naziv })
+        };
+      }
 
       public override void RecInfo(object id) { RecInfoMaster(id, "Aut"); }
 
@@ -114,15 +115,6 @@ namespace FenneLia
         SourceSet = typeof(FenneLia.Model.PartnerGotovina);
         EditableFormType = typeof(FenneLia.Forms.EditPartnerGotovina);
       }
-            public override LinqServerModeSource DataSource() {
-                return new LinqServerModeSource {
-                    QueryableSource = (from g in ctx.PartnerGotovina
-                                       join p in ctx.Partner on g.IDPartner equals p.ID
-                                       join np in ctx.Ozv on new { Ozn = "NP", Vri = g.NP } equals new { Ozn = np.OZN, Vri = np.Vri }
-                                       where g.IDPod == Cfg.Instance.IDPod
-                                       select new { g.ID, g.NazivuIzvodu, NacinPlacanja = np.Naziv, p.SIFF, p.Naziv, p.Mjesto, g.SysUser, g.SysTime }),
-                };
-            }
 
       public override int Delete(object id) {
         FenneLiaEntities pmx = new FenneLiaEntities();

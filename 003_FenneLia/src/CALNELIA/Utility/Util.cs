@@ -148,6 +148,14 @@ namespace CALNELIA.Utility
         }
 
         /// <summary>
+        /// Broj iz editora, 0 za prazno.
+        /// </summary>
+        public static int GetIntAllowEmpty(this string s)
+        {
+            return string.IsNullOrWhiteSpace(s) ? 0 : Convert.ToInt32(s.Trim());
+        }
+
+        /// <summary>
         /// Dodaje kontrolnu znamenku po modelu MOD 11 INI (poziv na broj).
         /// </summary>
         public static string Mod11Ini(string s)
@@ -192,7 +200,7 @@ namespace CALNELIA.Utility
             return false;
         }
 
-        public static void SetControlReadOnly(BaseEdit edt)
+        public static void SetControlReadOnly(this BaseEdit edt)
         {
             edt.Properties.ReadOnly = true;
             edt.TabStop = false;
