@@ -12,9 +12,9 @@ using Xunit;
 namespace FenneLia.Tests
 {
     // Pokretanje programa kao Program.Main: registracija (demo), glavni prozor, cache, prijava, izbornik.
-    // Dijalozima odgovara test dok su otvoreni (Application.Idle njihove petlje).
+    // Dijalozima odgovara test dok su otvoreni (Application.Idle njihove petlje). Baza je nova (seed).
     [Collection("Baza")]
-    public class StartTests
+    public class StartTests : IClassFixture<DatabaseTests.NovaBaza>
     {
         static void Odgovori(Action<Form> odgovor, Action radnja)
         {
