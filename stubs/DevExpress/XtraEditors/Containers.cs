@@ -123,8 +123,15 @@ namespace DevExpress.XtraEditors
     {
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
