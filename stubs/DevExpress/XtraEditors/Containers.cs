@@ -34,6 +34,33 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
+
+        private bool inClose;
+
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x0010;
+            inClose = m.Msg == WM_CLOSE;
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                inClose = false;
+            }
+        }
+
+        /// <summary>As in .NET, closing a form does not run every editor's validation (Mono validates all children on
+        /// WM_CLOSE and cancels the close on the first error); only AutoValidate EnablePreventFocusChange keeps it.</summary>
+        public override bool ValidateChildren()
+        {
+            if (inClose && AutoValidate != AutoValidate.EnablePreventFocusChange)
+            {
+                return true;
+            }
+            return base.ValidateChildren();
+        }
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
