@@ -36,7 +36,7 @@ namespace FenneLia.ERac
       PrilaRen.Models.Credentials credentials = GetCredentials(ctx);
       var client = new PrilaRen.Api.Client(env, credentials, System.Configuration.ConfigurationManager.AppSettings["PrilaRenUrl"]);
 
-      string dir = AppSpecific.DefaultErac() + @"\";
+      string dir = AppSpecific.DefaultErac() + Path.DirectorySeparatorChar;
 
       var directory = new DirectoryInfo(dir);
       if (!directory.Exists)
