@@ -89,7 +89,7 @@ namespace DevExpress.Utils
 
         public Font Font
         {
-            get { return font; }
+            get { return font ?? SystemFonts.DefaultFont; }
             set { font = value; Options.UseFont = value != null; OnChanged(); }
         }
 
