@@ -60,7 +60,7 @@ namespace FenneLia.Forms
                 col.OptionsColumn.AllowEdit = col.FieldName == "IsEligible";
             gv.Columns["IsEligible"].Caption = "Zatvori";
             gv.Columns["IsEligible"].VisibleIndex = 0;
-            gv.Columns["ZatvType"].Caption = "Vrsta";
+            gv.Columns["ZatvType"].Caption = "Uloga";
             gv.Columns["ZatvType"].VisibleIndex = 1;
         }
 

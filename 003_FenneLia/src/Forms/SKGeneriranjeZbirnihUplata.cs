@@ -448,7 +448,7 @@ delete from stv where vs in (751,251)
             DevEx.RestoreLayout(gvStvPar, GetType().ToString() + "_2");
             Application.DoEvents();
             SetDates();
-            DisplayNaloziZaZatvaranje();
+            bwShowInitial_DoWork(this, null);
             MainForm.Cursor = Cursors.Default;
 
         }

@@ -356,7 +356,7 @@ namespace FenneLia.Forms
             btnAddPartners.ImageIndex = il.Images.IndexOfKey("Save".ToLower());
             btnExport.ImageIndex = il.Images.IndexOfKey("Export".ToLower());
             btnLoad.ImageIndex = il.Images.IndexOfKey("RecInfo".ToLower());
-            btnRefreshSIFF.Image = Image.FromFile(AppSpecific.GraphicsDir("Buttons") + "\\Refresh.png");
+            btnRefreshSIFF.Image = Image.FromFile(AppSpecific.GraphicsDir("Buttons\\Refresh.png"));
 
         }
 

@@ -418,7 +418,7 @@ delete from stv where vs in (751,251)
 
             Application.DoEvents();
             SetDates();
-            DisplayNaloziZaZatvaranje();
+            bwShowInitial_DoWork(this, null);
 
             CALNELIA.Utility.DevEx.RestoreLayout(gv, this.GetType().ToString() + "_1");
             CALNELIA.Utility.DevEx.RestoreLayout(gvStvPar, this.GetType().ToString() + "_2");

@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BankovniIzvadak.ModelIzvadak;
+using BankovniIzvadak.Processors;
+using FenneLia.Forms;
+using FenneLia.Helper;
+using FenneLia.Model;
+using FenneLia.ModelLocal;
+using FenneLia.Processors;
+using Xunit;
+
+namespace FenneLia.Tests
+{
+    // Saldakonti na bazi fennelia_test: računi u otvorene stavke, izvod, zatvaranje, kamata
+    [Collection("Baza")]
+    public class SaldakontiTests : IClassFixture<SaldakontiTests.Baza>
+    {
+        public class Baza
+        {
+            public Baza()
+            {
+                using (var ctx = new FenneLiaEntities())
+                {
+                    if (ctx.Database.Exists())
+                        ctx.Database.Delete();
+                }
+                using (var ctx = new FenneLiaEntities())
+                    ctx.Database.Initialize(false);
+                Cfg.Instance.Cache = new Other.Cache();
+                Cfg.Instance.Cache.LoadCache();
+                Cfg.Instance.IDPod = 9999;
+                Cfg.Instance.IDUsr = 1;
+            }
+        }
+
+        static int rbr;
+
+        static Partner NoviPartner(FenneLiaEntities c, string iban)
+        {
+            Partner b = c.Partner.First(x => x.SIFF == "B200");
+            var p = new Partner();
+            foreach (var pr in typeof(Partner).GetProperties().Where(x => x.CanWrite && (x.PropertyType.IsValueType || x.PropertyType == typeof(string))))
+                pr.SetValue(p, pr.GetValue(b));
+            p.SIFF = "SK" + (++rbr);
+            p.Naziv = "Kupac " + p.SIFF;
+            p.OIB = "";
+            c.Partner.Add(p);
+            c.SaveChanges();
+            c.PartnerIBAN.Add(new PartnerIBAN { IDPartner = p.ID, IBAN = iban, Prioritet = 1, SysTime = DateTime.Now });
+            c.SaveChanges();
+            return p;
+        }
+
+        // izlazni račun kao što ga upisuje EditRac (poziv na broj modela 03 iz RacHelper.CalcModPoziv)
+        static Rac NoviRacun(FenneLiaEntities c, Partner p, decimal iznos, DateTime dospijece)
+        {
+            DateTime datum = dospijece.AddDays(-15);
+            var r = new Rac
+            {
+                IDPod = 9999, IDPProstor = c.PProstor.First().ID, IDBlagajna = c.Blagajna.First().ID, Godina = datum.Year, VS = 710, Broj = ++rbr,
+                IDPartner_Isporuka = p.ID, IDPartner_Racun = p.ID, DatIzrade = datum, DatIsporuke = datum, DatDospijeca = dospijece, Rok = 15,
+                IDDrz = p.IDDrz, IDVal = Cfg.Instance.PrimValID, VRK = 101, TecValDat = datum, TecValJed = 1, TecValIzn = 1, TecSecDat = datum,
+                TecSecJed = 1, TecSecIzn = 1, NP = 3, ValRac = iznos, PrimRac = iznos, SecRac = iznos, Napomena = "", FisDatLast = datum,
+                IDOrg = c.Org.First(x => x.OJ == 0 && x.IDPod == 9999).ID, SysTime = DateTime.Now
+            };
+            c.Rac.Add(r);
+            c.SaveChanges();
+            new RacHelper(null, null, c, null).CalcModPoziv(r);
+            c.SaveChanges();
+            return r;
+        }
+
+        static Stv StavkaRacuna(FenneLiaEntities c, Rac r) => c.Stv.AsNoTracking().Single(x => x.IDVeza == r.ID && x.VS == 710);
+
+        static R905_Transakcija Uplata(string iban, string naziv, decimal iznos, string poziv, DateTime datum) => Prazno(new R905_Transakcija
+        {
+            OznakaTransakcije = 20, Racun_PrimateljaPlatitelja = iban, Naziv_PrimateljaPlatitelja = naziv, DatumValute = datum,
+            DatumIzvršenja = datum, ValutaPokrica = "EUR", TecajKoeficijent = 1, IznosUValutiPokrica = iznos, Iznos = iznos, PozivNaBrojPrimatelja = poziv
+        });
+
+        // izvod napisan 001 pisačem izvoda (IzvadakCreator), jedna grupa s uplatama
+        static string Izvod(int broj, DateTime datum, params R905_Transakcija[] uplate)
+        {
+            decimal pot = uplate.Sum(x => x.Iznos);
+            var izv = new BankovniIzvadak.ModelIzvadak.Izvadak
+            {
+                Labela = Prazno(new R900_Labela { VodeciBrojBanke = 2360000, NazivBanke = "Banka d.d.", OIBBanke = "92963223473", DatumObrade = datum }),
+                Grupe = new List<GrupaPodataka> { new GrupaPodataka {
+                    Pocetak = Prazno(new R903_GrupaPocetak { VodeciBrojBanke = 2360000, RacunKlijenta = "HR1723600001101234565", ValutaRacuna = "EUR",
+                        NazivKlijenta = "FenneLia d.o.o.", SjedisteKlijenta = "Zagreb", OIB = "12345678901", RedniBrojIzvatka = broj, PodbrojIzvatka = 1,
+                        DatumIzvatka = datum, RedniBrojGrupePaketa = 1 }),
+                    Transakcije = uplate.ToList(),
+                    Kraj = Prazno(new R907_GrupaKraj { RacunKlijenta = "HR1723600001101234565", ValutaRacuna = "EUR", NazivKlijenta = "FenneLia d.o.o.",
+                        RedniBrojIzvatka = broj, DatumIzvatka = datum, DatumPrethodnogStanja = datum, DatumDozvoljenogPrekoracenja = datum,
+                        UkupniPotrazniPromet = pot, NovoStanje = pot, RaspolozivoStanje = pot, RedniBrojGrupe = 1, BrojStavaka = uplate.Length }) } },
+                ZakljucniSlog = Prazno(new R909_ZakljucniSlog { DatumObrade = datum, UkupanBrojGrupa = 1, UkupanBrojSlogova = 4 + uplate.Length }),
+                ZakljucniSlogDatoteke = new R999_ZakljucniSlogDatoteke { Rezerva = "" }
+            };
+            string file = Path.GetTempFileName();
+            new IzvadakCreator(izv).ToFile(file);
+            return file;
+        }
+
+        static T Prazno<T>(T slog)
+        {
+            foreach (var p in typeof(T).GetProperties().Where(x => x.PropertyType == typeof(string) && x.CanWrite && x.GetValue(slog) == null))
+                p.SetValue(slog, "");
+            return slog;
+        }
+
+        [Fact]
+        public void IzvodUplateUpisujeUOtvoreneStavke()
+        {
+            var c = new FenneLiaEntities();
+            DateTime danas = DateTime.Now.Date;
+            Partner a = NoviPartner(c, "HR2923600001101234565");
+            Partner b = NoviPartner(c, "HR6523400091110123456");
+            Rac ra = NoviRacun(c, a, 1000m, danas.AddDays(-20));
+            Rac rb = NoviRacun(c, b, 250m, danas.AddDays(-20));
+
+            new SKPreuzimanje().TrfRacIFA(danas.AddDays(-40), danas);
+            Assert.Equal(1000m, StavkaRacuna(c, ra).SaldoVal);
+            Assert.Equal(250m, StavkaRacuna(c, rb).SaldoVal);
+
+            int broj = rbr % 900 + 1;
+            string file = Izvod(broj, danas,
+                Uplata("HR2923600001101234565", a.Naziv, 1000m, "HR03 " + ra.Poziv, danas),
+                Uplata("HR6523400091110123456", b.Naziv, 250m, "", danas),
+                Uplata("HR3923900011100123456", "Nepoznati d.o.o.", 99m, "", danas));
+
+            var frm = new SKIzvodUcitavanje();
+            IzvodItem izv = Assert.Single(frm.UcitajDatoteku(file));
+            Assert.Equal((int)IzvodStatus.OK, izv.StatusUcitavanja);
+            Assert.Equal(1349m, izv.Potrazuje);
+            new NalogHelper().AddIzvodToSK(new List<int> { izv.IDIzvadak });
+
+            var uplate = c.Stv.AsNoTracking().Where(x => x.IzvodBroj == broj && x.VS == 100).ToList();
+            Assert.Equal(new[] { 1000m, 250m }, uplate.OrderBy(x => x.ID).Select(x => x.SaldoVal));
+            Assert.Equal(new[] { a.ID, b.ID }, uplate.OrderBy(x => x.ID).Select(x => x.IDPartner));
+            var nepoznata = c.IzvadakTransakcija.AsNoTracking().Single(x => x.IDIzvadak == izv.IDIzvadak && x.IDPartner == null);
+            Assert.Equal(0, nepoznata.IZVSTS);
+            Assert.Equal((int)Enums.IZVSTS.UcitanDijelomU_SK, c.Izvadak.AsNoTracking().Single(x => x.ID == izv.IDIzvadak).IZVSTS);
+
+            // isti izvod drugi put: već učitan, ništa novo
+            Assert.Equal((int)IzvodStatus.VecUcitan, Assert.Single(frm.UcitajDatoteku(file)).StatusUcitavanja);
+            Assert.Equal(3, c.IzvadakTransakcija.Count(x => x.IDIzvadak == izv.IDIzvadak));
+        }
+
+        [Fact]
+        public void AutomatskoZatvaranjePoPozivuNaBrojIBrisanjeZatvaranja()
+        {
+            var c = new FenneLiaEntities();
+            DateTime danas = DateTime.Now.Date;
+            Partner a = NoviPartner(c, "HR8923600001101234567");
+            Rac r1 = NoviRacun(c, a, 100m, danas.AddDays(-30));
+            Rac r2 = NoviRacun(c, a, 100m, danas.AddDays(-10));
+            new SKPreuzimanje().TrfRacIFA(danas.AddDays(-50), danas);
+
+            int broj = rbr % 900 + 1;
+            string file = Izvod(broj, danas,
+                Uplata("HR8923600001101234567", a.Naziv, 100m, "HR03 " + r2.Poziv, danas),
+                Uplata("HR8923600001101234567", a.Naziv, 70m, "", danas));
+            var izv = new SKIzvodUcitavanje().UcitajDatoteku(file);
+            new NalogHelper().AddIzvodToSK(izv.Select(x => x.IDIzvadak).ToList());
+
+            var az = new SKAutoZatvaranje();
+            var prijedlog = az.Prijedlog(danas, danas, broj.ToString(), false).Where(x => x.IDPartner == a.ID).ToList();
+            // uplata s pozivom na broj zatvara drugi račun, iako prvi ima isti iznos i ranije dospijeće; uplata od 70 nema para
+            Assert.Equal("Master Slave NotForClosing", string.Join(" ", prijedlog.Select(x => x.ZatvType)));
+            Assert.Equal(StavkaRacuna(c, r2).ID, prijedlog[1].ID);
+            Assert.Equal(1, az.Zatvori(prijedlog));
+
+            Assert.Equal(0m, StavkaRacuna(c, r2).SaldoVal);
+            Assert.Equal(100m, StavkaRacuna(c, r1).SaldoVal);
+            Assert.Equal((int)Enums.PLASTS.Placen, c.Rac.AsNoTracking().Single(x => x.ID == r2.ID).PLASTS);
+
+            var sk = new SKHelper();
+            var povijest = sk.GetPovijest(StavkaRacuna(c, r2).ID);
+            Assert.Equal(100m, Assert.Single(povijest).IznStv);
+            povijest.ForEach(x => x.Checked = true);
+            sk.BrisiZatvaranje(povijest);
+
+            Assert.Equal(100m, StavkaRacuna(c, r2).SaldoVal);
+            Assert.Equal((int)Enums.StvStatus.Otvoreno, StavkaRacuna(c, r2).IDOKST);
+            Assert.Equal((int)Enums.PLASTS.NijePlacen, c.Rac.AsNoTracking().Single(x => x.ID == r2.ID).PLASTS);
+            Assert.Empty(sk.GetPovijest(StavkaRacuna(c, r2).ID));
+        }
+
+        [Fact]
+        public void KamataJednostavnaISlozenaPoStopamaZakonskeKamate()
+        {
+            var c = new FenneLiaEntities();
+            var kh = new KamataHelper();
+            // 1.12.2024 - 15.2.2025: stopa 12,25 % do kraja godine, zatim 11,15 %
+            var jed = kh.Obracun(c, 0, 1000m, new DateTime(2024, 12, 1), new DateTime(2025, 2, 15), false, "R1");
+            Assert.Equal(new[] { 31, 46 }, jed.Select(x => x.Dana));
+            Assert.Equal(new[] { 10.40m, 14.05m }, jed.Select(x => x.Kamata));
+            Assert.Equal(1024.45m, jed.Last().Ukupno);
+
+            // složeni račun: kamata 2024. pripisuje se glavnici na kraju godine
+            var slo = kh.Obracun(c, 0, 1000m, new DateTime(2024, 12, 1), new DateTime(2025, 2, 15), true, "R1");
+            Assert.Equal(1010.40m, slo[1].GlavnicaZaPrikazSlozeniRacun);
+            Assert.Equal(14.20m, slo[1].Kamata);
+
+            Assert.Throws<Exception>(() => kh.Obracun(c, 0, 1000m, new DateTime(2010, 1, 1), new DateTime(2010, 2, 1), false, ""));
+        }
+    }
+}
