@@ -76,6 +76,16 @@ namespace FenneLia
         EditableFormType = typeof(FenneLia.Forms.EditAuth);
       }
 
+      public override LinqServerModeSource DataSource() {
+        return new LinqServerModeSource {
+          QueryableSource = (from a in ctx.Aut
+                             join p in ctx.Prg on a.IDPrg equals p.ID
+                             join u in ctx.Usr on a.IDUsr equals u.ID
+                             where a.IDPod == Cfg.Instance.IDPod
+                             select new { a.ID, a.IDPrg, a.IDUsr, AppID = p.PRG1, Program = p.Naziv, Korisnik = u.Naziv })
+        };
+      }
+
       public override void RecInfo(object id) { RecInfoMaster(id, "Aut"); }
 
       public override int Delete(object id) {
