@@ -135,17 +135,6 @@ namespace FenneLia
         return -1;
       }
 
-      public override LinqServerModeSource DataSource() {
-        return new LinqServerModeSource {
-          QueryableSource = (from i in ctx.PartnerGotovina
-                             join p in ctx.Partner on i.IDPartner equals p.ID
-                             join np in ctx.Ozv on new { Ozn = "NP", Vri = i.NP } equals new { Ozn = np.OZN, Vri = np.Vri }
-                             where i.IDPod == Cfg.Instance.IDPod
-                             orderby i.ID descending
-                             select new { i.ID, i.NazivuIzvodu, NacinPlacanja = np.Naziv, p.SIFF, p.Naziv, p.Mjesto, i.SysUser, i.SysTime })
-        };
-      }
-
       public override void RecInfo(object id)  { RecInfoMaster(id, "PartnerGotovina"); }
 
       public override void SetGridColumns(GridView gv) {
