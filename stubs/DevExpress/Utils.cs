@@ -87,10 +87,16 @@ namespace DevExpress.Utils
             set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
         }
 
+        /// <summary>The font set on this appearance, else the default font (never null, as in DevExpress).</summary>
         public Font Font
         {
-            get { return font; }
+            get { return font ?? SystemFonts.DefaultFont; }
             set { font = value; Options.UseFont = value != null; OnChanged(); }
+        }
+
+        internal bool HasFont
+        {
+            get { return font != null; }
         }
 
         public Font GetFont()

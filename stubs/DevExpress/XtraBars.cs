@@ -273,7 +273,7 @@ namespace DevExpress.XtraBars
             {
                 t.ForeColor = Appearance.ForeColor;
             }
-            if (Appearance.Font != null)
+            if (Appearance.HasFont)
             {
                 t.Font = Appearance.Font;
             }

@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
                 {
                     ForeColor = Appearance.ForeColor;
                 }
-                if (Appearance.Font != null)
+                if (Appearance.HasFont)
                 {
                     Font = Appearance.Font;
                 }
@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors
             {
                 ForeColor = Appearance.ForeColor;
             }
-            if (Appearance.Font != null)
+            if (Appearance.HasFont)
             {
                 Font = Appearance.Font;
             }

@@ -188,7 +188,7 @@ namespace DevExpress.XtraEditors
             {
                 c.ForeColor = ForeColor;
             }
-            if (a.Options.UseFont && a.Font != null)
+            if (a.Options.UseFont && a.HasFont)
             {
                 c.Font = a.Font;
             }

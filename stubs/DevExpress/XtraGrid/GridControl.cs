@@ -511,7 +511,7 @@ namespace DevExpress.XtraGrid
             {
                 e.CellStyle.ForeColor = a.ForeColor;
             }
-            if (a.Font != null)
+            if (a.HasFont)
             {
                 e.CellStyle.Font = a.Font;
             }

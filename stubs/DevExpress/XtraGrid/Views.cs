@@ -1563,7 +1563,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 to.ForeColor = from.ForeColor;
             }
-            if (from.Font != null)
+            if (from.HasFont)
             {
                 to.Font = from.Font;
             }
