@@ -296,9 +296,6 @@ namespace FenneLia.Forms
         /// </summary>
         private List<RacUlazniDet> GetDetails()
         {
-            gv.CloseEditor();
-            gv.UpdateCurrentRow();
-
             var list = new List<RacUlazniDet>();
             var dt = (DataTable)gc.DataSource;
             foreach (DataRow row in dt.Rows)
@@ -399,6 +396,8 @@ namespace FenneLia.Forms
 
         public override bool SaveRecord()
         {
+            gv.CloseEditor();
+            gv.UpdateCurrentRow();
             var lines = GetDetails();
             if (lines.Count == 0)
             {
