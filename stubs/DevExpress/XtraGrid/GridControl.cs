@@ -650,7 +650,8 @@ namespace DevExpress.XtraGrid
                 }
                 if (RowChosen != null && e.Button == MouseButtons.Left)
                 {
-                    RowChosen(this, EventArgs.Empty);
+                    // after the grid's own click handling: choosing a row closes the popup and clears the grid
+                    BeginInvoke(new Action(() => RowChosen?.Invoke(this, EventArgs.Empty)));
                     return;
                 }
             }
@@ -664,7 +665,7 @@ namespace DevExpress.XtraGrid
         {
             if (RowChosen != null && HandleOf(e.RowIndex) >= 0)
             {
-                RowChosen(this, EventArgs.Empty);
+                BeginInvoke(new Action(() => RowChosen?.Invoke(this, EventArgs.Empty)));
             }
         }
 
