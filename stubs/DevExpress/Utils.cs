@@ -87,6 +87,7 @@ namespace DevExpress.Utils
             set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
         }
 
+        /// <summary>The font set on this appearance, else the default font (never null, as in DevExpress).</summary>
         public Font Font
         {
             get { return font ?? SystemFonts.DefaultFont; }
