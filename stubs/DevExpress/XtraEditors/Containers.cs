@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
                 {
                     ForeColor = Appearance.ForeColor;
                 }
-                if (Appearance.Font != null)
+                if (Appearance.Options.UseFont)
                 {
                     Font = Appearance.Font;
                 }
@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors
             {
                 ForeColor = Appearance.ForeColor;
             }
-            if (Appearance.Font != null)
+            if (Appearance.Options.UseFont)
             {
                 Font = Appearance.Font;
             }
@@ -123,8 +123,15 @@ namespace DevExpress.XtraEditors
     {
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
