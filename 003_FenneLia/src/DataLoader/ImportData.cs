@@ -31,7 +31,7 @@ namespace FenneLia.DataLoader
 
         #region Constants
 
-        public const string DataPath = @"C:\Projects\Other\FenneLia\DataLoad\"; 
+        public static readonly string DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["DataLoadDir"] ?? "DataLoad") + Path.DirectorySeparatorChar;
         private const string UsrDataLoad = "admin";
         public const string OIB_Fennevex = "12345678901";
         public const string OIB_Elvonia = "98765432109";
@@ -551,7 +551,7 @@ WHERE H.IDPod=  {0}";
         private void PDVKontiranje()
         {
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\PDV kontiranje.csv", c);
+            string[] lines = File.ReadAllLines(DataPath + @"PDV kontiranje.csv", c);
             int i = 0;
             foreach (String s in lines)
             {
@@ -611,7 +611,7 @@ WHERE H.IDPod=  {0}";
         private void DrzVal()
         {
             FenneLiaEntities ctx = new FenneLiaEntities();
-            string path = @"C:\Projects\Other\FenneLia\DataLoad\currency-country-codes.csv";
+            string path = DataPath + @"currency-country-codes.csv";
             String[] lines = File.ReadAllLines(path);
             int i = 0;
 
@@ -647,7 +647,7 @@ WHERE H.IDPod=  {0}";
 
         private void Kamata()
         {
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Kamate.csv");
+            string[] lines = File.ReadAllLines(DataPath + @"Kamate.csv");
             int i = 0;
             foreach (String s in lines)
             {
@@ -687,7 +687,7 @@ WHERE H.IDPod=  {0}";
             FenneLiaEntities ctx = new FenneLiaEntities();
             ctx.Configuration.AutoDetectChangesEnabled = false;
             var c = Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\RRIF-RP2014KontniPlan.csv", c);
+            string[] lines = File.ReadAllLines(DataPath + @"RRIF-RP2014KontniPlan.csv", c);
             int i = 0;
 
             foreach (String s in lines)
@@ -946,7 +946,7 @@ WHERE H.IDPod=  {0}";
             if (pod.ID == POD_ELBEVIA)
             {
                 var c = System.Text.Encoding.GetEncoding("windows-1250");
-                lines = File.ReadAllLines( @"C:\Projects\Other\FenneLia\DataLoad\ELBEVIA_Roba.csv", c);
+                lines = File.ReadAllLines( DataPath + @"ELBEVIA_Roba.csv", c);
             }
                            
 
@@ -1097,7 +1097,7 @@ WHERE H.IDPod=  {0}";
 
         private void Tarifa()
         {
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Tarifa.csv");
+            string[] lines = File.ReadAllLines(DataPath + @"Tarifa.csv");
 
             foreach (String s in lines)
             {
@@ -1133,7 +1133,7 @@ WHERE H.IDPod=  {0}";
             ctx.Configuration.AutoDetectChangesEnabled = false;
 
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Poruka.csv", c);
+            string[] lines = File.ReadAllLines(DataPath + @"Poruka.csv", c);
 
             foreach (String s in lines)
             {
@@ -1169,7 +1169,7 @@ WHERE H.IDPod=  {0}";
         {
             FenneLiaEntities ctx = new FenneLiaEntities();
 
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Kasa.csv");
+            string[] lines = File.ReadAllLines(DataPath + @"Kasa.csv");
 
             HashSet<string> kasBag = new HashSet<string>();
 
@@ -1295,7 +1295,7 @@ WHERE H.IDPod=  {0}";
         public void AtrValTemplate()
         {
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\AtrValTemplate.csv", c);
+            string[] lines = File.ReadAllLines(DataPath + @"AtrValTemplate.csv", c);
 
             foreach (String s in lines)
             {
@@ -1335,7 +1335,7 @@ WHERE H.IDPod=  {0}";
         public void Ozn()
         {
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Ozn.csv",c);
+            string[] lines = File.ReadAllLines(DataPath + @"Ozn.csv",c);
 
             foreach (String s in lines)
             {
@@ -1369,7 +1369,7 @@ WHERE H.IDPod=  {0}";
             ctx.Database.ExecuteSqlCommand("DELETE FROM Ozv");
 
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Ozv.csv", c);
+            string[] lines = File.ReadAllLines(DataPath + @"Ozv.csv", c);
             int i = 0;
             string info = "";
             try
@@ -1456,7 +1456,7 @@ WHERE H.IDPod=  {0}";
         #region Radnik ---------------------------------
         private void CollectNames()
         {
-            String[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Korisnici.csv");
+            String[] lines = File.ReadAllLines(DataPath + @"Korisnici.csv");
             foreach (String s in lines)
             {
                 string ss = s.Trim();
@@ -1723,7 +1723,7 @@ WHERE H.IDPod=  {0}";
         public void Pod()
         {
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Pod.csv",c);
+            string[] lines = File.ReadAllLines(DataPath + @"Pod.csv",c);
             foreach (String s in lines)
             {
                 if (s.Trim().Length == 0 || s.Trim().StartsWith("//"))
@@ -1845,7 +1845,7 @@ WHERE H.IDPod=  {0}";
             Pod pod = ctx.Pod.Find(idPod);
 
             string pass = "CERT_PASSWORD";
-            byte[] cert = File.ReadAllBytes(@"C:\Projects\Other\FenneLia\DataLoad\DemoFennevex2021.p12");
+            byte[] cert = File.ReadAllBytes(DataPath + @"DemoFennevex2021.p12");
             var cer = new System.Security.Cryptography.X509Certificates.X509Certificate2(cert, pass);
             pod.DigCert = cert;
             pod.DigCertPass = StringCipher.Encrypt( pass);
@@ -1864,7 +1864,7 @@ WHERE H.IDPod=  {0}";
             ctx.Configuration.AutoDetectChangesEnabled = false;
 
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Poste_i_naselja.csv",c);
+            string[] lines = File.ReadAllLines(DataPath + @"Poste_i_naselja.csv",c);
 
             Drz drzHR = ctx.Drz.Where(x => x.Kod2 == "HR").FirstOrDefault();
 
@@ -1942,7 +1942,7 @@ WHERE H.IDPod=  {0}";
         public void Banke()
         {
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Banka.csv" , c);
+            string[] lines = File.ReadAllLines(DataPath + @"Banka.csv" , c);
 
             Drz drzHR = ctx.Drz.Where(x => x.Kod2 == "HR").FirstOrDefault();
 
@@ -1977,7 +1977,7 @@ WHERE H.IDPod=  {0}";
         {
             ValHR();
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Val.csv",c);
+            string[] lines = File.ReadAllLines(DataPath + @"Val.csv",c);
 
             foreach (String s in lines)
             {
@@ -2039,7 +2039,7 @@ WHERE H.IDPod=  {0}";
         {
             drzHR.Clear();
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Drz_HR.csv", c);
+            string[] lines = File.ReadAllLines(DataPath + @"Drz_HR.csv", c);
             foreach (String s in lines)
             {
                 string[] par = s.Split(new char[] { ';' });
@@ -2056,7 +2056,7 @@ WHERE H.IDPod=  {0}";
         {
             valHR.Clear();
             var c = System.Text.Encoding.GetEncoding("windows-1250");
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Val_HR.csv" , c);
+            string[] lines = File.ReadAllLines(DataPath + @"Val_HR.csv" , c);
             foreach (String s in lines)
             {
                 string[] par = s.Split(new char[] { ',' });
@@ -2074,7 +2074,7 @@ WHERE H.IDPod=  {0}";
         public void Drz()
         {
             DrzHR();
-            String[] lines2 = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Drz.csv");
+            String[] lines2 = File.ReadAllLines(DataPath + @"Drz.csv");
             foreach (String s in lines2)
             {
                 string[] par = s.Split(new char[] { ';' });
@@ -2144,11 +2144,11 @@ WHERE H.IDPod=  {0}";
             FenneLiaEntities ctx = new FenneLiaEntities();
 
             // Klas-Partn
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\KlasPartner.csv");
+            string[] lines = File.ReadAllLines(DataPath + @"KlasPartner.csv");
             KlasInternal(GroupPartnerIDPod, KLSTIP.Partneri, lines.ToList(), ctx);
 
             //Klas-Roba
-            lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\KlasRoba.csv");
+            lines = File.ReadAllLines(DataPath + @"KlasRoba.csv");
             foreach (Pod pod in ctx.Pod.ToList())
             {
                 KlasInternal(pod.ID, KLSTIP.Roba, lines.ToList(), ctx);
@@ -2273,7 +2273,7 @@ WHERE H.IDPod=  {0}";
             int idDrz = GetDrzava(ctx);
             int idKlas = GetPartnerKlas(ctx);
 
-            PartnerInternal_FromFile(@"C:\Projects\Other\FenneLia\DataLoad\Partner_FenneLiaTest.csv", null);
+            PartnerInternal_FromFile(DataPath + @"Partner_FenneLiaTest.csv", null);
 
             ctx.SaveChanges();
         }
@@ -2335,7 +2335,7 @@ WHERE H.IDPod=  {0}";
 
         public void PartnerInternal( int idKlas, int idDrz)
         {
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Partner.csv");
+            string[] lines = File.ReadAllLines(DataPath + @"Partner.csv");
 
             int i = 0;
 
@@ -2810,7 +2810,7 @@ WHERE H.IDPod=  {0}";
             {
                 if (pod.ID == POD_FenneLia)
                 {
-                    RobaFromFile(@"C:\Projects\Other\FenneLia\DataLoad\Roba_FenneLiaTest.csv", null, POD_FenneLia);
+                    RobaFromFile(DataPath + @"Roba_FenneLiaTest.csv", null, POD_FenneLia);
 
                     Roba rAmb = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.TrgovackaRoba && x.IDENT == "1000").FirstOrDefault();
                     Roba rPal = ctx.Roba.Where(x => x.IDPod == POD_FenneLia && x.VKL == (int)VKL.Usluge && x.IDENT == "10").FirstOrDefault();
@@ -2829,7 +2829,7 @@ WHERE H.IDPod=  {0}";
                 }
                 if (pod.ID == POD_ELBEVIA)
                 {
-                    RobaFromFile_ELBEVIA(@"C:\Projects\Other\FenneLia\DataLoad\ELBEVIA_Roba.csv");
+                    RobaFromFile_ELBEVIA(DataPath + @"ELBEVIA_Roba.csv");
                     continue;
                 }
             }
@@ -3027,7 +3027,7 @@ WHERE H.IDPod=  {0}";
 
         private void CollectRoba()
         {
-            string[] lines = File.ReadAllLines(@"C:\Projects\Other\FenneLia\DataLoad\Roba.csv");
+            string[] lines = File.ReadAllLines(DataPath + @"Roba.csv");
             roba.Clear();
 
 
