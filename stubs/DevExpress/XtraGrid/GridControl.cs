@@ -769,6 +769,15 @@ namespace DevExpress.XtraGrid
             get { return editor; }
         }
 
+        /// <summary>A value set in code into the cell whose editor is open is shown by the editor too.</summary>
+        internal void EditorShows(int handle, GridColumn c, object value)
+        {
+            if (editor != null && editorRow == handle && editorColumn == c)
+            {
+                editor.EditValue = value;
+            }
+        }
+
         private Rectangle CellBounds(int gridRow, GridColumn c)
         {
             foreach (DataGridViewColumn dc in Grid.Columns)

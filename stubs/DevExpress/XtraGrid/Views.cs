@@ -849,6 +849,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 p.SetValue(list[i], v);
             }
+            Grid?.EditorShows(rowHandle, column, value);
             Grid?.InvalidateRows();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
