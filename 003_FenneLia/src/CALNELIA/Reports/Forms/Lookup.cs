@@ -57,7 +57,7 @@ namespace CALNELIA.Reports.Forms
         {
             var info = gv.CalcHitInfo(gc.PointToClient(Control.MousePosition));
             if (info.InRow || info.InRowCell)
-                Accept();
+                BeginInvoke((Action)Accept);
         }
 
         private void gv_KeyDown(object sender, KeyEventArgs e)
