@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
                 {
                     ForeColor = Appearance.ForeColor;
                 }
-                if (Appearance.Font != null)
+                if (Appearance.Options.UseFont)
                 {
                     Font = Appearance.Font;
                 }
@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors
             {
                 ForeColor = Appearance.ForeColor;
             }
-            if (Appearance.Font != null)
+            if (Appearance.Options.UseFont)
             {
                 Font = Appearance.Font;
             }
@@ -146,8 +146,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
