@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using FenneLia.PDVData.Data;
 using PUPDV2015;
@@ -30,14 +31,17 @@ namespace FenneLia.Tests
                 Mjesto = "Zagreb", Ulica = "Ilica", Broj = "1", Ispostava = "3433"
             };
 
-            // kao ObrPDV.KreirajObrazac: metapodaci i zaglavlje iz Common, u tijelu 203 (isporuke 25 %) i 302 (pretporez 13 %)
+            // ObrPDV.KreirajObrazac bez čitanja pogleda (OperationPDV traži SQL Server): zadani podaci knjiga, dijelovi I-III obrasca
             var c = new Common();
             var obr = new sObrazacPDV { Metapodaci = c.MetadataPDV(meta), Zaglavlje = c.ZaglavljePDV(meta), Tijelo = new sTijelo() };
             obr.Metapodaci.Uskladjenost.Value = "ObrazacPDV-v10-0";
-            var isp = new[] { 11, 13, 16 }.Select(k => Common.PorezPoStopi(k, 25, knjiga)).ToList();
-            obr.Tijelo.Podatak203 = new sIsporuka { Vrijednost = isp.Sum(r => r.Osnovica), Porez = isp.Sum(r => r.Porez) };
-            var pp = Common.PorezPoStopi(1, 13, knjiga);
-            obr.Tijelo.Podatak302 = new sIsporuka { Vrijednost = pp.Osnovica, Porez = pp.Porez };
+            var pisac = new ObrPDV();
+            var nula = knjiga.Clone();
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(ObrPDV).GetField("porez_je_0", flags).SetValue(pisac, nula);
+            typeof(ObrPDV).GetField("samoOporezivo", flags).SetValue(pisac, knjiga);
+            foreach (string dio in new[] { "Part_I", "Part_II", "Part_III" })
+                typeof(ObrPDV).GetMethod(dio, flags).Invoke(pisac, new object[] { obr.Tijelo });
 
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "_PDV.xml");
             Common.ToFile(obr, file);
@@ -62,6 +66,8 @@ namespace FenneLia.Tests
             Assert.Equal(1200.00m, (decimal)t.Element(ns + "Podatak203").Element(ns + "Vrijednost"));
             Assert.Equal(300.00m, (decimal)t.Element(ns + "Podatak203").Element(ns + "Porez"));
             Assert.Equal(13.00m, (decimal)t.Element(ns + "Podatak302").Element(ns + "Porez"));
+            Assert.Equal(300.00m, (decimal)t.Element(ns + "Podatak200").Element(ns + "Porez"));
+            Assert.Equal(13.00m, (decimal)t.Element(ns + "Podatak300").Element(ns + "Porez"));
             Assert.Null(t.Element(ns + "Predujam"));
         }
     }
