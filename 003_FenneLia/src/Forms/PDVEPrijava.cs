@@ -141,10 +141,19 @@ namespace FenneLia.Forms
             };
 
             this.Cursor = Cursors.WaitCursor;
-            new PDVCalc().CreatePDV(meta, docs);
+            try
+            {
+                new PDVCalc().CreatePDV(meta, docs);
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                Util.DisplayError(ex, "Izrada obrazaca za ePoreznu", Module);
+                return;
+            }
             this.Cursor = Cursors.Default;
 
-            MessageBox.Show("Obrasci su spremljeni u direktorij:\r\n" + meta.Direktorij, "Informacija", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Izrada obrazaca je završena.\r\nDirektorij: " + meta.Direktorij, "Informacija", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

@@ -122,7 +122,7 @@ namespace FenneLia.Forms
             this.lkpVS.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lkpVS.Properties.View = this.lkpVSView;
-            this.lkpVS.Size = new System.Drawing.Size(250, 20);
+            this.lkpVS.Size = new System.Drawing.Size(230, 20);
             this.lkpVS.TabIndex = 4;
             // 
             // lkpVSView
@@ -177,7 +177,7 @@ namespace FenneLia.Forms
             this.lkpPartner.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lkpPartner.Properties.View = this.lkpPartnerView;
-            this.lkpPartner.Size = new System.Drawing.Size(382, 20);
+            this.lkpPartner.Size = new System.Drawing.Size(240, 20);
             this.lkpPartner.TabIndex = 10;
             // 
             // lkpPartnerView
@@ -213,21 +213,21 @@ namespace FenneLia.Forms
             // 
             // lblVPD
             // 
-            this.lblVPD.Location = new System.Drawing.Point(420, 93);
+            this.lblVPD.Location = new System.Drawing.Point(440, 93);
             this.lblVPD.Name = "lblVPD";
             this.lblVPD.TabIndex = 113;
             this.lblVPD.Text = "Vrsta poreza";
             // 
             // txtVPD
             // 
-            this.txtVPD.Location = new System.Drawing.Point(540, 90);
+            this.txtVPD.Location = new System.Drawing.Point(560, 90);
             this.txtVPD.Name = "txtVPD";
             this.txtVPD.Size = new System.Drawing.Size(80, 20);
             this.txtVPD.TabIndex = 14;
             // 
             // lblatPerDojava
             // 
-            this.lblatPerDojava.Location = new System.Drawing.Point(420, 123);
+            this.lblatPerDojava.Location = new System.Drawing.Point(440, 123);
             this.lblatPerDojava.Name = "lblatPerDojava";
             this.lblatPerDojava.TabIndex = 115;
             this.lblatPerDojava.Text = "Period dojave";
@@ -235,7 +235,7 @@ namespace FenneLia.Forms
             // dtDatPerDojava
             // 
             this.dtDatPerDojava.EditValue = null;
-            this.dtDatPerDojava.Location = new System.Drawing.Point(540, 120);
+            this.dtDatPerDojava.Location = new System.Drawing.Point(560, 120);
             this.dtDatPerDojava.Name = "dtDatPerDojava";
             this.dtDatPerDojava.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -244,7 +244,7 @@ namespace FenneLia.Forms
             // 
             // chkIPD
             // 
-            this.chkIPD.Location = new System.Drawing.Point(540, 150);
+            this.chkIPD.Location = new System.Drawing.Point(560, 150);
             this.chkIPD.Name = "chkIPD";
             this.chkIPD.Properties.Caption = "Dojavljen";
             this.chkIPD.Size = new System.Drawing.Size(150, 20);
@@ -252,21 +252,21 @@ namespace FenneLia.Forms
             // 
             // lblDojavaBr
             // 
-            this.lblDojavaBr.Location = new System.Drawing.Point(420, 183);
+            this.lblDojavaBr.Location = new System.Drawing.Point(440, 183);
             this.lblDojavaBr.Name = "lblDojavaBr";
             this.lblDojavaBr.TabIndex = 118;
             this.lblDojavaBr.Text = "Broj dojave";
             // 
             // txtDojavaBr
             // 
-            this.txtDojavaBr.Location = new System.Drawing.Point(540, 180);
+            this.txtDojavaBr.Location = new System.Drawing.Point(560, 180);
             this.txtDojavaBr.Name = "txtDojavaBr";
             this.txtDojavaBr.Size = new System.Drawing.Size(120, 20);
             this.txtDojavaBr.TabIndex = 19;
             // 
             // lblojavaDat
             // 
-            this.lblojavaDat.Location = new System.Drawing.Point(420, 213);
+            this.lblojavaDat.Location = new System.Drawing.Point(440, 213);
             this.lblojavaDat.Name = "lblojavaDat";
             this.lblojavaDat.TabIndex = 120;
             this.lblojavaDat.Text = "Dojava";
@@ -274,7 +274,7 @@ namespace FenneLia.Forms
             // dtDojavaDat
             // 
             this.dtDojavaDat.EditValue = null;
-            this.dtDojavaDat.Location = new System.Drawing.Point(540, 210);
+            this.dtDojavaDat.Location = new System.Drawing.Point(560, 210);
             this.dtDojavaDat.Name = "dtDojavaDat";
             this.dtDojavaDat.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

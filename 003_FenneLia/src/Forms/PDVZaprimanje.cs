@@ -221,7 +221,7 @@ namespace FenneLia.Forms
             {
                 it.ID = p.ID;
                 it.PD = p.PD;
-                it.Knjiga = knjiga + " " + p.PD + " - " + naziv("PD", p.PD);
+                it.Knjiga = p.PD + " - " + naziv("PD", p.PD);
                 it.VPD = p.VPD;
                 it.Vrsta = naziv("VPD", p.VPD);
                 it.PrimIzn = p.PrimIzn;

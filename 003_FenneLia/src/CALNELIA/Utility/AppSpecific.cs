@@ -121,6 +121,8 @@ namespace CALNELIA.Utility
                     break;
             }
             Directory.CreateDirectory(opc.Val);
+            ctx.SaveChanges();
+            Cfg.Instance.Cache.Opc.Where(x => x.ID == opcKey).ToList().ForEach(x => x.Val = opc.Val);
         }
 
         #endregion
