@@ -34,6 +34,19 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
+
+        /// <summary>
+        /// Mono cancels the closing when a control fails its validation whatever AutoValidate says; WinForms only does so
+        /// with EnablePreventFocusChange (edit forms set EnableAllowFocusChange and must close with an empty detail field).
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (AutoValidate != AutoValidate.EnablePreventFocusChange)
+            {
+                e.Cancel = false;
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
