@@ -1163,6 +1163,7 @@ namespace FenneLia.Forms
             DevEx.SetDecFormat(new List<string>() { "Kol", "Izn", "PrimIzn", "SecIzn" }, gv);
             DevEx.SetDecFormat(new List<string>() { "Cijena" }, gv, "N4");
             gc.RefreshDataSource();
+            txtRb.Text = (rec.SklDokDet.Count + 1).ToString();
         }
 
         private void ExitGracefuly()

@@ -82,7 +82,7 @@ namespace FenneLia.Forms
                 }
             }
 
-            string msg = string.Format("Otvoriti {0} na dan {1:d}?", lblTip.Text.ToLower(), datum);
+            string msg = string.Format("Otvoriti {0}?\r\nDatum stanja: {1:d}", lblTip.Text.ToLower(), datum);
             if (MessageBox.Show(msg, "Pozor", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
                 return;
