@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
                 {
                     ForeColor = Appearance.ForeColor;
                 }
-                if (Appearance.Font != null)
+                if (Appearance.Options.UseFont)
                 {
                     Font = Appearance.Font;
                 }
@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors
             {
                 ForeColor = Appearance.ForeColor;
             }
-            if (Appearance.Font != null)
+            if (Appearance.Options.UseFont)
             {
                 Font = Appearance.Font;
             }
@@ -132,8 +132,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
