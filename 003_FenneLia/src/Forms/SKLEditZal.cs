@@ -157,6 +157,10 @@ namespace FenneLia.Forms
                 foreach (SklZalItem item in zalItems)
                 {
                     SklZal zal = ctx.SklZal.Find(item.IDSklZal);
+                    if (zal.Donos == item.Donos && zal.PrimCijena == item.PrimCijena && zal.SecCijena == item.SecCijena)
+                    {
+                        continue;
+                    }
                     zal.Donos = item.Donos;
                     zal.PrimCijena = item.PrimCijena;
                     zal.SecCijena = item.SecCijena;
