@@ -228,7 +228,7 @@ ALTER DATABASE " + databaseName + " SET SINGLE_USER WITH ROLLBACK IMMEDIATE " + 
             this.barManager1.Images = icons;
             btnRestore.ImageIndex = icons.Images.IndexOfKey("restore");
             btnBackup.ImageIndex = icons.Images.IndexOfKey("backup");
-            picBoxProgress.Image = Image.FromFile(AppSpecific.GraphicsDir("Loaders")+"\\Loader.gif");
+            picBoxProgress.Image = Image.FromFile(Path.Combine(AppSpecific.GraphicsDir("Loaders"), "Loader.gif"));
         }
 
     }

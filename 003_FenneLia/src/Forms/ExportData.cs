@@ -46,11 +46,9 @@ namespace FenneLia.Forms
             }
 
             ExportOperation op = operacije[cmbOperacija.SelectedIndex];
-            int n = 0;
             memLog.Text = "";
             ExportOperation.ProcessEventHandler h = (s, a) =>
             {
-                n++;
                 memLog.Text += a.Msg + "\r\n";
                 Application.DoEvents();
             };
@@ -60,8 +58,8 @@ namespace FenneLia.Forms
             try
             {
                 op.ExecuteExport(dtFrom.DateTime.Date, dtTo.DateTime.Date.AddDays(1).AddSeconds(-1));
-                Cfg.Log(Module, op.Description + ": " + n);
-                Util.MBoxInfo("Izvezeno dokumenata: " + n + "\r\nDirektorij: " + AppSpecific.CreateDir("DefaultOutputDir"));
+                Cfg.Log(Module, op.Description);
+                Util.MBoxInfo("Izvoz je završen.\r\nDirektorij: " + AppSpecific.CreateDir("DefaultOutputDir"));
             }
             catch (Exception ex)
             {

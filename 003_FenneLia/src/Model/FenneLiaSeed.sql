@@ -325,6 +325,9 @@ INSERT INTO Blagajna (IDPod, IDPProstor, BrojBlagajne, Opis, FISBRTIP, FISRACSLA
 (9999, (SELECT ID FROM PProstor WHERE IDPod = 9999 AND Oznaka = 'PP1'), 2, 'Blagajna 2 - bez fiskalizacije', 0, 0, 0, CURRENT_TIMESTAMP);
 INSERT INTO Kat (IDPod, KAT, Naziv, VrijediDo, IDVal, IDKasa, Rok, UVJPOR, SysUser, SysTime) VALUES
 (9999, 'C001-EUR', 'Osnovni cjenik u EUR, FenneLia d.o.o.', '2030-01-01T00:00:00', (SELECT ID FROM Val WHERE Kod = 'EUR'), NULL, 30, 1, 0, CURRENT_TIMESTAMP);
+INSERT INTO Rad (IDPod, RAD, Naziv, Tel, EMail, TUSR, IDOj, SysUser, SysTime) VALUES
+(9999, 0, 'Horvat Ivan', '01 555 0101', 'ihorvat@fennelia.example', 0, (SELECT ID FROM Org WHERE IDPod = 9999 AND OJ = 0), 0, CURRENT_TIMESTAMP),
+(9999, 10, N'Kovač Ana', '01 555 0102', 'akovac@fennelia.example', 0, (SELECT ID FROM Org WHERE IDPod = 9999 AND OJ = 0), 0, CURRENT_TIMESTAMP);
 
 -- Predlošci dokumenata (nova poduzeća ih kopiraju iz poduzeća 9999)
 INSERT INTO DocTemplate (IDPod, VS, TemplateName, DocNameOnReport, RDLCName, HeaderText, HeaderTextInherit, HeaderLogoPicPath, HeaderLogoPicPathInherit, FooterText, FooterTextInherit, MarketingText, MarketingTextInherit, SignPicPath, SignPicPathInherit, SysUser, SysTime) VALUES
