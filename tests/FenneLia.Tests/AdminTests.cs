@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALNELIA.Utility;
+using FenneLia.DataLoader;
+using FenneLia.Export;
+using FenneLia.Forms;
+using FenneLia.Model;
+using Xunit;
+
+namespace FenneLia.Tests
+{
+    // Administracija: promjena i reset lozinke (ChangePass), izvoz izlaznih računa razdoblja (Export.PupillaIfa).
+    [Collection("Baza")]
+    public class AdminTests : IClassFixture<DatabaseTests.NovaBaza>
+    {
+        readonly int idDemo;
+
+        public AdminTests()
+        {
+            using (var ctx = new FenneLiaEntities())
+            {
+                Cfg.Instance.IDPod = 9999;
+                Cfg.Instance.IDUsr = ctx.Usr.Where(x => x.USR1 == "admin").First().ID;
+                Cfg.Instance.ButtonImages = new ImageList();
+                Cfg.Instance.Cache = new Other.Cache();
+                Cfg.Instance.Cache.LoadCache();
+                idDemo = ctx.Usr.Where(x => x.USR1 == "demo").First().ID;
+            }
+        }
+
+        // upit prijave (Forms/Login.cs)
+        static bool Prijava(string usr, string pass)
+        {
+            string lozinka = StringCipher.Encrypt(pass);
+            return new FenneLiaEntities().Usr.Count(u => u.USR1.ToLower() == usr && u.Lozinka.ToLower() == lozinka.ToLower()) == 1;
+        }
+
+        [Fact]
+        public void PromjenaIResetLozinke()
+        {
+            var f = new ChangePass { IDUser = idDemo, PassEditMode = ChangePass.PassFormMode.ChangePass };
+            Assert.Equal("Stara lozinka nije ispravna!", f.Promijeni("krivo", "nova1", "nova1"));
+            Assert.NotEqual("", f.Promijeni("demo", " ", " "));
+            Assert.NotEqual("", f.Promijeni("demo", "nova1", "nova2"));
+            Assert.True(Prijava("demo", "demo"));
+
+            Assert.Equal("", f.Promijeni("demo", "nova1", "nova1"));
+            Assert.True(Prijava("demo", "nova1"));
+            Assert.False(Prijava("demo", "demo"));
+
+            // reset iz šifrarnika korisnika: bez stare lozinke
+            var r = new ChangePass { IDUser = idDemo, PassEditMode = ChangePass.PassFormMode.ResetPass };
+            Assert.Equal("", r.Promijeni("", "demo", "demo"));
+            Assert.True(Prijava("demo", "demo"));
+        }
+
+        static Rac Racun(FenneLiaEntities c, string siff, int broj, DateTime datum)
+        {
+            Partner p = c.Partner.Single(x => x.SIFF == siff);
+            PProstor pp = c.PProstor.First(x => x.IDPod == 9999);
+            Blagajna bl = c.Blagajna.First(x => x.IDPProstor == pp.ID);
+            int idPor25 = c.PorezDet.Single(x => x.Stopa == 25 && x.PORTIP == 1).ID;
+            var r = new Rac
+            {
+                IDPod = 9999, IDPProstor = pp.ID, IDBlagajna = bl.ID, Prostor = pp.Oznaka, Blagajna = bl.BrojBlagajne, Godina = datum.Year,
+                VS = 710, Broj = broj, IDPartner_Isporuka = p.ID, IDPartner_Racun = p.ID, DatIzrade = datum, DatIsporuke = datum,
+                DatDospijeca = datum.AddDays(15), Rok = 15, IDDrz = p.IDDrz, IDVal = Cfg.Instance.PrimValID, VRK = 101, TecValDat = datum,
+                TecValJed = 1, TecValIzn = 1, TecSecDat = datum, TecSecJed = 1, TecSecIzn = 1, NP = 3, ValRac = 125, PrimRac = 125,
+                Napomena = "", FisDatLast = datum, SysTime = DateTime.Now
+            };
+            r.RacDet.Add(new RacDet
+            {
+                Rbr = 1, DocDat = datum, IDRoba = c.Roba.Single(x => x.IDENT == "1005").ID, KolRac = 2, KolDoc = 2, Cijena = 50,
+                IDPorDet = idPor25, PorStopa = 25, ValIzn = 100, ValPor = 25, ValRac = 125, PrimPor = 25, PrimRac = 125, SysTime = DateTime.Now
+            });
+            c.Rac.Add(r);
+            return r;
+        }
+
+        [Fact]
+        public void IzvozDvaRacunaRazdoblja()
+        {
+            // partneri i roba iz datoteka početnog učitavanja (InitialLoad)
+            var info = new LoadInfo(null);
+            new ImportData().PartnerInternal_FromFile(ImportData.DataPath + "Partner_FenneLiaTest.csv", info, false);
+            new ImportData().RobaFromFile(ImportData.DataPath + "Roba_FenneLiaTest.csv", info, 9999);
+            Assert.Equal(17, info.Valid);
+
+            string dir = Path.Combine(Path.GetTempPath(), "FenneLiaAdminTests");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            using (var c = new FenneLiaEntities())
+            {
+                c.Opc.Find("DefaultOutputDir").Val = dir;
+                Racun(c, "50000", 1, new DateTime(2024, 3, 5));
+                Racun(c, "51000", 2, new DateTime(2024, 3, 28));
+                Racun(c, "50000", 3, new DateTime(2024, 4, 1)); // izvan razdoblja
+                c.SaveChanges();
+            }
+
+            var op = new PupillaIfa();
+            int obradjeno = 0;
+            op.RecoredProcessed += (s, e) => obradjeno++;
+            op.ExecuteExport(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59));
+
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "Pupilla_eIRA_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt"));
+            Assert.Equal(2, lines.Length);
+            Assert.Equal(3, obradjeno); // dva računa i specifikacija
+            Assert.True(File.Exists(Path.Combine(dir, "Pupilla_eIRA_Lista_" + DateTime.Now.ToString("yyyy-MM-dd") + ".pdf")));
+            // OIB kupca, broj/prostor/blagajna, datum izrade i dospijeća, iznos računa, osnovica i porez 25%
+            Assert.Equal("10000000018", lines[0].Substring(0, 11));
+            Assert.Equal("1/PP1/1", lines[0].Substring(18, 15).Trim());
+            Assert.Equal("0503202420032024", lines[0].Substring(33, 16));
+            Assert.Equal(125m, decimal.Parse(lines[0].Substring(49, 14)));
+            Assert.Equal(100m, decimal.Parse(lines[0].Substring(133, 14)));
+            Assert.Equal(25m, decimal.Parse(lines[0].Substring(147, 14)));
+            Assert.Equal("20000000025", lines[1].Substring(0, 11));
+            Assert.Equal("2/PP1/1", lines[1].Substring(18, 15).Trim());
+        }
+    }
+}
