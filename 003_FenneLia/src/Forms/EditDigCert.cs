@@ -45,7 +45,7 @@ namespace FenneLia.Forms
 
         private void BtnCheckRoot_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string appName = Environment.CurrentDirectory + "\\Bakom_FINACert.exe";
+            string appName = Path.Combine(Environment.CurrentDirectory, "Bakom_FINACert.exe");
             if (File.Exists(appName))
             {
                 System.Diagnostics.Process.Start(appName);
