@@ -23,8 +23,12 @@ namespace FenneLia.Model {
 			modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
 			// Brisanje detalja radi sam program
 			modelBuilder.Conventions.Remove<OneToManyCascadeDeleteConvention>();
-			// Tečajevi, količine i cijene s više decimala
-			modelBuilder.Properties<decimal>().Configure(c => c.HasPrecision(18, 6));
+			// Iznosi i stope na dvije decimale; tečajevi, cijene i količine s više decimala
+			var kolicine = new[] { "Kol", "KolDoc", "KolRac", "Ulaz", "Izlaz", "Stanje", "Donos", "Predano", "NovoStanje", "Lit", "LIT", "Bruto", "BRUTO", "Neto", "NETO" };
+			modelBuilder.Properties<decimal>().Configure(c => c.HasPrecision(18, 2));
+			modelBuilder.Properties<decimal>().Where(p => p.Name.StartsWith("Tec")).Configure(c => c.HasPrecision(18, 6));
+			modelBuilder.Properties<decimal>().Where(p => p.Name.Contains("Cij")).Configure(c => c.HasPrecision(18, 4));
+			modelBuilder.Properties<decimal>().Where(p => System.Array.IndexOf(kolicine, p.Name) >= 0).Configure(c => c.HasPrecision(18, 3));
 			// rowversion
 			modelBuilder.Properties<byte[]>().Where(p => p.Name == "SysVer" || p.Name == "SysVersion").Configure(c => c.IsRowVersion());
 
