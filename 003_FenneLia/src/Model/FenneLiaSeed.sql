@@ -83,6 +83,16 @@ INSERT INTO Ozv (OZN, Vri, Naziv, Sort, Reserved, PROM, SysUser, SysTime) VALUES
 ('VS', 760, 'Otpremnica', 240, '', 1, 0, CURRENT_TIMESTAMP),
 ('VS', 780, 'Povrat kupca', 250, '', 1, 0, CURRENT_TIMESTAMP),
 ('VS', 1000, N'Skladišni dokumenti', 260, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 311, N'Primka dobavljača storno', 270, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 321, N'Povrat dobavljaču storno', 280, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 331, N'Izdatnica storno', 290, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 341, N'Povratnica storno', 300, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 351, N'Izdatnica sitnog inventara storno', 310, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 361, N'Povrat sitnog inventara storno', 320, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 651, N'Primka trgovačke robe storno', 330, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 661, N'Povrat trgovačke robe storno', 340, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 761, N'Otpremnica storno', 350, '', 1, 0, CURRENT_TIMESTAMP),
+('VS', 781, N'Povrat kupca storno', 360, '', 1, 0, CURRENT_TIMESTAMP),
 ('JM', 1, 'L', 0, '', 1, 0, CURRENT_TIMESTAMP),
 ('JM', 2, 'kom', 10, '', 1, 0, CURRENT_TIMESTAMP),
 ('JM', 3, 'kg', 20, '', 1, 0, CURRENT_TIMESTAMP),
@@ -325,6 +335,9 @@ INSERT INTO Blagajna (IDPod, IDPProstor, BrojBlagajne, Opis, FISBRTIP, FISRACSLA
 (9999, (SELECT ID FROM PProstor WHERE IDPod = 9999 AND Oznaka = 'PP1'), 2, 'Blagajna 2 - bez fiskalizacije', 0, 0, 0, CURRENT_TIMESTAMP);
 INSERT INTO Kat (IDPod, KAT, Naziv, VrijediDo, IDVal, IDKasa, Rok, UVJPOR, SysUser, SysTime) VALUES
 (9999, 'C001-EUR', 'Osnovni cjenik u EUR, FenneLia d.o.o.', '2030-01-01T00:00:00', (SELECT ID FROM Val WHERE Kod = 'EUR'), NULL, 30, 1, 0, CURRENT_TIMESTAMP);
+INSERT INTO Rad (IDPod, RAD, Naziv, Tel, EMail, TUSR, IDOj, SysUser, SysTime) VALUES
+(9999, 0, 'Horvat Ivan', '01 555 0101', 'ihorvat@fennelia.example', 0, (SELECT ID FROM Org WHERE IDPod = 9999 AND OJ = 0), 0, CURRENT_TIMESTAMP),
+(9999, 10, N'Kovač Ana', '01 555 0102', 'akovac@fennelia.example', 0, (SELECT ID FROM Org WHERE IDPod = 9999 AND OJ = 0), 0, CURRENT_TIMESTAMP);
 
 -- Predlošci dokumenata (nova poduzeća ih kopiraju iz poduzeća 9999)
 INSERT INTO DocTemplate (IDPod, VS, TemplateName, DocNameOnReport, RDLCName, HeaderText, HeaderTextInherit, HeaderLogoPicPath, HeaderLogoPicPathInherit, FooterText, FooterTextInherit, MarketingText, MarketingTextInherit, SignPicPath, SignPicPathInherit, SysUser, SysTime) VALUES
