@@ -174,9 +174,10 @@ namespace FenneLia.Forms
                 Cfg.Instance.OIBPod = p.OIB;
             Cfg.Instance.IDPartnerPod = p.ID;
 
+            Cfg.Instance.CertType = (CertType)pod.DigCertType;
+            Cfg.Instance.Cert = null;
             if (pod.DigCert != null)
             {
-                Cfg.Instance.CertType = (CertType)pod.DigCertType;
                 Cfg.Instance.Cert = new System.Security.Cryptography.X509Certificates.X509Certificate2(pod.DigCert, StringCipher.Decrypt(pod.DigCertPass));
             }
 
