@@ -118,10 +118,5 @@ namespace FenneLia.Tests
             Assert.Equal("Morate unijeti broj!", Checkers.Ozn("JM", "kom").Error);
             Assert.True(Checkers.No_Check("x").IsValid);
         }
-
-        [Fact(Skip = "treba bazu: CheckPartner/ExistNot* preko FenneLiaEntities")]
-        public void FenneLiaVal_DatabaseRules()
-        {
-        }
     }
 }
