@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
                 {
                     ForeColor = Appearance.ForeColor;
                 }
-                if (Appearance.Font != null)
+                if (Appearance.Options.UseFont)
                 {
                     Font = Appearance.Font;
                 }
@@ -35,15 +35,31 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
 
-        /// <summary>Mono validates every child control on closing and cancels if one fails, whatever AutoValidate says;
-        /// as on .NET, a form that lets the focus leave an invalid editor can also be closed.</summary>
-        protected override void OnFormClosing(FormClosingEventArgs e)
+        private bool inClose;
+
+        protected override void WndProc(ref Message m)
         {
-            if (AutoValidate == AutoValidate.EnableAllowFocusChange || AutoValidate == AutoValidate.Disable)
+            const int WM_CLOSE = 0x0010;
+            inClose = m.Msg == WM_CLOSE;
+            try
             {
-                e.Cancel = false;
+                base.WndProc(ref m);
             }
-            base.OnFormClosing(e);
+            finally
+            {
+                inClose = false;
+            }
+        }
+
+        /// <summary>As in .NET, closing a form does not run every editor's validation (Mono validates all children on
+        /// WM_CLOSE and cancels the close on the first error); only AutoValidate EnablePreventFocusChange keeps it.</summary>
+        public override bool ValidateChildren()
+        {
+            if (inClose && AutoValidate != AutoValidate.EnablePreventFocusChange)
+            {
+                return true;
+            }
+            return base.ValidateChildren();
         }
     }
 
@@ -104,7 +120,7 @@ namespace DevExpress.XtraEditors
             {
                 ForeColor = Appearance.ForeColor;
             }
-            if (Appearance.Font != null)
+            if (Appearance.Options.UseFont)
             {
                 Font = Appearance.Font;
             }
@@ -130,12 +146,26 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }

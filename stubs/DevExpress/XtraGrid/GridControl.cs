@@ -511,7 +511,7 @@ namespace DevExpress.XtraGrid
             {
                 e.CellStyle.ForeColor = a.ForeColor;
             }
-            if (a.Font != null)
+            if (a.Options.UseFont)
             {
                 e.CellStyle.Font = a.Font;
             }
@@ -650,7 +650,8 @@ namespace DevExpress.XtraGrid
                 }
                 if (RowChosen != null && e.Button == MouseButtons.Left)
                 {
-                    RowChosen(this, EventArgs.Empty);
+                    // after the grid's own click handling: choosing a row closes the popup and clears the grid
+                    BeginInvoke(new Action(() => RowChosen?.Invoke(this, EventArgs.Empty)));
                     return;
                 }
             }
@@ -664,7 +665,7 @@ namespace DevExpress.XtraGrid
         {
             if (RowChosen != null && HandleOf(e.RowIndex) >= 0)
             {
-                RowChosen(this, EventArgs.Empty);
+                BeginInvoke(new Action(() => RowChosen?.Invoke(this, EventArgs.Empty)));
             }
         }
 
@@ -766,6 +767,15 @@ namespace DevExpress.XtraGrid
         internal BaseEdit ActiveEditor
         {
             get { return editor; }
+        }
+
+        /// <summary>A value set in code into the cell whose editor is open is shown by the editor too.</summary>
+        internal void EditorShows(int handle, GridColumn c, object value)
+        {
+            if (editor != null && editorRow == handle && editorColumn == c)
+            {
+                editor.EditValue = value;
+            }
         }
 
         private Rectangle CellBounds(int gridRow, GridColumn c)

@@ -849,6 +849,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 p.SetValue(list[i], v);
             }
+            Grid?.EditorShows(rowHandle, column, value);
             Grid?.InvalidateRows();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
@@ -1563,7 +1564,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 to.ForeColor = from.ForeColor;
             }
-            if (from.Font != null)
+            if (from.Options.UseFont)
             {
                 to.Font = from.Font;
             }

@@ -150,9 +150,9 @@ namespace CALNELIA.Utility
         /// <summary>
         /// Broj iz editora, 0 za prazno.
         /// </summary>
-        public static int GetIntAllowEmpty(this string val)
+        public static int GetIntAllowEmpty(this string s)
         {
-            return val.Trim().Length == 0 ? 0 : Convert.ToInt32(val);
+            return string.IsNullOrWhiteSpace(s) ? 0 : Convert.ToInt32(s.Trim());
         }
 
         /// <summary>
