@@ -116,6 +116,17 @@ namespace FenneLia
         EditableFormType = typeof(FenneLia.Forms.EditPartnerGotovina);
       }
 
+      public override LinqServerModeSource DataSource() {
+        return new LinqServerModeSource {
+          QueryableSource = (from i in ctx.PartnerGotovina
+                             join p in ctx.Partner on i.IDPartner equals p.ID
+                             join np in ctx.Ozv on new { Ozn = "NP", Vri = i.NP } equals new { Ozn = np.OZN, Vri = np.Vri }
+                             where i.IDPod == Cfg.Instance.IDPod
+                             orderby i.ID descending
+                             select new { i.ID, i.NazivuIzvodu, NacinPlacanja = np.Naziv, p.SIFF, p.Naziv, p.Mjesto, i.SysUser, i.SysTime })
+        };
+      }
+
       public override int Delete(object id) {
         FenneLiaEntities pmx = new FenneLiaEntities();
         var x = pmx.PartnerGotovina.Find(id);
