@@ -9,7 +9,8 @@ using FenneLia.ERac;
 using FenneLia.Helper;
 using FenneLia.Model;
 using FenneLia.Processors;
-using Raverus.FiskalizacijaDEV.PopratneFunkcije;
+using System.Security.Cryptography;
+using System.Text;
 using Xunit;
 
 namespace FenneLia.Tests
@@ -183,8 +184,17 @@ namespace FenneLia.Tests
                 // fiskalizacija kroz Helper/Fiskalizacija.cs: JIR od CIS-a, ZKI iz podataka računa
                 Assert.Equal((int)Enums.FisStatus.Fiskaliziran, r.FISTS);
                 Assert.True(Guid.TryParse(r.FisJIR, out _));
-                Assert.Equal(Razno.ZastitniKodIzracun(Cfg.Instance.Cert, "12345678901", Razno.FormatirajDatumVrijeme(r.DatIzrade).Replace('T', ' '),
-                    r.Broj.ToString(), "PP1", "1", "226.70"), r.FisZKod);
+                Assert.Equal(Zki("12345678901" + r.DatIzrade.ToString("dd.MM.yyyy HH:mm:ss") + r.Broj + "PP1" + "1" + "226.70"), r.FisZKod);
+            }
+        }
+
+        // zaštitni kod po javnom algoritmu porezne uprave: RSA-SHA1 potpis spojenih podataka, MD5 potpisa, heksadecimalno
+        static string Zki(string podaci)
+        {
+            byte[] potpis = Cfg.Instance.Cert.GetRSAPrivateKey().SignData(Encoding.ASCII.GetBytes(podaci), HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1);
+            using (var md5 = MD5.Create())
+            {
+                return string.Concat(md5.ComputeHash(potpis).Select(b => b.ToString("x2")));
             }
         }
 
