@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BankovniIzvadak.ModelIzvadak;
 using BankovniIzvadak.Processors;
 using FenneLia.Forms;
@@ -10,6 +13,7 @@ using FenneLia.Model;
 using FenneLia.ModelLocal;
 using FenneLia.Processors;
 using Xunit;
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 
 namespace FenneLia.Tests
 {
@@ -32,6 +36,7 @@ namespace FenneLia.Tests
                 Cfg.Instance.Cache.LoadCache();
                 Cfg.Instance.IDPod = 9999;
                 Cfg.Instance.IDUsr = 1;
+                Cfg.Instance.ButtonImages = new ImageList();
             }
         }
 
@@ -186,6 +191,79 @@ namespace FenneLia.Tests
             Assert.Equal((int)Enums.StvStatus.Otvoreno, StavkaRacuna(c, r2).IDOKST);
             Assert.Equal((int)Enums.PLASTS.NijePlacen, c.Rac.AsNoTracking().Single(x => x.ID == r2.ID).PLASTS);
             Assert.Empty(sk.GetPovijest(StavkaRacuna(c, r2).ID));
+        }
+
+        static T Polje<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        [Fact]
+        public void ZbirnaUplataSeDijeliNaOtvoreneRacuneNacinaPlacanja()
+        {
+            var c = new FenneLiaEntities();
+            DateTime dan = new DateTime(2023, 3, 10);
+            Partner kartice = NoviPartner(c, "HR4423600001101234566");
+            c.PartnerGotovina.Add(new PartnerGotovina { IDPartner = kartice.ID, NazivuIzvodu = kartice.Naziv, NP = 3, IDPod = 9999, SysTime = DateTime.Now });
+            c.SaveChanges();
+            Partner a = NoviPartner(c, "HR5724020061100123456");
+            Rac r1 = NoviRacun(c, a, 100m, dan.AddDays(-5));
+            Rac r2 = NoviRacun(c, a, 80m, dan.AddDays(-3));
+            new SKPreuzimanje().TrfRacIFA(dan.AddDays(-30), dan);
+
+            // zbirna uplata kartičnih naplata (oznaka 30) od partnera iz tablice gotovinskih partnera
+            int broj = rbr % 900 + 1;
+            R905_Transakcija zbirna = Uplata("HR4423600001101234566", kartice.Naziv, 150m, "", dan);
+            zbirna.OznakaTransakcije = 30;
+            var izv = new SKIzvodUcitavanje().UcitajDatoteku(Izvod(broj, dan, zbirna));
+            new NalogHelper().AddIzvodToSK(izv.Select(x => x.IDIzvadak).ToList());
+            StvGot got = c.StvGot.AsNoTracking().Single(x => x.IDPartner == kartice.ID);
+            Assert.Equal(150m, got.SaldoVal);
+
+            var f = new SKGeneriranjeZbirnihUplata { MainForm = new Form() };
+            try
+            {
+                f.Show();
+            }
+            catch (FileNotFoundException)
+            {
+                // Shown uzima slike statusa iz mape Graphics pokrenutog programa, koju testni proces nema
+            }
+            Polje<DevExpress.XtraEditors.DateEdit>(f, "dtFrom").DateTime = dan.AddDays(-30);
+            Polje<DevExpress.XtraEditors.DateEdit>(f, "dtTo").DateTime = dan;
+            Polje<DevExpress.XtraEditors.TextEdit>(f, "txtBrojIzvoda").Text = broj.ToString();
+            f.GetType().GetMethod("btnDisplay_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            // gore zbirna uplata, dolje otvoreni računi istog načina plaćanja do datuma uplate
+            GridView gv = Polje<GridView>(f, "gv"), gvPar = Polje<GridView>(f, "gvStvPar");
+            Assert.Equal(got.ID, ((StvDisp)gv.GetFocusedRow()).ID);
+            Assert.Equal(new[] { StavkaRacuna(c, r1).ID, StavkaRacuna(c, r2).ID }, Enumerable.Range(0, gvPar.RowCount).Select(i => ((StvDisp)gvPar.GetRow(i)).ID));
+            gv.SelectRow(gv.FocusedRowHandle);
+            gvPar.SelectRow(0);
+            gvPar.SelectRow(1);
+
+            string poruka = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in new ArrayList(Application.OpenForms))
+                {
+                    if (o.GetType().Name.Contains("MessageBox"))
+                    {
+                        poruka = o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string ?? o.Text;
+                        o.Close();
+                    }
+                }
+            };
+            t.Start();
+            f.GetType().GetMethod("GenerirajZbirneUplate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            t.Stop();
+            f.Close();
+
+            // 150 se dijeli redom dospijeća: 100 prvom računu, ostatak 50 drugom; zbirna uplata je potrošena
+            Assert.Equal("Kreirano 2 novih uplata iz zbirne uplate!", poruka);
+            var uplate = c.Stv.AsNoTracking().Where(x => x.VS == 100 && x.IDVeza == got.ID).OrderBy(x => x.ID).ToList();
+            Assert.Equal(new[] { 100m, 50m }, uplate.Select(x => x.IznVal));
+            Assert.All(uplate, x => Assert.Equal(a.ID, x.IDPartner));
+            got = c.StvGot.AsNoTracking().Single(x => x.ID == got.ID);
+            Assert.Equal(0m, got.SaldoVal);
+            Assert.Equal(1, got.IDOKST);
         }
 
         [Fact]
