@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CALNELIA.Utility;
 using FenneLia.DataLoader;
@@ -118,6 +120,59 @@ namespace FenneLia.Tests
             Assert.Equal(25m, decimal.Parse(lines[0].Substring(147, 14)));
             Assert.Equal("20000000025", lines[1].Substring(0, 11));
             Assert.Equal("2/PP1/1", lines[1].Substring(18, 15).Trim());
+        }
+
+        // Opcije → Konverzija na EUR (EURConv): iznosi kunskog računa po tečaju 7,53450, račun dobiva valutu EUR
+        [Fact]
+        public void KonverzijaKunskogRacunaUEUR()
+        {
+            int id, idEUR;
+            using (var c = new FenneLiaEntities())
+            {
+                c.Opc.Find("DefaultOutputDir").Val = Path.Combine(Path.GetTempPath(), "FenneLiaEUR", "Izlaz");
+                Partner p = c.Partner.Single(x => x.SIFF == "B200");
+                PProstor pp = c.PProstor.First(x => x.IDPod == 9999);
+                var r = new Rac
+                {
+                    IDPod = 9999, IDPProstor = pp.ID, IDBlagajna = c.Blagajna.First(x => x.IDPProstor == pp.ID).ID, Godina = 2022, VS = 710, Broj = 9,
+                    IDPartner_Isporuka = p.ID, IDPartner_Racun = p.ID, DatIzrade = new DateTime(2022, 12, 20), DatIsporuke = new DateTime(2022, 12, 20),
+                    DatDospijeca = new DateTime(2023, 1, 4), IDDrz = p.IDDrz, IDVal = c.Val.Single(x => x.KodNum == 191).ID, NP = 3,
+                    TecValJed = 1, TecValIzn = 1, ValRac = 753.45m, PrimRac = 753.45m, SecRac = 100m, Napomena = "", SysTime = DateTime.Now
+                };
+                c.Rac.Add(r);
+                c.SaveChanges();
+                id = r.ID;
+                idEUR = c.Val.Single(x => x.KodNum == 978).ID;
+            }
+
+            var f = new EURConv { MainForm = new Form() };
+            f.Show();
+            // "Izvesti konverziju?": OK; ostale poruke se zatvaraju i pamte
+            var poruke = new List<string>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    poruke.Add(o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string);
+                    o.DialogResult = DialogResult.OK;
+                    o.Close();
+                }
+            };
+            t.Start();
+            f.GetType().GetMethod("BtnConvert_EUR_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            t.Stop();
+            f.Close();
+            Assert.Equal("Konverzija je uspješno završena!", poruke[1]);
+
+            using (var c = new FenneLiaEntities())
+            {
+                Rac r = c.Rac.Single(x => x.ID == id);
+                Assert.Equal(idEUR, r.IDVal);
+                Assert.Equal(100m, r.ValRac);
+                Assert.Equal(100m, r.PrimRac);
+                Assert.StartsWith("Konverzija na EUR izvršena", c.Opc.Find("EUR_Conversion").Val);
+            }
         }
     }
 }

@@ -55,8 +55,16 @@ namespace FenneLia.Tests
             return ((DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)ep).GetError(Editor<Control>(f, editor));
         }
 
-        // Spremanje s porukom (MessageBox) koju forma pokaže: poruka se zatvara i vraća (Mono drži tekst u msgbox_text).
+        // Spremanje s porukom (MessageBox) koju forma pokaže: poruka se zatvara i vraća.
         static bool Spremi(XtraFormEditable f, out string poruka)
+        {
+            bool ok = false;
+            poruka = Poruka(() => ok = f.Save(false));
+            return ok;
+        }
+
+        // Poruka (MessageBox) koju radnja pokaže: zatvara se i vraća (Mono drži tekst u msgbox_text).
+        static string Poruka(Action radnja)
         {
             string tekst = null;
             var t = new Timer { Interval = 100 };
@@ -72,10 +80,9 @@ namespace FenneLia.Tests
                 }
             };
             t.Start();
-            bool ok = f.Save(false);
+            radnja();
             t.Stop();
-            poruka = tekst;
-            return ok;
+            return tekst;
         }
 
         static List<Dictionary<string, object>> Lista(MasterSource src)
@@ -168,6 +175,35 @@ namespace FenneLia.Tests
                 Assert.Equal("HR1210010051863000160", ctx.PartnerIBAN.Single(x => x.IDPartner == p.ID).IBAN);
             }
             Assert.Contains(Lista(new SrcPartner()), r => (string)r["SIFF"] == "P100" && (string)r["IBAN"] == "HR1210010051863000160" && (string)r["KlasNaziv"] == "Negrupirano");
+        }
+
+        // Info liste (RecInfoMaster) i kartica Cjenici partnera (EditPartner.DisplayCjenik): izravni upiti na bazu programa
+        [Fact]
+        public void InfoZapisaICjeniciPartnera()
+        {
+            int idPartner;
+            Kat kat;
+            using (var ctx = new FenneLiaEntities())
+            {
+                Partner p = ctx.Partner.First(x => x.SIFF == "B200");
+                p.SysUser = Cfg.Instance.IDUsr;
+                p.SysTime = new DateTime(2025, 3, 4, 10, 11, 12);
+                kat = ctx.Kat.First(x => x.IDPod == 9999);
+                ctx.KatPartner.Add(new KatPartner { IDPod = 9999, IDPartner = p.ID, IDKatCij = kat.ID, VrijediOd = new DateTime(2025, 1, 1), VrijediDo = new DateTime(2025, 12, 31), SysTime = DateTime.Now });
+                ctx.SaveChanges();
+                idPartner = p.ID;
+            }
+
+            Assert.StartsWith("Korisnik: Admin korisnik\r\nZadnja promjena: 04.03.2025 10:11:12", Poruka(() => new SrcPartner().RecInfo(idPartner)));
+
+            var f = Otvori<EditPartner>(FormEditMode.Edit, idPartner);
+            f.GetType().GetMethod("DisplayCjenik", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            var gv = Editor<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvCij");
+            f.Close();
+            Assert.Equal(1, gv.RowCount);
+            Assert.Equal(new DateTime(2025, 1, 1), gv.GetRowCellValue(0, "VrijediOd"));
+            Assert.Equal(kat.KAT1, gv.GetRowCellValue(0, "Cijene"));
+            Assert.Equal("Cjenik", gv.Columns["Cijene"].Caption);
         }
 
         [Fact]

@@ -266,6 +266,44 @@ namespace FenneLia.Tests
             Assert.Equal(1, got.IDOKST);
         }
 
+        // Slika partnera: računi i uplate po godinama, dug kupca i kašnjenje (izravni upiti na bazu programa)
+        [Fact]
+        public void SlikaPartneraIznosiPoGodinamaDugIKasnjenje()
+        {
+            var c = new FenneLiaEntities();
+            DateTime danas = DateTime.Now.Date;
+            Partner a = NoviPartner(c, "HR7424020061500012345");
+            Rac r1 = NoviRacun(c, a, 300m, danas.AddDays(-10));
+            Rac r2 = NoviRacun(c, a, 200m, danas.AddDays(-30));
+            // stavke računa ne množe iznos računa
+            var roba = c.Roba.Add(new Roba { IDPod = 9999, IDENT = "SK" + (++rbr), Naziv = "Usluga", SysTime = DateTime.Now });
+            for (int i = 1; i <= 2; i++)
+                c.RacDet.Add(new RacDet { IDRac = r1.ID, Rbr = i, Roba = roba, IDPorDet = c.PorezDet.First().ID, KolRac = 1, PrimRac = 150, DocDat = r1.DatIsporuke, SysTime = DateTime.Now });
+            c.SaveChanges();
+            new SKPreuzimanje().TrfRacIFA(danas.AddDays(-60), danas);
+            int broj = rbr % 900 + 1;
+            var izv = new SKIzvodUcitavanje().UcitajDatoteku(Izvod(broj, danas, Uplata("HR7424020061500012345", a.Naziv, 200m, "HR03 " + r2.Poziv, danas)));
+            new NalogHelper().AddIzvodToSK(izv.Select(x => x.IDIzvadak).ToList());
+            var az = new SKAutoZatvaranje();
+            az.Zatvori(az.Prijedlog(danas, danas, broj.ToString(), false).Where(x => x.IDPartner == a.ID).ToList());
+
+            var f = new FenneLia.Forms.SlikaPartnera { IDPartner = a.ID };
+            f.GetType().GetMethod("InitTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            f.GetType().GetMethod("LoadCore", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            var dt = Polje<System.Data.DataTable>(f, "dt");
+            f.Dispose();
+
+            // redak 1 računi, 2 plaćeno, 3 neplaćeno, 8 dug kupca: ukupni, dospjeli ~ kašnjenje u danima, nedospjeli
+            Func<int, int, string> u = (red, god) => (string)dt.Rows[red][god.ToString()];
+            foreach (var g in new[] { r1, r2 }.GroupBy(x => x.DatIsporuke.Year))
+                Assert.Equal(g.Sum(x => x.PrimRac).ToString("N2"), u(1, g.Key));
+            Assert.Equal(200m.ToString("N2"), u(2, danas.Year));
+            Assert.Equal(300m.ToString("N2"), u(3, r1.DatIsporuke.Year));
+            Assert.Equal(300m.ToString("N2"), u(8, danas.Year));
+            Assert.Equal(300m.ToString("N2") + " ~ kašnjenje 10", u(8, danas.Year - 1));
+            Assert.Equal(0m.ToString("N2"), u(8, danas.Year - 2));
+        }
+
         [Fact]
         public void KamataJednostavnaISlozenaPoStopamaZakonskeKamate()
         {

@@ -66,7 +66,7 @@ namespace FenneLia.Data
             if (table == null || !System.Text.RegularExpressions.Regex.IsMatch(table, @"^[\w\.\[\]]+$"))
                 return;
 
-            SqlDataAdapter da = new SqlDataAdapter("SELECT P.SysUser,P.SysTime,ISNULL(U.Naziv,'Nepoznat korisnik') Name FROM " + table+ " P LEFT JOIN Usr U ON P.SysUser=U.ID WHERE P.ID=@ID", ctx.Database.Connection.ConnectionString);
+            var da = ctx.CreateDataAdapter("SELECT P.SysUser,P.SysTime,COALESCE(U.Naziv,'Nepoznat korisnik') Name FROM " + table+ " P LEFT JOIN Usr U ON P.SysUser=U.ID WHERE P.ID=@ID");
             da.SelectCommand.Parameters.AddWithValue("ID", id);
             DataTable dt = new DataTable();
             da.Fill(dt);

@@ -58,6 +58,7 @@ namespace FenneLia.Forms
 				sw.Flush();
 				swdet.Flush();
 				sw.Close();
+				sw = null; // zatvoreni dnevnik se otvara ispod; greška nakon toga ide samo u detaljni dnevnik
 				Util.MBoxInfo("Konverzija je uspješno završena!");
 				CopyOldFiles();
 

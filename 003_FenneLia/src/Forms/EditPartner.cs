@@ -598,16 +598,16 @@ namespace FenneLia.Forms
         {
             this.Cursor = Cursors.WaitCursor;
 
-            SqlDataAdapter a = new SqlDataAdapter(@"
+            var a = ctx.CreateDataAdapter(@"
 
   SELECT
-     KP.ID     
-	,VrijediOd
-    ,KP.VrijediDo
+     KP.ID AS ""ID""
+	,VrijediOd AS ""VrijediOd""
+    ,KP.VrijediDo AS ""VrijediDo""
    -- ,CAST(IAKT as INT) Aktivnost
    --,O1.Naziv NPN
-	,ISNULL(K1.KAT,'') Cijene
-    ,K1.Naziv
+	,COALESCE(K1.KAT,'') AS ""Cijene""
+    ,K1.Naziv AS ""Naziv""
 	--,ISNULL(K2.KAT,'') Rabati
 	--,ISNULL(K3.KAT,'') Porezi
 FROM 
@@ -632,7 +632,7 @@ WHERE KP.IDPartner=@IDPartner AND
       KP.IDPod=@IDPod
 ORDER BY VrijediOd DESC
 
-", ctx.Database.Connection.ConnectionString);
+");
 
             a.SelectCommand.Parameters.AddWithValue("@IDPartner", rec.ID);
             a.SelectCommand.Parameters.AddWithValue("@IDPod", Cfg.Instance.IDPod);

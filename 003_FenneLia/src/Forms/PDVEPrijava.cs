@@ -135,9 +135,7 @@ namespace FenneLia.Forms
                 OdbitakPretporeza = iznosi[1],
                 Povrat = iznosi[2],
                 Predujam = iznosi[3],
-                Ustup = iznosi[4],
-                // podaci obrazaca se čitaju pogledima baze (OperationPDV)
-                Connection = new FenneLiaEntities().Database.Connection.ConnectionString
+                Ustup = iznosi[4]
             };
 
             this.Cursor = Cursors.WaitCursor;

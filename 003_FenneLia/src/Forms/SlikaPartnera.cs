@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using Model = FenneLia.Model;
+using FenneLia.Model;
 using FenneLia.ModelLocal;
 using FenneLia.Enums;
 using FenneLia.Forms.Helper;
@@ -275,8 +276,9 @@ namespace FenneLia.Forms
             Dictionary<int, decimal> dict = GetDict();
 
             var db = new Model.FenneLiaEntities();
-            SqlDataAdapter da = new SqlDataAdapter(sql, db.Database.Connection.ConnectionString);
+            var da = db.CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("@IDPartner", IDPartner);
+            da.SelectCommand.Parameters.AddWithValue("@DoGod", new DateTime(yNow + 1, 1, 1));
 
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -294,9 +296,10 @@ namespace FenneLia.Forms
             sql = sql.Replace("--" + tip.ToString().ToUpper(), "");
             sql = KupDobSql(sql, dk);
 
-            SqlDataAdapter da = new SqlDataAdapter(sql, db.Database.Connection.ConnectionString);
+            var da = db.CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("@IDPartner", IDPartner);
-            da.SelectCommand.Parameters.AddWithValue("@DK", dk);
+            da.SelectCommand.Parameters.AddWithValue("@DK", (int)dk);
+            da.SelectCommand.Parameters.AddWithValue("@DoGod", new DateTime(yNow + 1, 1, 1));
 
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -328,9 +331,9 @@ namespace FenneLia.Forms
             sql = sql.Replace("--" + tip.ToString().ToUpper(), "");
             sql = KupDobSql(sql, dk);
 
-            SqlDataAdapter da = new SqlDataAdapter(sql, db.Database.Connection.ConnectionString);
+            var da = db.CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("@IDPartner", IDPartner);
-            da.SelectCommand.Parameters.AddWithValue("@DK", dk);
+            da.SelectCommand.Parameters.AddWithValue("@DK", (int)dk);
 
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -349,9 +352,9 @@ namespace FenneLia.Forms
             var db = new Model.FenneLiaEntities();
             sql = KupDobSql(sql, dk);
 
-            SqlDataAdapter da = new SqlDataAdapter(sql, db.Database.Connection.ConnectionString);
+            var da = db.CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("@IDPartner", IDPartner);
-            da.SelectCommand.Parameters.AddWithValue("@DK", dk);
+            da.SelectCommand.Parameters.AddWithValue("@DK", (int)dk);
             da.SelectCommand.Parameters.AddWithValue("@Od", from.Date);
             da.SelectCommand.Parameters.AddWithValue("@Do", to.Date.AddDays(1));
 
@@ -372,16 +375,21 @@ namespace FenneLia.Forms
 
             var db = new Model.FenneLiaEntities();
 
-            SqlDataAdapter da = new SqlDataAdapter(sql, db.Database.Connection.ConnectionString);
+            var da = db.CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("@IDPartner", IDPartner);
-            da.SelectCommand.Parameters.AddWithValue("@DK", dk);
+            da.SelectCommand.Parameters.AddWithValue("@DK", (int)dk);
+            da.SelectCommand.Parameters.AddWithValue("@DoGod", new DateTime(yNow + 1, 1, 1));
 
             DataTable dt = new DataTable();
             da.Fill(dt);
 
             if (dt.Rows.Count == 0) return 0.0M;
 
-            ret = Convert.ToDecimal(dt.Rows[0][0]);
+            // prosjek dana od dospijeća do danas
+            int dana = 0;
+            foreach (DataRow r in dt.Rows)
+                dana += (DateTime.Today - Convert.ToDateTime(r["DatDospijeca"]).Date).Days;
+            ret = dana / dt.Rows.Count;
 
             return ret;
         }
@@ -389,11 +397,11 @@ namespace FenneLia.Forms
         {
             foreach (DataRow r in dt.Rows)
             {
-                int iGod = Convert.ToInt32(r["God"]);
+                int iGod = Convert.ToDateTime(r["God"]).Year;
                 decimal iIzn = Convert.ToDecimal(r["Izn"]);
                 if (d.ContainsKey(iGod))
                 {
-                    d[iGod] = iIzn;
+                    d[iGod] += iIzn;
                 }
             }
 
@@ -402,16 +410,14 @@ namespace FenneLia.Forms
         {
             return @"
 SELECT 
-	Year(r.DatIsporuke) God,
+	r.DatIsporuke God,
 	SUM(R.PrimRac) Izn 
 FROM Rac R
-JOIN RacDet D ON
-	R.ID=D.IDRac
 WHERE VS IN (710,711) AND
 	IDPartner_Racun=@IDPartner 
-	AND Year(R.DatIsporuke)<=YEAR(GETDATE())
+	AND R.DatIsporuke<@DoGod
 GROUP BY
-	Year(r.DatIsporuke)
+	r.DatIsporuke
 ORDER BY 1 DESC
         ";
         }
@@ -420,17 +426,15 @@ ORDER BY 1 DESC
             return @"
 
 SELECT 
-	Year(r.DatIsporuke) God,
+	r.DatIsporuke God,
 	SUM(R.PrimRac) Izn 
 FROM RacUlazni R
-JOIN RacUlazniDet D ON
-	R.ID=D.IDRacUlazni
 WHERE 
 	IDPartner=@IDPartner AND
     IDOK=1 AND
-	Year(R.DatIsporuke)<=YEAR(GETDATE())
+	R.DatIsporuke<@DoGod
 GROUP BY
-	Year(r.DatIsporuke)
+	r.DatIsporuke
 ORDER BY 1 DESC
 ";
         }
@@ -438,44 +442,44 @@ ORDER BY 1 DESC
         {
             return @"
 SELECT 
-	YEAR(S.DatObveze) God,
+	S.DatObveze God,
 	SUM(S.IznPrim) Izn
 FROM Stv S
 WHERE    
 	S.IDPartner=@IDpartner AND
 	S.DK=@DK AND
     S.VS IN (100,101) AND
-	YEAR(S.DatObveze)<=YEAR(GETDATE()) 
+	S.DatObveze<@DoGod 
 GROUP BY
-	YEAR(S.DatObveze)
+	S.DatObveze
 ";
         }
         string SQL_PlacenoDob()
         {
             return @"
 SELECT 
-	YEAR(S.DatObveze) God,
+	S.DatObveze God,
 	SUM(S.IznPrim) Izn
 FROM Stv S
 WHERE    
 	S.IDPartner=@IDpartner AND
 	S.DK=@DK AND
     S.VS IN (210,211) AND
-	YEAR(S.DatObveze)<=YEAR(GETDATE()) 
+	S.DatObveze<@DoGod 
 GROUP BY
-	YEAR(S.DatObveze)
+	S.DatObveze
 ";
         }
         string SQL_NePlaceno()
         {
             return @"
 SELECT X.God,
- --ISKUP ISNULL(SUM(X.Dug)-Sum(X.Pot),0) Izn 
- --ISDOB ISNULL(SUM(X.Pot)-Sum(X.Dug),0) Izn 
+ --ISKUP COALESCE(SUM(X.Dug)-Sum(X.Pot),0) Izn 
+ --ISDOB COALESCE(SUM(X.Pot)-Sum(X.Dug),0) Izn 
 FROM
 (
 SELECT 
-	S.IDP,YEAR(S.DatObveze) God,
+	S.IDP,S.DatObveze God,
 	CASE S.IDP WHEN 1 THEN SUM(S.SaldoPrim) 
 	ELSE 0
 	END Dug,
@@ -486,10 +490,10 @@ FROM Stv S
 WHERE    
 	S.IDPartner=@IDPartner AND
 	S.DK=@DK AND    
-	YEAR(S.DatObveze)<=YEAR(GETDATE()) 
+	S.DatObveze<@DoGod 
 GROUP BY
 	S.IDP, 
-	YEAR(S.DatObveze)
+	S.DatObveze
 ) X 
 GROUP BY
 X.GOD
@@ -499,12 +503,12 @@ X.GOD
         {
             return @"
 SELECT 
-    --ISKUP ISNULL(SUM(X.Dug)-Sum(X.Pot),0) Izn 
-    --ISDOB ISNULL(SUM(X.Pot)-Sum(X.Dug),0) Izn 
+    --ISKUP COALESCE(SUM(X.Dug)-Sum(X.Pot),0) Izn 
+    --ISDOB COALESCE(SUM(X.Pot)-Sum(X.Dug),0) Izn 
 FROM
 (
 SELECT 
-	S.IDP,YEAR(S.DatObveze) God,
+	S.IDP,S.DatObveze God,
 	CASE S.IDP WHEN 1 THEN SUM(S.SaldoPrim) 
 	ELSE 0
 	END Dug,
@@ -517,7 +521,7 @@ WHERE
 	S.DK=@DK 
 GROUP BY
 	S.IDP, 
-	YEAR(S.DatObveze)
+	S.DatObveze
 ) X 
     ";
         }
@@ -525,8 +529,8 @@ GROUP BY
         {
             return @"
 SELECT 
-    --ISKUP ISNULL(SUM(X.Dug)-Sum(X.Pot),0) Izn 
-    --ISDOB ISNULL(SUM(X.Pot)-Sum(X.Dug),0) Izn 
+    --ISKUP COALESCE(SUM(X.Dug)-Sum(X.Pot),0) Izn 
+    --ISDOB COALESCE(SUM(X.Pot)-Sum(X.Dug),0) Izn 
 
 FROM
 (
@@ -547,7 +551,7 @@ WHERE
 
 GROUP BY
 	S.IDP, 
-	YEAR(S.DatObveze)
+	S.DatObveze
 ) X 
 
     ";
@@ -558,13 +562,13 @@ GROUP BY
             return @"
 
 SELECT 	
-	ISNULL(SUM(DATEDIFF(d,S.DatDospijeca,GETDATE()))/ COUNT(S.ID),0) Dana
+	S.DatDospijeca
     --S.DatDospijeca,GETDATE(),DATEDIFF('D', S.DatDospijeca, GETDATE())
 FROM Stv S
 WHERE
     S.IDPartner = @IDPartner AND
     S.DK = @DK AND
-    YEAR(S.DatDospijeca) <= YEAR(GETDATE()) AND
+    S.DatDospijeca < @DoGod AND
     S.SaldoPrim <> 0   
 ";
         }

@@ -1,4 +1,5 @@
 namespace FenneLia.Model {
+	using System.Data.Common;
 	using System.Data.Entity;
 	using System.Data.Entity.Infrastructure;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -210,6 +211,28 @@ namespace FenneLia.Model {
 
 		public FenneLiaEntities(string connection) : base(connection)
 		{
+		}
+
+		/// <summary>
+		/// Adapter za SQL upit na vezi konteksta: SqlClient na SQL Serveru, Npgsql na PostgreSQL-u
+		/// </summary>
+		public DbDataAdapter CreateDataAdapter(string sql)
+		{
+			var da = DbProviderFactories.GetFactory(Database.Connection).CreateDataAdapter();
+			da.SelectCommand = Database.Connection.CreateCommand();
+			da.SelectCommand.CommandText = sql;
+			return da;
+		}
+	}
+
+	public static class DbParameterExtensions
+	{
+		/// <summary>
+		/// AddWithValue svakog providera (SqlParameterCollection, NpgsqlParameterCollection)
+		/// </summary>
+		public static DbParameter AddWithValue(this DbParameterCollection parameters, string parameterName, object value)
+		{
+			return (DbParameter)parameters.GetType().GetMethod("AddWithValue", new[] { typeof(string), typeof(object) }).Invoke(parameters, new[] { parameterName, value });
 		}
 	}
 }

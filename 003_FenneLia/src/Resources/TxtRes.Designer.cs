@@ -47,7 +47,7 @@ namespace FenneLia.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to the EUR conversion script (T-SQL).
+        ///   Looks up a localized string similar to the EUR conversion script.
         /// </summary>
         internal static string EUR_Upgrade_SQL {
             get {

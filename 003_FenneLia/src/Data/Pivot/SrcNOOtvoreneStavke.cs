@@ -38,7 +38,7 @@ namespace FenneLia.Data.Pivot
             FenneLiaEntities entities = new FenneLiaEntities();
 
 
-            SqlDataAdapter DA = new SqlDataAdapter(
+            var DA = entities.CreateDataAdapter(
                 @"
             SELECT 
                 * 
@@ -49,7 +49,7 @@ namespace FenneLia.Data.Pivot
                 DatObveze>=@Od AND 
                 DatObveze<=@Do AND
                 IDOKST=0
-        ", entities.Database.Connection.ConnectionString);
+        ");
 
             DA.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             DA.SelectCommand.Parameters.AddWithValue("Od", args.From);

@@ -29,7 +29,7 @@ namespace FenneLia.Data.Pivot
         void FillSource(RunArgs args)
         {
             FenneLiaEntities PMEntities = new FenneLiaEntities();
-            SqlDataAdapter da = new SqlDataAdapter(@"
+            var da = PMEntities.CreateDataAdapter(@"
             SELECT 
                 * 
             FROM 
@@ -39,7 +39,7 @@ namespace FenneLia.Data.Pivot
                 DatObveze>=@Od AND 
                 DatObveze<=@Do 
 
-        ", PMEntities.Database.Connection.ConnectionString);
+        ");
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             da.SelectCommand.Parameters.AddWithValue("Od", args.From);
             da.SelectCommand.Parameters.AddWithValue("Do", args.To);

@@ -50,7 +50,7 @@ namespace FenneLia.Data.Pivot
                 DatObveze<=@Do
         ";
 
-            SqlDataAdapter da = new SqlDataAdapter(SQL, en.Database.Connection.ConnectionString);
+            var da = en.CreateDataAdapter(SQL);
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             da.SelectCommand.Parameters.AddWithValue("Od", args.From);
             da.SelectCommand.Parameters.AddWithValue("Do", args.To);

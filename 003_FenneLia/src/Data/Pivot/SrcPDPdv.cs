@@ -28,7 +28,7 @@ namespace FenneLia.Data.Pivot
         void FillSource(RunArgs args)
         {
             FenneLiaEntities PMEntities = new FenneLiaEntities();
-            SqlDataAdapter da = new SqlDataAdapter(@"
+            var da = PMEntities.CreateDataAdapter(@"
             SELECT 
                 * 
             FROM 
@@ -37,7 +37,7 @@ namespace FenneLia.Data.Pivot
                 IDPod=@IDPod AND 
                 DojavaDat>=@Od AND 
                 DojavaDat<=@Do
-        ", PMEntities.Database.Connection.ConnectionString);
+        ");
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             da.SelectCommand.Parameters.AddWithValue("Od", args.From);
             da.SelectCommand.Parameters.AddWithValue("Do", args.To);

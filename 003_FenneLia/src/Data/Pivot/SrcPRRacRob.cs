@@ -41,7 +41,7 @@ namespace FenneLia.Data.Pivot
                 DatIsporuke<=@Do
         ";
 
-            SqlDataAdapter da = new SqlDataAdapter(SQL, en.Database.Connection.ConnectionString);
+            var da = en.CreateDataAdapter(SQL);
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             da.SelectCommand.Parameters.AddWithValue("Od", args.From);
             da.SelectCommand.Parameters.AddWithValue("Do", args.To);
@@ -142,7 +142,7 @@ namespace FenneLia.Data.Pivot
                 DatIsporuke<=@Do
         ";
 
-            SqlDataAdapter da = new SqlDataAdapter(SQL, en.Database.Connection.ConnectionString);
+            var da = en.CreateDataAdapter(SQL);
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             da.SelectCommand.Parameters.AddWithValue("Od", args.From);
             da.SelectCommand.Parameters.AddWithValue("Do", args.To);

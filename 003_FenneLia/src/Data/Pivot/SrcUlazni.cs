@@ -26,7 +26,7 @@ namespace FenneLia.Data.Pivot
         void FillSource(RunArgs args)
         {
             FenneLiaEntities PMEntities = new FenneLiaEntities();
-            SqlDataAdapter da = new SqlDataAdapter(@"
+            var da = PMEntities.CreateDataAdapter(@"
             SELECT 
                 * 
             FROM 
@@ -35,7 +35,7 @@ namespace FenneLia.Data.Pivot
                 IDPod=@IDPod AND 
                 DatIsporuke>=@Od AND 
                 DatIsporuke<=@Do
-        ", PMEntities.Database.Connection.ConnectionString);
+        ");
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
             da.SelectCommand.Parameters.AddWithValue("Od", args.From);
             da.SelectCommand.Parameters.AddWithValue("Do", args.To);

@@ -50,7 +50,7 @@ namespace FenneLia.PDVData.Data
 
         public static DataTable PDVCommon(MetaData meta, string sql)
         {
-            SqlDataAdapter da = new SqlDataAdapter(sql, meta.Connection);
+            var da = new FenneLiaEntities().CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("Od", meta.Od);
             da.SelectCommand.Parameters.AddWithValue("Do", meta.Do);
             da.SelectCommand.Parameters.AddWithValue("IDPod", Cfg.Instance.IDPod);
@@ -72,25 +72,25 @@ SET @Do = '2015-5-31'
 */
 
 SELECT 
-       [PD]      
-      ,[VAT]
-      ,[Naziv]
-      ,[Drz]
-      ,SUM([Osnovica]) Osnovica
-      ,SUM([Porez]) Porez
-      ,SUM([Iznos]) Iznos
-  FROM [dbo].[vwPDV_Prijava_ZP_S]
+       PD      
+      ,VAT
+      ,Naziv
+      ,Drz
+      ,SUM(Osnovica) Osnovica
+      ,SUM(Porez) Porez
+      ,SUM(Iznos) Iznos
+  FROM vwPDV_Prijava_ZP_S
 WHERE
-    [IDPod]=@IDPod AND
-    [DatPerDojava]>=@Od AND
-    [DatPerDojava]<=@Do AND
+    IDPod=@IDPod AND
+    DatPerDojava>=@Od AND
+    DatPerDojava<=@Do AND
     PD IN (7,8) AND
 	IPD=1
 GROUP BY
-	   [PD]      
-      ,[VAT]
-      ,[Naziv]
-      ,[Drz]
+	   PD      
+      ,VAT
+      ,Naziv
+      ,Drz
 ORDER BY 
     VAT
 
@@ -110,25 +110,25 @@ SET @Do = '2015-5-31'
 */
 
 SELECT 
-       [PD]      
-      ,[VAT]
-      ,[Naziv]
-      ,[Drz]
-      ,SUM([Osnovica]) Osnovica
-      ,SUM([Porez]) Porez
-      ,SUM([Iznos]) Iznos
-  FROM [dbo].[vwPDV_Prijava_ZP_S]
+       PD      
+      ,VAT
+      ,Naziv
+      ,Drz
+      ,SUM(Osnovica) Osnovica
+      ,SUM(Porez) Porez
+      ,SUM(Iznos) Iznos
+  FROM vwPDV_Prijava_ZP_S
 WHERE
-    [IDPod]=@IDPod AND
-    [DatPerDojava]>=@Od AND
-    [DatPerDojava]<=@Do AND
+    IDPod=@IDPod AND
+    DatPerDojava>=@Od AND
+    DatPerDojava<=@Do AND
     PD IN (19,20) AND
 	IPD=1
 GROUP BY
-	   [PD]      
-      ,[VAT]
-      ,[Naziv]
-      ,[Drz]
+	   PD      
+      ,VAT
+      ,Naziv
+      ,Drz
 ORDER BY 
     VAT
 	 
@@ -148,11 +148,11 @@ SET @Do = '2015-5-31'
 
 SELECT 
     *
-  FROM [dbo].[vwPDV_Prijava_URA]
+  FROM vwPDV_Prijava_URA
 WHERE
-    [IDPod]=@IDPod AND
-    [DatPerDojava]>=@Od AND
-    [DatPerDojava]<=@Do AND
+    IDPod=@IDPod AND
+    DatPerDojava>=@Od AND
+    DatPerDojava<=@Do AND
     PD >= 1 AND PD <= 10 AND
     DRZ='HR'
 ORDER BY 
@@ -173,18 +173,18 @@ SET @Od='2011-1-1'
 SET @Do='2015-12-31'
 */
 
-SELECT [DatPerDojava]
-      ,[PD]
-      ,[IPD]
-      ,[PorStopa]
-      ,[Osnovica]
-      ,[Porez]
-      ,[Iznos]
-  FROM [dbo].[vwPDV_Prijava_PDV]
+SELECT DatPerDojava
+      ,PD
+      ,IPD
+      ,PorStopa
+      ,Osnovica
+      ,Porez
+      ,Iznos
+  FROM vwPDV_Prijava_PDV
 WHERE
-    [IDPod]=@IDPod AND
-	[DatPerDojava] >= @Od AND
-	[DatPerDojava] <= @Do AND
+    IDPod=@IDPod AND
+	DatPerDojava >= @Od AND
+	DatPerDojava <= @Do AND
     IPD = 1 AND
     PorStopa<>0
 
@@ -202,18 +202,18 @@ SET @Od='2011-1-1'
 SET @Do='2015-12-31'
 */
 
-SELECT [DatPerDojava]
-      ,[PD]
-      ,[IPD]
-      ,[PorStopa]
-      ,[Osnovica]
-      ,[Porez]
-      ,[Iznos]
-  FROM [dbo].[vwPDV_Prijava_PDV]
+SELECT DatPerDojava
+      ,PD
+      ,IPD
+      ,PorStopa
+      ,Osnovica
+      ,Porez
+      ,Iznos
+  FROM vwPDV_Prijava_PDV
 WHERE
-    [IDPod]=@IDPod AND
-	[DatPerDojava] >= @Od AND
-	[DatPerDojava] <= @Do AND
+    IDPod=@IDPod AND
+	DatPerDojava >= @Od AND
+	DatPerDojava <= @Do AND
     IPD = 1 AND
     PorStopa = 0
 

@@ -28,7 +28,7 @@ namespace CALNELIA.Reports.Data
 
         public object GetDataGeneric(string sql)
         {
-            SqlDataAdapter da = new SqlDataAdapter(sql, new FenneLia.Model.FenneLiaEntities().Database.Connection.ConnectionString);
+            var da = new FenneLia.Model.FenneLiaEntities().CreateDataAdapter(sql);
 
             DataTable dt = new DataTable();
             da.Fill(dt);

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using System.Data.SqlClient;
+using System.Data.Common;
 using FenneLia.Enums;
 using FenneLia.Model;
 
@@ -19,7 +19,7 @@ namespace FenneLia.Data.Pivot.DrillDown
             {
                 FenneLiaEntities en = new FenneLiaEntities();
 
-                SqlDataAdapter da = new SqlDataAdapter(SqlQuery, en.Database.Connection.ConnectionString);
+                var da = en.CreateDataAdapter(SqlQuery);
                 GetParamsFromGrid(gv, da);
 
                 gv.GridControl.DataSource = null;
@@ -40,7 +40,7 @@ namespace FenneLia.Data.Pivot.DrillDown
             throw new Exception("Get edit not implemented");
         }
 
-        public virtual void GetParamsFromGrid(GridView gv, SqlDataAdapter da)
+        public virtual void GetParamsFromGrid(GridView gv, DbDataAdapter da)
         {
             throw new Exception("Get parameters not implemented");
         }

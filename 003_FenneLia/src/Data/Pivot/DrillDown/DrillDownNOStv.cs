@@ -1,10 +1,11 @@
 using DevExpress.XtraGrid.Views.Grid;
 using FenneLia.Enums;
 using FenneLia.Forms;
+using FenneLia.Model;
 using FenneLia.ModelLocal;
 using MenuItem = FenneLia.ModelLocal.MenuItem;
 using System;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Windows.Forms;
 using CALNELIA.Utility;
 
@@ -40,7 +41,7 @@ namespace FenneLia.Data.Pivot.DrillDown
 
     SELECT
         * 
-    FROM[dbo].[vwPivotNO_DrillDown_Stv]
+    FROM vwPivotNO_DrillDown_Stv
     WHERE
         IDPod = @IDPod AND
         DatObveze >= @Od_DatObveze AND
@@ -51,7 +52,7 @@ namespace FenneLia.Data.Pivot.DrillDown
 ";
         }
 
-        public override void GetParamsFromGrid(GridView gv, SqlDataAdapter da)
+        public override void GetParamsFromGrid(GridView gv, DbDataAdapter da)
         {
             DateTime Od_DatObveze = Util.NullifyDate(Convert.ToDateTime(gv.GetFocusedRowCellValue("DatObveze")));
             DateTime Do_DatObveze = Util.NextDay(Od_DatObveze);

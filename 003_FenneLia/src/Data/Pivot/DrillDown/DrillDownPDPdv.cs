@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Views.Grid;
 using System;
-using System.Data.SqlClient;
+using System.Data.Common;
 using CALNELIA.Utility;
 using FenneLia.Model;
 
@@ -14,7 +14,7 @@ namespace FenneLia.Data.Pivot.DrillDown
 
     SELECT
         * 
-    FROM[dbo].[vwPivotPD_DrillDown_Pdv]
+    FROM vwPivotPD_DrillDown_Pdv
     WHERE
         IDPod = @IDPod AND
         DojavaDat>=@Od_DojavaDat AND
@@ -25,7 +25,7 @@ namespace FenneLia.Data.Pivot.DrillDown
 ";
         }
 
-        public override void GetParamsFromGrid(GridView gv, SqlDataAdapter da)
+        public override void GetParamsFromGrid(GridView gv, DbDataAdapter da)
         {
             DateTime Od_DojavaDat = Util.NullifyDate(Convert.ToDateTime(gv.GetFocusedRowCellValue("DojavaDat")));
             DateTime Do_DojavaDat = Util.NextDay(Od_DojavaDat);

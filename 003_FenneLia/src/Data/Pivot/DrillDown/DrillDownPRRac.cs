@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Views.Grid;
 using System;
-using System.Data.SqlClient;
+using System.Data.Common;
 using CALNELIA.Utility;
 using FenneLia.Model;
 
@@ -14,7 +14,7 @@ namespace FenneLia.Data.Pivot.DrillDown
 
     SELECT
         * 
-    FROM[dbo].[vwPivotPR_DrillDown_Rac]
+    FROM vwPivotPR_DrillDown_Rac
     WHERE
         IDPod = @IDPod AND
         DatIsporuke>=@Od_DatIsporuke AND
@@ -24,7 +24,7 @@ namespace FenneLia.Data.Pivot.DrillDown
 ";
         }
 
-        public override void GetParamsFromGrid(GridView gv, SqlDataAdapter da)
+        public override void GetParamsFromGrid(GridView gv, DbDataAdapter da)
         {
             DateTime Od_DatIsporuke = Util.NullifyDate(Convert.ToDateTime(gv.GetFocusedRowCellValue("DatIsporuke")));
             DateTime Do_DatIsporuke = Util.NextDay(Od_DatIsporuke);
