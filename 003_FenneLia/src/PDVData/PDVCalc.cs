@@ -156,9 +156,9 @@ namespace FenneLia.PDVData
         {
             FillMeta(meta);
             meta.Direktorij = GetRootPath();
-            string filepathBase = meta.Direktorij + "\\" + 
+            string filepathBase = Path.Combine(meta.Direktorij,
                     Util.ClearFileNameFromInvalidChars(Cfg.Instance.PodName) + "_" + 
-                    meta.Od.ToString("yyyyMM") + "_";
+                    meta.Od.ToString("yyyyMM") + "_");
             foreach (var doc in docs)
             {
                 switch (doc)
