@@ -31,7 +31,7 @@ namespace FenneLia.Tests
                 Mjesto = "Zagreb", Ulica = "Ilica", Broj = "1", Ispostava = "3433"
             };
 
-            // ObrPDV.KreirajObrazac bez čitanja pogleda (OperationPDV traži SQL Server): zadani podaci knjiga, dijelovi I-III obrasca
+            // dijelovi I-III obrasca (kao ObrPDV.KreirajObrazac) iz zadanih podataka knjiga 11, 13 i 1
             var c = new Common();
             var obr = new sObrazacPDV { Metapodaci = c.MetadataPDV(meta), Zaglavlje = c.ZaglavljePDV(meta), Tijelo = new sTijelo() };
             obr.Metapodaci.Uskladjenost.Value = "ObrazacPDV-v10-0";

@@ -1,8 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using CALNELIA.Reports.Data;
+using CALNELIA.Reports.Helpers;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPivotGrid;
 using FenneLia.Data;
+using FenneLia.Data.Pivot;
 using FenneLia.Enums;
 using FenneLia.Forms;
 using FenneLia.Model;
@@ -154,6 +163,132 @@ namespace FenneLia.Tests
                 Assert.All(ura, x => Assert.Equal(250m, x.PrimPor));
                 Assert.Equal(ura[0].ID, ctx.RacUlazni.Find(idUfa).IDPdv);
             }
+        }
+
+        // izlazni račun (dvije stope) i ulazni račun iz EU (dojavljen) zaprimljeni u knjige PDV-a otvorenog perioda
+        int Zaprimi()
+        {
+            PdvPer per;
+            int idRac;
+            using (var ctx = new FenneLiaEntities())
+            {
+                per = Period(ctx, FlagZatvorenosti.Otvoren);
+                idRac = IFA(ctx).ID;
+                UFA(ctx).IDOK = 1;
+                ctx.SaveChanges();
+            }
+            var pp = new PDVPreuzimanje();
+            Assert.True(pp.ZaprimiIFA(Poc, Zav, per.DatPoc, new ModelLocal.MenuItem(), per.ID, PDVZaprimanjeNacin.OtvoriPeriod));
+            Assert.True(pp.ZaprimiUFA(Poc, Zav, per.DatPoc, new ModelLocal.MenuItem(), per.ID, PDVZaprimanjeNacin.OtvoriPeriod));
+            return idRac;
+        }
+
+        static DataTable Analiza(SrcPivot src)
+        {
+            src.PV = new PivotGridControl();
+            src.PV.CreateControl();
+            src.ShowReport(new RunArgs { From = Poc, To = DateTime.Today.AddDays(1) });
+            return (DataTable)src.PV.DataSource;
+        }
+
+        static decimal Zbroj(DataTable t, string stupac) => t.Rows.Cast<DataRow>().Sum(r => (decimal)r[stupac]);
+
+        // Analize prodaje, nabave, PDV-a i novca (pogledi vwPivot*): sve se izvode, zbrojevi su zbrojevi dokumenata
+        [Fact]
+        public void AnalizeIzPogledaBaze()
+        {
+            Zaprimi();
+            var analize = typeof(SrcPivot).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(SrcPivot)) && !t.IsAbstract)
+                .ToDictionary(t => t.Name, t => Analiza((SrcPivot)Activator.CreateInstance(t)));
+
+            Assert.Equal(new[] { 125m, 226m }, analize["SrcPRRacRob"].Rows.Cast<DataRow>().Select(r => (decimal)r["PrimRac"]).OrderBy(x => x));
+            Assert.Equal(351m, Zbroj(analize["SrcPRRacPar"], "PrimRac"));
+            Assert.Equal(51m, Zbroj(analize["SrcPRRacPar"], "PrimPor"));
+            Assert.Equal(1250m, Zbroj(analize["SrcNBRacPar"], "PrimRac"));
+            Assert.Equal(1000m, Zbroj(analize["SrcNBRacRob"], "PrimOsn"));
+            // knjiga 11 (isporuke) te 7 i 17 (stjecanje iz EU i obveza primatelja)
+            DataTable pdv = analize["SrcPDPdv"];
+            Assert.Equal(300m + 1000m + 1000m, Zbroj(pdv, "PrimOsn"));
+            Assert.Equal(51m + 250m + 250m, Zbroj(pdv, "PrimPor"));
+            Assert.Empty(analize["SrcNOPromet"].Rows);
+        }
+
+        // Pregled stavaka analize prodaje (DrillDownPRRac): redak analize vodi na svoj račun
+        [Fact]
+        public void PregledStavakaAnalizeProdaje()
+        {
+            int idRac = Zaprimi();
+            var src = new SrcPRRacPar();
+            var gc = new GridControl { DataSource = Analiza(src) };
+            var gv = new GridView { GridControl = gc };
+            gc.MainView = gv;
+            gv.PopulateColumns();
+            gv.FocusedRowHandle = 0;
+
+            src.DrillDownSources[0].GetData(gv);
+
+            DataRow rac = Assert.Single(((DataTable)gc.DataSource).Rows.Cast<DataRow>());
+            Assert.Equal(idRac, Convert.ToInt32(rac["IDRac"]));
+            Assert.Equal(351m, rac["PrimRac"]);
+        }
+
+        // Izvještaj Knjiga izlaznih računa (PR009R): pogled vwPR_KnjigaIFA s uvjetima parametara; svi izvještaji čitaju svoje poglede
+        [Fact]
+        public void IzvjestajKnjigaIzlaznihRacuna()
+        {
+            using (var ctx = new FenneLiaEntities())
+                IFA(ctx);
+            var pars = new List<RepPar> { new RepPar { TYP = "int", FLDID = "IDPod" }, new RepPar { TYP = "date", FLDID = "DatIsporuke" } };
+            pars[0].From.Val = pars[0].To.Val = IDPod;
+            pars[1].From.Val = Poc;
+            pars[1].To.Val = Zav;
+            var sort = new Dictionary<string, ModelLocal.RepParamFromScreen> { { "Sort", new ModelLocal.RepParamFromScreen { Value = "NazivPartnera" } } };
+
+            var knjiga = (DataTable)new Reports.Sources.PR_KnjigaIFA().GetData("SELECT * FROM vwPR_KnjigaIFA " + new WhereBuilder().Build(pars), sort);
+
+            DataRow r = Assert.Single(knjiga.Rows.Cast<DataRow>());
+            Assert.Equal(7, Convert.ToInt32(r["Broj"]));
+            Assert.Equal(new[] { 300m, 51m, 351m }, new[] { (decimal)r["PrimOsn"], (decimal)r["PrimPor"], (decimal)r["PrimRac"] });
+            using (var ctx = new FenneLiaEntities())
+            {
+                foreach (ReportParam p in ctx.ReportParam.Where(x => x.Sn == 1).ToList())
+                {
+                    var rep = (ReportBase)Activator.CreateInstance(typeof(Cfg).Assembly.GetType(ctx.Report.Find(p.IDReport).Class));
+                    Assert.NotNull(rep.GetDataGeneric("SELECT * FROM " + p.Table + " WHERE " + p.FieldID + " IS NOT NULL"));
+                }
+            }
+        }
+
+        // e-Prijava (PDVCalc.CreatePDV): obrasci PDV, PDV-S, ZP i URA iz pogleda vwPDV_Prijava_* s iznosima knjige
+        [Fact]
+        public void EPrijavaIzKnjigePdv()
+        {
+            Zaprimi();
+            string dir = Path.Combine(Path.GetTempPath(), "FenneLiaEPorezna");
+            Directory.CreateDirectory(dir);
+            Cfg.Instance.Cache.Opc.First(x => x.ID == "PD_EPoreznaDir").Val = dir;
+            Cfg.Instance.PodName = "PDV test";
+            Cfg.Instance.IDPartnerPod = idPartnerHR;
+            var meta = new PDVData.Data.MetaData("PDV", Poc, Zav);
+            var greske = new List<string>();
+            BezPoruka(() => { new PDVData.PDVCalc().CreatePDV(meta, new List<PDVTipDok> { PDVTipDok.PDV, PDVTipDok.PDV_S, PDVTipDok.PDV_ZP, PDVTipDok.URA }); return 0; }, greske);
+            Assert.Empty(greske);
+
+            string osnova = Path.Combine(dir, "PDV test_202405_");
+            XElement pdv = XDocument.Load(osnova + "PDV.xml").Root;
+            Func<XElement, string, XElement> el = (e, ime) => e.Descendants().First(x => x.Name.LocalName == ime);
+            Func<string, decimal[]> podatak = ime => new[] { (decimal)el(el(pdv, ime), "Vrijednost"), (decimal)el(el(pdv, ime), "Porez") };
+            // isporuke po stopama 13 % i 25 % (knjiga 11), stjecanje iz EU (17) i pretporez (7)
+            Assert.Equal(new[] { 200m, 26m }, podatak("Podatak202"));
+            Assert.Equal(new[] { 100m, 25m }, podatak("Podatak203"));
+            Assert.Equal(new[] { 1000m, 250m }, podatak("Podatak207"));
+            Assert.Equal(new[] { 1000m, 250m }, podatak("Podatak307"));
+            Assert.Equal(1300m, (decimal)el(pdv, "Podatak000"));
+            XElement s = XDocument.Load(osnova + "PDV_S.xml").Root;
+            Assert.Equal("123456789", el(s, "PDVID").Value);
+            Assert.Equal(1000m, (decimal)el(el(s, "Isporuka"), "I1"));
+            Assert.True(File.Exists(osnova + "PDV_ZP.xml"));
+            Assert.True(File.Exists(osnova + "Popis URA.xml"));
         }
 
         [Fact]

@@ -164,12 +164,13 @@ WHERE R.VS IN (200, 201) AND R.IDOK = 1
 GO
 
 -- Obrasci PDV-S i ZP (OperationPDV.SQL_S, SQL_ZP): stavke knjiga PDV-a; VAT je OIB (PDV identifikacijski broj) sa stavke, Drz kod države stavke,
--- Osnovica/Porez/Iznos iznosi stavke u domaćoj valuti (Pdv.PrimOsn/PrimPor/PrimIzn); PD ostaje cijeli broj
+-- Osnovica/Porez iznosi stavke u domaćoj valuti (Pdv.PrimOsn/PrimPor); Iznos, koji obrasci upisuju kao vrijednost isporuke ili stjecanja,
+-- je vrijednost bez PDV-a (osnovica); PD ostaje cijeli broj
 CREATE VIEW vwPDV_Prijava_ZP_S AS
 SELECT
     D.IDPod, D.DatPerDojava, D.PD, D.IPD,
     D.OIB AS VAT, P.Naziv, Z.Kod2 AS Drz,
-    D.PrimOsn AS Osnovica, D.PrimPor AS Porez, D.PrimIzn AS Iznos
+    D.PrimOsn AS Osnovica, D.PrimPor AS Porez, D.PrimOsn AS Iznos
 FROM Pdv D
 JOIN Partner P ON P.ID = D.IDPartner
 JOIN Drz Z ON Z.ID = D.IDDrz
