@@ -236,6 +236,38 @@ namespace FenneLia.Tests
         }
 
         [Fact]
+        public void StornoNaIzabranomNaplatnomUredaju()
+        {
+            int idPonuda;
+            using (var ctx = new FenneLiaEntities())
+            {
+                idPonuda = NovaPonuda(ctx, NoviPartner(ctx, "44444444442"), NovaRoba(ctx, "S1", 50, 25), NovaRoba(ctx, "S2", 100, 13));
+            }
+            new PonudaToRacun().MakeRacun(idPonuda);
+
+            using (var ctx = new FenneLiaEntities())
+            {
+                // storno kao u listi računa (TableListRac): na naplatnom uređaju izabranom u alatnoj traci, ovdje PP1/2
+                Blagajna b2 = ctx.Blagajna.Single(x => x.IDPod == 9999 && x.BrojBlagajne == 2);
+                int idRac = ctx.Rac.Find(idPonuda).Veza_IDDoc.Value;
+                Rac s = ctx.Rac.Include("RacDet").AsNoTracking().First(x => x.ID == idRac);
+                s.VS = (int)Enums.VSDoc.RacunStorno;
+                foreach (RacDet d in s.RacDet)
+                {
+                    d.KolRac = -d.KolRac;
+                }
+                PonudaToRacun.NoviRacun(s);
+
+                PonudaToRacun.Izdaj(ctx, s, b2.ID);
+
+                Assert.Equal("PP1", s.Prostor);
+                Assert.Equal(2, s.Blagajna);
+                Assert.Equal(b2.ID, s.IDBlagajna);
+                Assert.Equal(-226.70M, s.ValRac);
+            }
+        }
+
+        [Fact]
         public void ERacun_MapiranjeSpremljenogRacuna()
         {
             int idPonuda;

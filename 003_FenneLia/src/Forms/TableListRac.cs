@@ -183,7 +183,7 @@ namespace FenneLia.Forms
             PonudaToRacun.NoviRacun(s);
             RunAndReload(r.ID, () =>
             {
-                PonudaToRacun.Izdaj(ctx, s);
+                PonudaToRacun.Izdaj(ctx, s, Src.IDBlagajna);
                 r.RACSTS = (int)RacunStatus.StorniranRacun;
                 r.Veza_VS = s.VS;
                 r.Veza_IDDoc = s.ID;

@@ -88,11 +88,11 @@ namespace FenneLia.Processors
         }
 
         /// <summary>
-        /// Račun dobiva prostor i naplatni uređaj poduzeća, fiskalni broj, iznose i poziv na broj, i sprema se
+        /// Račun dobiva prostor i naplatni uređaj poduzeća (zadani idBlagajna ili prvi), fiskalni broj, iznose i poziv na broj, i sprema se
         /// </summary>
-        internal static Rac Izdaj(FenneLiaEntities ctx, Rac r)
+        internal static Rac Izdaj(FenneLiaEntities ctx, Rac r, int idBlagajna = 0)
         {
-            Blagajna b = ctx.Blagajna.Where(x => x.IDPod == Cfg.Instance.IDPod)
+            Blagajna b = ctx.Blagajna.Where(x => x.IDPod == Cfg.Instance.IDPod && (idBlagajna == 0 || x.ID == idBlagajna))
                 .OrderBy(x => x.IDPProstor).ThenBy(x => x.ID).FirstOrDefault();
             if (b == null)
                 throw new Exception("Potrebno je definirati poslovni prostor i naplatne uređaje.");
