@@ -208,6 +208,8 @@ namespace FenneLia.Processors
 
             foreach (var r in list)
             {
+                if (r.IDOK == 0) continue; //UFA bez obveze se ne preuzima i ne broji
+
                 if (RecoredProcessed != null)
                     RecoredProcessed(this, new ProcessEventArgs() { ID = r.ID.ToString(), Msg = r.Broj });
 

@@ -292,6 +292,9 @@ namespace FenneLia.Processors
                 if (ExistStv(ctx, racun.Broj, (int)racun.IDPartner, (DateTime)racun.DatDospijeca))
                     continue;
 
+                if (racun.IDOK == 0)//UFA bez obveze ne evidentira se i ne broji
+                    continue;
+
                 if (RecoredProcessed != null)
                     RecoredProcessed(this, new ProcessEventArgs() { ID = racun.ID.ToString(), Msg = racun.Broj });
 
