@@ -171,6 +171,20 @@ namespace FenneLia.Tests
         }
 
         [Fact]
+        public void OIBSeProvjeravaSamoKodDrugihPartnera()
+        {
+            using (var ctx = new FenneLiaEntities())
+            {
+                // EditPartner (txtOIB) šalje ID partnera koji se uređuje; novi partner ima ID 0
+                Partner p = ctx.Partner.Find(ctx.Pod.Find(9999).IDPartner);
+                var v = new Validation.FenneLiaVal(ctx);
+                Assert.True(v.ExistsOIB(new CALNELIA.Validation.ValParamObject { Val = p.OIB, Param = new object[] { p.ID } }).IsValid);
+                Assert.Equal("OIB " + p.OIB + " već postoji kod partnera " + p.SIFF + " " + p.Naziv + "!",
+                    v.ExistsOIB(new CALNELIA.Validation.ValParamObject { Val = p.OIB, Param = new object[] { 0 } }).Error);
+            }
+        }
+
+        [Fact]
         public void RobaSCijenomUOsnovnomCjenikuINeispravnimEANom()
         {
             var f = Otvori<EditRoba>(FormEditMode.New);

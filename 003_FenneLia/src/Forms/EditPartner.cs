@@ -187,7 +187,7 @@ namespace FenneLia.Forms
 
         private void txtOIB_LostFocus(object sender, EventArgs e)
         {
-            ModelResult m = valMax.ExistsOIB(new ValParamObject { Val = txtOIB.Text });
+            ModelResult m = valMax.ExistsOIB(new ValParamObject { Val = txtOIB.Text, Param = new object[] { rec.ID } });
             if (!m.IsValid)
                 MessageBox.Show(m.Error, "Pozor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }

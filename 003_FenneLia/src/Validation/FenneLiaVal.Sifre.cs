@@ -235,14 +235,15 @@ namespace FenneLia.Validation
         }
 
         /// <summary>
-        /// Upozorenje ako OIB već ima neki partner.
+        /// Upozorenje ako OIB već ima neki drugi partner; Param[0]: ID partnera koji se uređuje.
         /// </summary>
         public ModelResult ExistsOIB(ValParamObject p)
         {
             string oib = Txt(p);
             if (oib.Length == 0)
                 return new ModelResult(true);
-            Partner par = ctx.Partner.FirstOrDefault(x => x.OIB == oib);
+            int id = (int)p.Param[0];
+            Partner par = ctx.Partner.FirstOrDefault(x => x.OIB == oib && x.ID != id);
             return NotExists(par != null, par == null ? "" : string.Format("OIB {0} već postoji kod partnera {1} {2}!", oib, par.SIFF, par.Naziv));
         }
 
