@@ -56,6 +56,30 @@ namespace FenneLia.Tests
             Assert.True(Prijava("demo", "demo"));
         }
 
+        [Fact]
+        public void ProbnoRazdobljeDopustaMaxNumUsrNovihKorisnika()
+        {
+            // TableList (novi korisnik): dodavanje je dopušteno dok je broj korisnika manji od Cfg.GetMaxUsrAllowed
+            Cfg.Instance.MaxNumUsr = new PisHub3.Registration.RegData().NumUsr;
+            int id9999;
+            using (var ctx = new FenneLiaEntities())
+            {
+                Assert.Equal(Cfg.Instance.GetMaxUsrAllowed(), ctx.Usr.Count() + Cfg.Instance.MaxNumUsr);
+                id9999 = ctx.Usr.Single(x => x.USR1 == "9999").ID;
+                ctx.Usr.Find(id9999).OIB = "98765432106"; // ispravan OIB: forma se može spremiti
+                ctx.SaveChanges();
+            }
+
+            // interni korisnik 9999 nema lozinku, ni nakon spremanja iz šifrarnika korisnika
+            var f = new EditKorisnik { EditMode = FormEditMode.Edit, IDRec = id9999, MainForm = new Form() };
+            f.Show();
+            Assert.True(f.Save(false));
+            f.Close();
+            Assert.False(Prijava("9999", ""));
+            Assert.False(Prijava("9999", "9999"));
+            Assert.True(Prijava("admin", "admin"));
+        }
+
         static Rac Racun(FenneLiaEntities c, string siff, int broj, DateTime datum)
         {
             Partner p = c.Partner.Single(x => x.SIFF == siff);

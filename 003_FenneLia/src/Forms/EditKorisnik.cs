@@ -85,7 +85,8 @@ namespace FenneLia.Forms
         {
             rec.USR1 = txtID.Text;
             rec.Naziv = txtNaziv.Text;
-            rec.Lozinka = StringCipher.Encrypt(txtLozinka.Text);
+            if (this.EditMode == FormEditMode.New || !string.IsNullOrEmpty(rec.Lozinka)) // korisnik bez lozinke (interni 9999) ostaje bez nje
+                rec.Lozinka = StringCipher.Encrypt(txtLozinka.Text);
             rec.OIB = txtOIB.Text;
             
             rec.TUSR = (int)lkpTUSR.EditValue;

@@ -349,10 +349,12 @@ INSERT INTO DocTemplate (IDPod, VS, TemplateName, DocNameOnReport, RDLCName, Hea
 (9999, 500, 'Radni nalozi', 'Radni nalog', '', '', 1, '', 1, '', 1, 'true', 1, '', 1, 0, CURRENT_TIMESTAMP),
 (9999, 501, 'Radni nalozi - storno', 'Radni nalog - storno', '', '', 1, '', 1, '', 1, 'true', 1, '', 1, 0, CURRENT_TIMESTAMP);
 
--- Korisnici: admin/admin, demo/demo (lozinke kriptirane sa StringCipher.Encrypt)
+-- Korisnici: admin/admin, demo/demo (lozinke kriptirane sa StringCipher.Encrypt) i interni korisnik 9999
+-- (ImportData.USR_Max_SysAdmin; Cfg.GetMaxUsrAllowed broji tri ugrađena korisnika) bez lozinke: ne može se prijaviti
 INSERT INTO Usr (USR, Naziv, Lozinka, OIB, TUSR, SysUser, SysTime) VALUES
 ('admin', 'Admin korisnik', '7D147CDAFFBD0A8E945B74A6703BE6B3', '98765432109', 999, 0, CURRENT_TIMESTAMP),
-('demo', 'Demo korisnik', '44C0FEA54C58353476E0DD1CB07235CF', '98765432109', 9, 0, CURRENT_TIMESTAMP);
+('demo', 'Demo korisnik', '44C0FEA54C58353476E0DD1CB07235CF', '98765432109', 9, 0, CURRENT_TIMESTAMP),
+('9999', 'FenneLia sysadmin', '', '98765432109', 999, 0, CURRENT_TIMESTAMP);
 
 -- Opcije (Data/OpcVal.cs); Val = Def
 INSERT INTO Opc (ID, Val, Def, SYSPOS, SysUser, SysTime) VALUES
