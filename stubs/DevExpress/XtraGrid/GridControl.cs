@@ -701,6 +701,10 @@ namespace DevExpress.XtraGrid
                     e.Handled = true;
                 }
             }
+            else if (e.KeyCode == Keys.Escape && v.CancelNewRow())
+            {
+                e.Handled = true;
+            }
             else if (e.KeyCode == Keys.Delete && e.Control && v.CanAddRows && v.OptionsBehavior.AllowDeleteRows != DefaultBoolean.False && v.FocusedRowHandle >= 0)
             {
                 v.DeleteRow(v.FocusedRowHandle);
@@ -892,6 +896,7 @@ namespace DevExpress.XtraGrid
             if (e.KeyCode == Keys.Escape)
             {
                 HideEditor();
+                View?.CancelNewRow();
                 Grid.Focus();
                 e.Handled = true;
             }

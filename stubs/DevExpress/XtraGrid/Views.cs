@@ -970,9 +970,26 @@ namespace DevExpress.XtraGrid.Views.Base
                 Grid?.OnRowsChanged();
             }
             SetFocusedRow(h, false);
+            newRow = row;
             OnInitNewRow(h);
             Grid?.InvalidateRows();
             return h;
+        }
+
+        /// <summary>The row AddNewRow added, until ValidateRow takes it.</summary>
+        private object newRow;
+
+        /// <summary>Esc on the new row not yet saved: the row leaves the data source, as in DevExpress.</summary>
+        internal bool CancelNewRow()
+        {
+            if (newRow == null || GetRow(focusedRowHandle) != newRow)
+            {
+                return false;
+            }
+            newRow = null;
+            RowModified = false;
+            DeleteRow(focusedRowHandle);
+            return true;
         }
 
         internal virtual void OnInitNewRow(int rowHandle)
@@ -1045,6 +1062,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return false;
             }
             RowModified = false;
+            newRow = null;
             RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowHandle, e.Row));
             return true;
         }
