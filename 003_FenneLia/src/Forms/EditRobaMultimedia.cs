@@ -68,7 +68,7 @@ namespace FenneLia.Forms
 		string fileName = "";
 		string NewFileName()
 		{
-			string s = Cfg.Instance.Cache.GetOpc("PR_RobaMultimedia") + "\\";
+			string s = Cfg.Instance.Cache.GetOpc("PR_RobaMultimedia") + System.IO.Path.DirectorySeparatorChar;
 			string f = System.IO.Path.GetFileName(fileName);
 			return s + f;
 		}

@@ -32,7 +32,7 @@ namespace FenneLia.Helper
 
         public string GetDirName(Dirs dir)
         {
-            return AppSpecific.AppDataRoot("Fiskalizacija") + FiskDirs[dir] + "\\";
+            return AppSpecific.AppDataRoot("Fiskalizacija") + FiskDirs[dir] + Path.DirectorySeparatorChar;
         }
 
         public bool InstallRootCert()
