@@ -308,6 +308,9 @@ namespace FenneLia.Forms.Helper
                 mc.Subject = "Ponuda " + r.Broj + " - " + Cfg.Instance.PodName;
                 mc.Body = string.Format("Ponuda broj {0} od {1:dd.MM.yyyy}, iznos {2:N2} {3}.\r\n\r\n{4}",
                     r.Broj, r.DatIzrade, r.ValRac, ctx.Val.Find(r.IDVal).Kod, Cfg.Instance.PodName);
+                string fileName = "";
+                new FenneLia.Reports.ReportSources().Ponuda(new List<int>() { r.ID }, Enums.ReportOutput.Email, ref fileName);
+                mc.AttachFileNames.Add(fileName);
                 if (ms.SendMail(mc))
                 {
                     sent++;
