@@ -58,6 +58,20 @@ namespace FenneLia.Tests
             Assert.True(Prijava("demo", "demo"));
         }
 
+        [Fact]
+        public void ProbnoRazdobljeDopustaMaxNumUsrNovihKorisnika()
+        {
+            // TableList (novi korisnik): dodavanje je dopušteno dok je broj korisnika manji od Cfg.GetMaxUsrAllowed
+            Cfg.Instance.MaxNumUsr = new PisHub3.Registration.RegData().NumUsr;
+            using (var ctx = new FenneLiaEntities())
+                Assert.Equal(Cfg.Instance.GetMaxUsrAllowed(), ctx.Usr.Count() + Cfg.Instance.MaxNumUsr);
+
+            // interni korisnik 9999 nema lozinku: prijava nije moguća
+            Assert.False(Prijava("9999", ""));
+            Assert.False(Prijava("9999", "9999"));
+            Assert.True(Prijava("admin", "admin"));
+        }
+
         static Rac Racun(FenneLiaEntities c, string siff, int broj, DateTime datum)
         {
             Partner p = c.Partner.Single(x => x.SIFF == siff);
