@@ -219,7 +219,7 @@ namespace FenneLia.Tests
         {
             int idRac = Zaprimi();
             var src = new SrcPRRacPar();
-            var gc = new GridControl { DataSource = Analiza(src) };
+            var gc = new GridControl { DataSource = Analiza(src).DefaultView };
             var gv = new GridView { GridControl = gc };
             gc.MainView = gv;
             gv.PopulateColumns();
