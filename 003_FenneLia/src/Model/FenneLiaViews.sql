@@ -233,38 +233,19 @@ LEFT JOIN (
 ) D ON D.IDRadNal = N.ID
 GO
 
--- Radni nalozi po partneru i robi (RN0030): kao vwRN_PoRobi; partner (SIFF) je naručitelj naloga (IDPartner_RadniNalog)
+-- Radni nalozi po partneru i robi (RN0030): isti retci kao vwRN_PoRobi; partner (SIFF) je naručitelj naloga (IDPartner_RadniNalog)
 CREATE VIEW vwRN_PoPartneru_Robi AS
-SELECT
-    N.ID AS IDRadNal, N.IDPod, N.VS, N.Broj, N.RnBrSer, N.RNSTS, N.DatDokumenta, N.DatIsporuke,
-    P.SIFF, P.Naziv AS Partner, RB.IDENT, RB.Naziv AS Roba,
-    COALESCE(D.ValIzn, 0) AS ValIzn, COALESCE(D.PrimIzn, 0) AS PrimIzn
-FROM RadNal N
-JOIN Roba RB ON RB.ID = N.IDRoba
-JOIN Partner P ON P.ID = N.IDPartner_RadniNalog
-LEFT JOIN (
-    SELECT IDRadNal, SUM(ValIzn) AS ValIzn, SUM(PrimIzn) AS PrimIzn
-    FROM RadNalDet
-    GROUP BY IDRadNal
-) D ON D.IDRadNal = N.ID
+SELECT * FROM vwRN_PoRobi
 GO
 
--- Popis radnih naloga (RN0035): RAD je šifra radnika naloga (Rad.RAD preko RadNal.IDRad; prazno kad nalog nema radnika)
+-- Popis radnih naloga (RN0035): retci vwRN_PoRobi s datumom prijave; RAD je šifra radnika naloga (Rad.RAD preko RadNal.IDRad;
+-- prazno kad nalog nema radnika)
 CREATE VIEW vwRN_RadniNalog_Lista AS
 SELECT
-    N.ID AS IDRadNal, N.IDPod, N.VS, N.Broj, N.RnBrSer, N.RNSTS, N.DatDokumenta, N.DatIsporuke, N.DatPrijava,
-    P.SIFF, P.Naziv AS Partner, RB.IDENT, RB.Naziv AS Roba,
-    RD.RAD, RD.Naziv AS Radnik,
-    COALESCE(D.ValIzn, 0) AS ValIzn, COALESCE(D.PrimIzn, 0) AS PrimIzn
-FROM RadNal N
-JOIN Roba RB ON RB.ID = N.IDRoba
-JOIN Partner P ON P.ID = N.IDPartner_RadniNalog
+    V.*, N.DatPrijava, RD.RAD, RD.Naziv AS Radnik
+FROM vwRN_PoRobi V
+JOIN RadNal N ON N.ID = V.IDRadNal
 LEFT JOIN Rad RD ON RD.ID = N.IDRad
-LEFT JOIN (
-    SELECT IDRadNal, SUM(ValIzn) AS ValIzn, SUM(PrimIzn) AS PrimIzn
-    FROM RadNalDet
-    GROUP BY IDRadNal
-) D ON D.IDRadNal = N.ID
 GO
 
 -- Kalkulacije ulaza (NB0010R): stavke kalkulacija (KalkDet) sa zaglavljem; SIFF je dobavljač kalkulacije (Kalk.IDPartner)
