@@ -206,6 +206,34 @@ namespace FenneLia.Tests
             Assert.Equal("Cjenik", gv.Columns["Cijene"].Caption);
         }
 
+        // Novi cjenik partnera (EditKatPartner kako ga otvara EditPartner): skriveni katalozi rabata i poreza smiju biti prazni
+        [Fact]
+        public void NoviCjenikPartneraSeSpremaANepoznatiSeOdbija()
+        {
+            int idPartner;
+            Kat kat;
+            using (var ctx = new FenneLiaEntities())
+            {
+                idPartner = ctx.Partner.First(x => x.SIFF == "0").ID;
+                kat = ctx.Kat.First(x => x.IDPod == 9999);
+            }
+            var f = Otvori<EditKatPartner>(FormEditMode.New, null, x => x.IDPartner = idPartner);
+            Editor<ButtonEdit>(f, "edtKatCij").Text = "NEMA";
+            Assert.False(f.Save(false));
+            Assert.Equal("Nema kataloga sa šifrom NEMA!", Greska(f, "edtKatCij"));
+
+            Editor<ButtonEdit>(f, "edtKatCij").Text = kat.KAT1;
+            Assert.True(f.Save(false));
+            f.Close();
+
+            using (var ctx = new FenneLiaEntities())
+            {
+                KatPartner kp = ctx.KatPartner.Single(x => x.IDPartner == idPartner);
+                Assert.Equal(kat.ID, kp.IDKatCij);
+                Assert.Equal(kat.ID, kp.IDKatRab);
+            }
+        }
+
         [Fact]
         public void OIBSeProvjeravaSamoKodDrugihPartnera()
         {

@@ -103,11 +103,14 @@ namespace FenneLia.Validation
             return res;
         }
 
+        /// <summary>
+        /// Param: holder, je li prazno dozvoljeno (skriveni katalozi rabata i poreza).
+        /// </summary>
         public ModelResult CheckKat(ValParamObject p)
         {
             string kat = Txt(p);
             Kat k = ctx.Kat.FirstOrDefault(x => x.IDPod == Cfg.Instance.IDPod && x.KAT1 == kat);
-            return CheckCode(p, k, false, "Nema kataloga sa šifrom " + kat + "!");
+            return CheckCode(p, k, p.Param.Length > 1 && p.Param[1] is bool && (bool)p.Param[1], "Nema kataloga sa šifrom " + kat + "!");
         }
 
         private static bool AllowNull(ValParamObject p)
