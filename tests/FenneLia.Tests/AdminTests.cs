@@ -141,9 +141,15 @@ namespace FenneLia.Tests
         public void KonverzijaKunskogRacunaUEUR()
         {
             int id, idEUR;
+            // dnevnici idu u izlazni direktorij; datoteke direktorija iznad ostaju (put bez "2.0": nema kopiranja)
+            string dir = Path.Combine(Path.GetTempPath(), "FenneLiaEUR"), izlaz = Path.Combine(dir, "Izlaz"), stari = Path.Combine(dir, "stari.txt");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Directory.CreateDirectory(izlaz);
+            File.WriteAllText(stari, "log");
             using (var c = new FenneLiaEntities())
             {
-                c.Opc.Find("DefaultOutputDir").Val = Path.Combine(Path.GetTempPath(), "FenneLiaEUR", "Izlaz");
+                c.Opc.Find("DefaultOutputDir").Val = izlaz;
                 Partner p = c.Partner.Single(x => x.SIFF == "B200");
                 PProstor pp = c.PProstor.First(x => x.IDPod == 9999);
                 var r = new Rac
@@ -178,6 +184,8 @@ namespace FenneLia.Tests
             t.Stop();
             f.Close();
             Assert.Equal("Konverzija je uspješno završena!", poruke[1]);
+            Assert.Single(Directory.GetFiles(izlaz, "*EUR_Conversion_Log.txt"));
+            Assert.Equal("log", File.ReadAllText(stari));
 
             using (var c = new FenneLiaEntities())
             {

@@ -46,8 +46,8 @@ namespace FenneLia.Forms
 				Application.UseWaitCursor = true;
 				string outdir = AppSpecific.DefaultOutputDir();
 				if (!System.IO.Directory.Exists(outdir)) System.IO.Directory.CreateDirectory(outdir);
-				string logdir = outdir + "\\" + DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss") + "EUR_Conversion_Log.txt";
-				string logdirdet = outdir + "\\" + DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss") + "EUR_Conversion_Log_Detailed.txt";
+				string logdir = System.IO.Path.Combine(outdir, DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss") + "EUR_Conversion_Log.txt");
+				string logdirdet = System.IO.Path.Combine(outdir, DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss") + "EUR_Conversion_Log_Detailed.txt");
 				sw = new System.IO.StreamWriter(logdir);
 				swdet = new System.IO.StreamWriter(logdirdet);
 				ctx.Database.BeginTransaction();
@@ -95,7 +95,7 @@ namespace FenneLia.Forms
 				if (!System.IO.Directory.Exists(s)) return;
 				var parentdir = System.IO.Directory.GetParent(s);
 				sd = parentdir.FullName.Replace("2.0", "3.0");
-				CopyFilesRecursively(parentdir.FullName, sd);
+				if (sd != parentdir.FullName) CopyFilesRecursively(parentdir.FullName, sd);
 				foreach (var option in opts)
 				{
 					var o = ctx.Opc.Where(x => x.ID == option).FirstOrDefault();
