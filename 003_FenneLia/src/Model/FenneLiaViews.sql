@@ -217,17 +217,17 @@ WHERE R.VS IN (710, 711)
 GO
 
 -- Radni nalozi po robi (RN0020R): jedan redak po nalogu; roba (IDENT) je roba naloga (RadNal.IDRoba, kao u popisu naloga),
--- iznos zbroj stavaka naloga
+-- iznos zbroj stavaka naloga (ValIzn: EditRadNal na stavke upisuje samo njega)
 CREATE VIEW vwRN_PoRobi AS
 SELECT
     N.ID AS IDRadNal, N.IDPod, N.VS, N.Broj, N.RnBrSer, N.RNSTS, N.DatDokumenta, N.DatIsporuke,
     RB.IDENT, RB.Naziv AS Roba, P.SIFF, P.Naziv AS Partner,
-    COALESCE(D.ValIzn, 0) AS ValIzn, COALESCE(D.PrimIzn, 0) AS PrimIzn
+    COALESCE(D.ValIzn, 0) AS ValIzn
 FROM RadNal N
 JOIN Roba RB ON RB.ID = N.IDRoba
 JOIN Partner P ON P.ID = N.IDPartner_RadniNalog
 LEFT JOIN (
-    SELECT IDRadNal, SUM(ValIzn) AS ValIzn, SUM(PrimIzn) AS PrimIzn
+    SELECT IDRadNal, SUM(ValIzn) AS ValIzn
     FROM RadNalDet
     GROUP BY IDRadNal
 ) D ON D.IDRadNal = N.ID
