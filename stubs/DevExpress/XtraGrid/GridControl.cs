@@ -71,6 +71,8 @@ namespace DevExpress.XtraGrid
         private BaseEdit editor;
         private GridColumn editorColumn;
         private int editorRow;
+        // Editor_Leave has just shown the refusal: the cell change of the same click keeps the focus without showing it again
+        private bool refusedOnLeave;
 
         /// <summary>A data row was chosen by click or Enter (lookups close their drop-down on it).</summary>
         internal event EventHandler RowChosen;
@@ -581,6 +583,12 @@ namespace DevExpress.XtraGrid
             {
                 return;
             }
+            if (refusedOnLeave || !CloseEditor())
+            {
+                // a refused value keeps the focus in its cell until it is corrected or dropped with Esc
+                BeginInvoke((Action)(() => { SyncFocus(); editor?.Focus(); }));
+                return;
+            }
             GridColumn c = Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn;
             int h = HandleOf(Grid.CurrentCell.RowIndex);
             syncing = true;
@@ -956,7 +964,8 @@ namespace DevExpress.XtraGrid
             {
                 if (!CloseEditor())
                 {
-                    BeginInvoke((Action)(() => editor?.Focus()));
+                    refusedOnLeave = true;
+                    BeginInvoke((Action)(() => { refusedOnLeave = false; editor?.Focus(); }));
                 }
             }
         }
