@@ -293,28 +293,36 @@ namespace FenneLia.Forms.Helper
             MailSender ms = new MailSender();
             int sent = 0;
             f.Cursor = Cursors.WaitCursor;
-            foreach (int row in rows)
+            try
             {
-                Rac r = ctx.Rac.Find(Convert.ToInt32(gv.GetRowCellValue(row, "ID")));
-                Partner p = ctx.Partner.Find(r.IDPartner_Racun);
-                if (string.IsNullOrWhiteSpace(p.Email))
+                foreach (int row in rows)
                 {
-                    Util.MBoxErr("Partner " + p.Naziv + " nema mail adresu!");
-                    continue;
-                }
+                    Rac r = ctx.Rac.Find(Convert.ToInt32(gv.GetRowCellValue(row, "ID")));
+                    Partner p = ctx.Partner.Find(r.IDPartner_Racun);
+                    if (string.IsNullOrWhiteSpace(p.Email))
+                    {
+                        Util.MBoxErr("Partner " + p.Naziv + " nema mail adresu!");
+                        continue;
+                    }
 
-                MailCfg mc = MailCfg.GetDefaults(ctx);
-                mc.To = p.Email;
-                mc.Subject = "Ponuda " + r.Broj + " - " + Cfg.Instance.PodName;
-                mc.Body = string.Format("Ponuda broj {0} od {1:dd.MM.yyyy}, iznos {2:N2} {3}.\r\n\r\n{4}",
-                    r.Broj, r.DatIzrade, r.ValRac, ctx.Val.Find(r.IDVal).Kod, Cfg.Instance.PodName);
-                string fileName = "";
-                new FenneLia.Reports.ReportSources().Ponuda(new List<int>() { r.ID }, Enums.ReportOutput.Email, ref fileName);
-                mc.AttachFileNames.Add(fileName);
-                if (ms.SendMail(mc))
-                {
-                    sent++;
+                    MailCfg mc = MailCfg.GetDefaults(ctx);
+                    mc.To = p.Email;
+                    mc.Subject = "Ponuda " + r.Broj + " - " + Cfg.Instance.PodName;
+                    mc.Body = string.Format("Ponuda broj {0} od {1:dd.MM.yyyy}, iznos {2:N2} {3}.\r\n\r\n{4}",
+                        r.Broj, r.DatIzrade, r.ValRac, ctx.Val.Find(r.IDVal).Kod, Cfg.Instance.PodName);
+                    string fileName = "";
+                    new FenneLia.Reports.ReportSources().Ponuda(new List<int>() { r.ID }, Enums.ReportOutput.Email, ref fileName);
+                    mc.AttachFileNames.Add(fileName);
+                    if (ms.SendMail(mc))
+                    {
+                        sent++;
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                f.Cursor = Cursors.Default;
+                Util.DisplayError(ex, "", module);
             }
             f.Cursor = Cursors.Default;
             Cfg.Log(module, "Slanje ponuda mailom: " + sent);
