@@ -7,7 +7,7 @@ namespace BankovniIzvadak.Converters
     {
         public object From(PoljeAttribute p, string value)
         {
-            if (p.Vrsta == TipPolja.Optional && value.Trim().Length == 0)
+            if (p.Vrsta != TipPolja.Mandatory && value.Trim().Length == 0)
             {
                 return 0;
             }
