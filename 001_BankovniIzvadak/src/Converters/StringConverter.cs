@@ -12,7 +12,7 @@ namespace BankovniIzvadak.Converters
 
         public string To(PoljeAttribute p, object value)
         {
-            return value.ToString().PadRight(p.Duzina, ' ');
+            return (value ?? "").ToString().PadRight(p.Duzina, ' ');
         }
 
         public object GetDefault()
