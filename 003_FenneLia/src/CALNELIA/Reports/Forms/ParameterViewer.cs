@@ -164,6 +164,8 @@ namespace CALNELIA.Reports.Forms
                     par.From.Clear(); 
                 else 
                     par.To.Clear();
+                this.gv.SetRowCellValue(gv.FocusedRowHandle, "Desc", par.ToString());
+                return;
             }
             else
             {
@@ -192,10 +194,13 @@ namespace CALNELIA.Reports.Forms
                     if (p.DxSRC.ToLower() != "none")
                     {
                         val = CALNELIA.Reports.Helpers.EdConfig.GetValClass(p.DxSRC, ctx);
-                        val.GetParamObject().CustomFunc(new CALNELIA.Validation.ValParamObject {Val = gv.GetRowCellValue(r, "From") }); //Ne radi rezultat validacije ovdje: sigurno su prošli jer su spremani u bazi. To je sve što me zanima ovdje: da uzmem opise.
-                        SetFromTo(p, hlp.DescFromChk(val.KeyVal, val.KeyDesc), gv.Columns["From"], r);
-                        val.GetParamObject().CustomFunc(new CALNELIA.Validation.ValParamObject { Val =  gv.GetRowCellValue(r, "To") });
-                        SetFromTo(p, hlp.DescFromChk(val.KeyVal, val.KeyDesc), gv.Columns["To"], r);
+                        if (val != null)
+                        {
+                            val.GetParamObject().CustomFunc(new CALNELIA.Validation.ValParamObject {Val = gv.GetRowCellValue(r, "From") }); //Ne radi rezultat validacije ovdje: sigurno su prošli jer su spremani u bazi. To je sve što me zanima ovdje: da uzmem opise.
+                            SetFromTo(p, hlp.DescFromChk(val.KeyVal, val.KeyDesc), gv.Columns["From"], r);
+                            val.GetParamObject().CustomFunc(new CALNELIA.Validation.ValParamObject { Val =  gv.GetRowCellValue(r, "To") });
+                            SetFromTo(p, hlp.DescFromChk(val.KeyVal, val.KeyDesc), gv.Columns["To"], r);
+                        }
                     }
                     this.gv.SetRowCellValue(r, "Desc", p.ToString());
                 }
@@ -298,10 +303,10 @@ namespace CALNELIA.Reports.Forms
                     case "string":
                         break;
                     case "int":
-                        isValid = Convert.ToInt32(p.From.Val) <= Convert.ToInt32(p.To.Val);
+                        isValid = IsBlankVal(p.From.Val) || IsBlankVal(p.To.Val) || Convert.ToInt32(p.From.Val) <= Convert.ToInt32(p.To.Val);
                         break;
                     case "date":
-                        isValid = Convert.ToDateTime(p.From.Val) <= Convert.ToDateTime(p.To.Val);
+                        isValid = IsBlankVal(p.From.Val) || IsBlankVal(p.To.Val) || Convert.ToDateTime(p.From.Val) <= Convert.ToDateTime(p.To.Val);
                         break;
                     default:
                         MessageBox.Show("Type range checking, for type" + p.TYP + ". There is no valid converter!");
@@ -314,6 +319,11 @@ namespace CALNELIA.Reports.Forms
                 }
             }
             return true;
+        }
+
+        private static bool IsBlankVal(object v)
+        {
+            return v == null || v.ToString().Trim().Length == 0;
         }
 
         private void ShowReport()
