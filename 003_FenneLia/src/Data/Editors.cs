@@ -51,6 +51,7 @@ namespace FenneLia.Data
             edi.DataSource = ds.Tables[0];
             edi.DisplayMember = "Name";
             edi.ValueMember = "ID";
+            edi.PopulateViewColumns();
             edi.View.Columns["Name"].Caption = "Vrijednost";
             edi.View.Columns["ID"].Visible = false;
 
@@ -782,6 +783,7 @@ namespace FenneLia.Data
             edi.DataSource = ds.Tables[0];
             edi.DisplayMember = "Name";
             edi.ValueMember = "ID";
+            edi.PopulateViewColumns();
             edi.View.Columns["Name"].Caption = "Vrijednost";
             edi.View.Columns["ID"].Visible = false;
 
