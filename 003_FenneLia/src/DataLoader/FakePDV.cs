@@ -15,7 +15,7 @@ namespace FenneLia.DataLoader
             {
                 VrstaPreuzim = PDVPreuzimanje.VrstaPreuzimanja.ZaTest
             };            
-            ps.ZaprimiIFA(new DateTime(2000, 1, 1), new DateTime(2020, 1, 1), DateTime.Now, new ModelLocal.MenuItem(), 0, PDVZaprimanjeNacin.OtvoriPeriod);
+            ps.ZaprimiIFA(new DateTime(2000, 1, 1), DateTime.Now, DateTime.Now, new ModelLocal.MenuItem(), 0, PDVZaprimanjeNacin.OtvoriPeriod);
         }
 
         public void ZaprimiFakeUFA()
@@ -23,7 +23,7 @@ namespace FenneLia.DataLoader
             var ps = new PDVPreuzimanje() {
                 VrstaPreuzim = PDVPreuzimanje.VrstaPreuzimanja.ZaTest
             }; 
-            ps.ZaprimiUFA(new DateTime(2000, 1, 1), new DateTime(2020, 1, 1), DateTime.Now, new ModelLocal.MenuItem(), 0, PDVZaprimanjeNacin.OtvoriPeriod);
+            ps.ZaprimiUFA(new DateTime(2000, 1, 1), DateTime.Now, DateTime.Now, new ModelLocal.MenuItem(), 0, PDVZaprimanjeNacin.OtvoriPeriod);
         }
     }
 }
