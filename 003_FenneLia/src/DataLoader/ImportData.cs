@@ -726,7 +726,7 @@ WHERE H.IDPod=  {0}";
             foreach (Pod p in ctx.Pod)
             {
                 Partner partner = ctx.Partner.Find(p.IDPartner);
-                PartnerIBAN piban = ctx.PartnerIBAN.OrderBy(x => x.Prioritet).Where(x => x.IDPartner == partner.ID).FirstOrDefault();
+                PartnerIBAN piban = ctx.PartnerIBAN.OrderBy(x => x.Prioritet).Where(x => x.IDPartner == p.IDPartner).FirstOrDefault();
                 if (piban != null)
                 {
                     Util.ArrangeIBAN(piban.IBAN);
@@ -2788,7 +2788,13 @@ WHERE H.IDPod=  {0}";
                 catch(Exception er)
                 {
                     MessageBox.Show("Linija: " + lineNum.ToString() + "\r\n"+ er.ExceptionMessage() + "\r\n" + ctx.GetValidationErrors(), "Pozor", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    
+                    foreach (PartnerIBAN ib in p1.PartnerIBAN.ToList())
+                    {
+                        ctx.Entry(ib).State = EntityState.Detached;
+                    }
+                    ctx.Entry(p1).State = EntityState.Detached;
+                    info.AddError(p1.SIFF, s);
+                    continue;
                 }
 
                 info.AddValid();
