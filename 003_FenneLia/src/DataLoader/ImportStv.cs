@@ -34,9 +34,9 @@ namespace FenneLia.DataLoader
                         Type t = Nullable.GetUnderlyingType(props[i].PropertyType) ?? props[i].PropertyType;
                         props[i].SetValue(stv, Convert.ChangeType(val[i].Trim(), t, CultureInfo.InvariantCulture));
                     }
-                    if (!cols.Contains("SaldoVal")) stv.SaldoVal = stv.IznVal;
-                    if (!cols.Contains("SaldoPrim")) stv.SaldoPrim = stv.IznPrim;
-                    if (!cols.Contains("SaldoSec")) stv.SaldoSec = stv.IznSec;
+                    if (IsBlank(cols, val, "SaldoVal")) stv.SaldoVal = stv.IznVal;
+                    if (IsBlank(cols, val, "SaldoPrim")) stv.SaldoPrim = stv.IznPrim;
+                    if (IsBlank(cols, val, "SaldoSec")) stv.SaldoSec = stv.IznSec;
                     ctx.Stv.Add(stv);
                     ctx.SaveChanges();
                     info.AddValid();
@@ -47,6 +47,12 @@ namespace FenneLia.DataLoader
                     info.AddError(val[0], s, ex.Message);
                 }
             }
+        }
+
+        private static bool IsBlank(string[] cols, string[] val, string name)
+        {
+            int i = Array.IndexOf(cols, name);
+            return i < 0 || i >= val.Length || val[i].Trim() == "";
         }
     }
 }
