@@ -600,6 +600,7 @@ namespace FenneLia.ERac
                 BG_32_AtributiArtikla(invoiceLine, s);
 
                 Stavka_AddAlowances(invoiceLine);
+                allowanceDetail.Clear();
 
                 c++;
             }
