@@ -49,12 +49,14 @@ namespace FenneLia.Export
       string reportName = filePrefix + "_" + seq + ".txt";
       var filePath = Path.Combine(dir, reportName);
       var f = new StreamWriter(filePath);
+      string reportListName = filePrefix + "_Lista_" + seq;
+      try
+      {
 
       var x = Iterator(from, to);
       var ctx = new FenneLiaEntities();
       exportItemList.Clear();
 
-      string reportListName = filePrefix + "_Lista_" + seq;
 
       foreach (T r in x)
       {
@@ -74,7 +76,11 @@ namespace FenneLia.Export
 
       }
 
-      f.Close();
+      }
+      finally
+      {
+        f.Close();
+      }
       MakeReport(dir, reportListName, from, to);
 
     }
