@@ -76,8 +76,8 @@ namespace FenneLia.Export
         throw new Exception("Račun " + brojRac + " neispravan iznos ili porezi!");
       }
 
-      decimal oss0 = porPdv0.Osnovica;
-      decimal p0 = porPdv0.Osnovica;
+      decimal oss0 = porPdv0.Osnovica + por0.Osnovica;
+      decimal p0 = porPdv0.Osnovica + por0.Osnovica;
 
       var pod = ctx.Pod.Where(x => x.ID == rac.IDPod).FirstOrDefault();
       bool noPdv = ctx.Partner.Find(pod.IDPartner).TIPPDV == 0 ? true : false;
