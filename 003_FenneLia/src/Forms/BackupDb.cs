@@ -182,6 +182,7 @@ ALTER DATABASE " + databaseName + " SET SINGLE_USER WITH ROLLBACK IMMEDIATE " + 
             }
             MemLn(sqlCmmd);
             SqlCommand cmd = new SqlCommand(sqlCmmd, con);
+            cmd.CommandTimeout = 0;
                 cmd.ExecuteNonQuery();
                 con.Close();
                 
