@@ -59,8 +59,11 @@ namespace FenneLia.Forms
 				swdet.Flush();
 				sw.Close();
 				sw = null; // zatvoreni dnevnik se otvara ispod; greška nakon toga ide samo u detaljni dnevnik
+				swdet.Close(); // otvoreni detaljni dnevnik u izlaznoj mapi ne bi se mogao kopirati
+				swdet = null;
 				Util.MBoxInfo("Konverzija je uspješno završena!");
 				CopyOldFiles();
+				swdet = new System.IO.StreamWriter(logdirdet, true);
 
 				System.Diagnostics.Process.Start(logdir);
 			}
