@@ -198,7 +198,7 @@ namespace FenneLia.Forms
             else
             {
                 rec.OZN = "ATR_TMPL";               
-                rec.Vri = ctx.Ozv.Where(x => x.OZN == "ATR_TMPL").Count() + 1;
+                rec.Vri = (ctx.Ozv.Where(x => x.OZN == "ATR_TMPL").Select(x => (int?)x.Vri).Max() ?? 0) + 1;
                 rec.Reserved = "AttrRoba";
                 ctx.Ozv.Add(rec);
             }            
@@ -284,7 +284,7 @@ namespace FenneLia.Forms
                 {
                     var id = Convert.ToInt32(OBJ);
                     var name = Util.TrimToLen(gv.GetRowCellValue(i, "Name").ToString(), 100);
-                    var importSpec = Util.TrimToLen(gv.GetRowCellValue(i, "ImportSpec").ToString(), 100);
+                    var importSpec = Util.TrimToLen(Convert.ToString(gv.GetRowCellValue(i, "ImportSpec")), 100);
                     var sort = Convert.ToInt32(gv.GetRowCellValue(i, "Sort"));
                     var column = Convert.ToInt32(gv.GetRowCellValue(i, "Column"));
                     if (id == -1)
