@@ -53,11 +53,12 @@ namespace FenneLia.Forms
 
         private void EdtUlazniRacun_Validated(object sender, EventArgs e)
         {
-            string edt = edtUlazniRacun.EditValue.ToString().Trim();
+            string edt = edtUlazniRacun.EditValue?.ToString().Trim() ?? "";
             if (edt != rec.IDRacUlazni.ToString().Trim())
             {
 
-                Model.RacUlazni ulaz = ctx.RacUlazni.Find(Convert.ToInt32(edtUlazniRacun.EditValue));
+                Model.RacUlazni ulaz = int.TryParse(edt, out int idUlaz) ? ctx.RacUlazni.Find(idUlaz) : null;
+                if (ulaz == null) return;
                 if (ulaz.IDOK == 0)
                 {
                     CALNELIA.Utility.Util.MBoxErr($"Račun ID={ulaz.ID} nije dojavljen, odaberite novi!");
@@ -249,6 +250,8 @@ namespace FenneLia.Forms
             }
 
             var transaction = ctx.Database.BeginTransaction();
+            try
+            {
 
             rec.IDPod = Cfg.Instance.IDPod;
             rec.VS = Convert.ToInt32(lkpVS.EditValue);
@@ -302,6 +305,18 @@ namespace FenneLia.Forms
             {
                 transaction.Rollback();
                 CALNELIA.Utility.Util.DisplayError(ex, "Greška prilikom snimanja", this.Module);
+                return false;
+            }
+            }
+            catch (Exception ex)
+            {
+                transaction.Rollback();
+                CALNELIA.Utility.Util.DisplayError(ex, "Greška prilikom snimanja", this.Module);
+                return false;
+            }
+            finally
+            {
+                transaction.Dispose();
             }
             Cfg.Instance.DirtyScreen(typeof(SrcRacUlazni));
             return true;
@@ -440,7 +455,7 @@ namespace FenneLia.Forms
                 Cursor = Cursors.WaitCursor;
                 int newId = Convert.ToInt32(frm.Row["ID"]);
                 string linkCalc = frm.Row["Kalkulacija"].ToString().Trim();
-                if (linkCalc != "" && linkCalc.ToString() != id.ToString())
+                if (linkCalc != "" && linkCalc.ToString() != rec.ID.ToString())
                 {
                     Cursor = Cursors.Default;
                     CALNELIA.Utility.Util.MBoxErr($"Odabrani račun id={newId} već ima kalkulaciju {linkCalc}! Odaberite drugi račun!");
@@ -477,7 +492,7 @@ namespace FenneLia.Forms
         {
             var racUlazni = ctxRead.RacUlazni.Find(idRacUlazni);
             var linked = racUlazni.Veza_IDKalk;
-            if (linked != null && linked != oldUlazniRacunId)
+            if (linked != null && linked != rec.ID)
             {
                 CALNELIA.Utility.Util.MBoxErr("Račun već ima kalkulaciju!\r\nNe može se iskorisitit za ponovnu kalkulaciju!");
                 Cursor = Cursors.Default;
