@@ -45,7 +45,7 @@ namespace FenneLia.Forms
 
         private void BtnCheckRoot_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string appName = Path.Combine(Environment.CurrentDirectory, "Bakom_FINACert.exe");
+            string appName = Path.Combine(Application.StartupPath, "Bakom_FINACert.exe");
             if (File.Exists(appName))
             {
                 System.Diagnostics.Process.Start(appName);
@@ -131,8 +131,8 @@ namespace FenneLia.Forms
                 txtLoz.Text = StringCipher.Decrypt(rec.DigCertPass);
             }
 
-            lblFirma.Text = rec.Naziv + ", " + partner.Mjesto;
-            lblOIB.Text = partner.OIB;
+            lblFirma.Text = rec.Naziv + ", " + partner?.Mjesto;
+            lblOIB.Text = partner?.OIB;
 
             CertStatus();
         }
