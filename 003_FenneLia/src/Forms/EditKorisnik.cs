@@ -37,6 +37,7 @@ namespace FenneLia.Forms
 
             // ponovo loadaj
             ctx.Entry(rec).Reload();
+            txtLozinka.Text = StringCipher.Decrypt(rec.Lozinka);
         }
 
         private void EditKorisnik_Load(object sender, EventArgs e)
