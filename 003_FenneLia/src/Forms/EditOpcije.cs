@@ -296,6 +296,7 @@ namespace FenneLia.Forms
             this.lkpPD_NacinPlacanja.EditValue = Get("PD_NacinPlacanja");
 
             this.lkpSKL_PeriodInventure.EditValue = Get("SKL_PeriodInventure");
+            this.chkSKL_NegativnaZaliha.Checked = Convert.ToBoolean(Get("SKL_NegativnaZaliha"));
             this.chkSKL_IspisCijene.Checked = Convert.ToBoolean(GetPod("SKL_IspisCijene"));
 
             this.lkpServis_Radnik.EditValue = GetPod("Servis_IDRadnik");
