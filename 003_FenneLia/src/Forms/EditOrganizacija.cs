@@ -103,12 +103,17 @@ namespace FenneLia.Forms
         Boolean CheckNadredjena()
         {
             var chkOrg = ctxRead.Org.Where(x=>x.IDPod == Cfg.Instance.IDPod && x.ID == rec.IDOrgNadredjen).FirstOrDefault();
-            if (chkOrg == null) return true;
-            if (chkOrg.IDOrgNadredjen == rec.ID)
+            var visited = new System.Collections.Generic.HashSet<int>();
+            while (chkOrg != null && visited.Add(chkOrg.ID))
             {
-                MessageBox.Show(
-                    "[" + lkpOJNadredjen.Text + "] ne može biti nadređena jer sama ima nadređenu organizaciju [" + rec.Naziv + "]!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
+                if (chkOrg.IDOrgNadredjen == rec.ID)
+                {
+                    MessageBox.Show(
+                        "[" + lkpOJNadredjen.Text + "] ne može biti nadređena jer sama ima nadređenu organizaciju [" + rec.Naziv + "]!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+                var idNad = chkOrg.IDOrgNadredjen;
+                chkOrg = ctxRead.Org.Where(x => x.IDPod == Cfg.Instance.IDPod && x.ID == idNad).FirstOrDefault();
             }
             return true;
         }
