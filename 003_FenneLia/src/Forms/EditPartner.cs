@@ -416,9 +416,9 @@ namespace FenneLia.Forms
         {
 
             if (EditMode == FormEditMode.New)
-                rec.PartnerIBAN.Remove(rec.PartnerIBAN[gvIBAN.FocusedRowHandle]);
+                rec.PartnerIBAN.Remove(rec.PartnerIBAN[gvIBAN.GetDataSourceRowIndex(gvIBAN.FocusedRowHandle)]);
             else
-                ctx.PartnerIBAN.Remove(rec.PartnerIBAN[gvIBAN.FocusedRowHandle]);
+                ctx.PartnerIBAN.Remove(rec.PartnerIBAN[gvIBAN.GetDataSourceRowIndex(gvIBAN.FocusedRowHandle)]);
         }
 
         void gvIBAN_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -689,7 +689,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Place in the source list of a row handle, or -1.</summary>
-        internal int GetDataSourceRowIndex(int rowHandle)
+        public int GetDataSourceRowIndex(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1;
         }
