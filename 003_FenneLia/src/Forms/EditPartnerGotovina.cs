@@ -87,9 +87,9 @@ namespace FenneLia.Forms
         }
         private bool ExistNaziv(string naziv)
         {
-            if (EditMode == FormEditMode.New)
+            if (EditMode == FormEditMode.New || EditMode == FormEditMode.Edit)
             {
-                var postojeca = ctx.PartnerGotovina.Where(x => x.NazivuIzvodu == naziv).FirstOrDefault();
+                var postojeca = ctx.PartnerGotovina.Where(x => x.NazivuIzvodu == naziv && x.ID != rec.ID).FirstOrDefault();
                 if (postojeca != null)
                 {
                     CALNELIA.Utility.Util.MBoxErr(string.Format("Naziv '{0}' već postoji na potaku s ID={1}! Naziv mora biti jedinstven", naziv, postojeca.ID));
