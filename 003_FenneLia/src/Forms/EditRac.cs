@@ -579,6 +579,7 @@ namespace FenneLia.Forms
           {
             e.ErrorText = "Dozvoljen je raspon između 0 i 99!";
             e.Valid = false;
+            return;
           }
           d.RabStopa = n; break;
         case "RabIznos": d.ValRab = n; break;
@@ -618,7 +619,10 @@ namespace FenneLia.Forms
         return;
       int rb = Convert.ToInt32(gv.GetFocusedRowCellValue("Rbr"));
       var r = rec.RacDet.Where(x => x.Rbr == rb).First();
-      ctx.RacDet.Remove(r);
+      if (ctx.Entry(r).State == EntityState.Added || ctx.Entry(r).State == EntityState.Detached)
+        rec.RacDet.Remove(r);
+      else
+        ctx.RacDet.Remove(r);
       RenderDetails();
     }
 
@@ -1263,6 +1267,8 @@ namespace FenneLia.Forms
       if (Util.HRKVal_Err(rec.IDVal))
         return false;
       ChangeDatumDospijeca();
+      rec.DatDospijeca = Util.NullifyDate(dtDospijece.DateTime);
+      rec.Rok = Rok();
 
       if (rec.ValRac < 0)
         if (MessageBox.Show("Iznos računa je negativan, ovo će biti storno račun!\r\nDa li je to u redu?", "Pozor",
