@@ -113,7 +113,7 @@ namespace FenneLia.Forms
         private void DisplayRadnik_TUSR()
         {
             int idRadnik;
-            if (int.TryParse(lkpRadnik.EditValue.ToString(), out idRadnik))
+            if (int.TryParse(Convert.ToString(lkpRadnik.EditValue), out idRadnik))
             {
                 var radnik = ctxRead.Rad.Find(idRadnik);
                 if (radnik != null)
@@ -896,6 +896,9 @@ namespace FenneLia.Forms
                 mid = -1;
     
             var swap = rec.RadNalDet[gv.FocusedRowHandle];
+            var swapRbr = swap.Rbr;
+            swap.Rbr = rec.RadNalDet[gv.FocusedRowHandle + mid].Rbr;
+            rec.RadNalDet[gv.FocusedRowHandle + mid].Rbr = swapRbr;
             rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + mid];
             rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + mid];
             rec.RadNalDet[gv.FocusedRowHandle + mid] = swap;
