@@ -464,7 +464,7 @@ namespace FenneLia.Forms
         {
             if (dt.Columns.Count > 0)
             {
-                dt.Columns.Clear();
+                DiaplayMultiTable(dt, multiAtrs);
                 return;
             }
             else
@@ -522,7 +522,7 @@ namespace FenneLia.Forms
 
         private void LoadDodAtr()
         {
-            if (EditMode == FormEditMode.Edit)
+            if (EditMode == FormEditMode.Edit && gc.DataSource == null)
             {
 
                 var query = from v in ctx.AtrVal
