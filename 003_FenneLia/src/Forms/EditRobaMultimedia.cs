@@ -83,6 +83,8 @@ namespace FenneLia.Forms
 			picEdit.Image.Dispose();
 			picEdit.Dispose();
 			string destination = NewFileName();
+			if (fileName != destination && System.IO.File.Exists(destination))
+				destination = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(destination), Guid.NewGuid().ToString("N") + "_" + System.IO.Path.GetFileName(destination));
 			if (destination.Length > 2000)
 			{
 				Util.MBoxErr("Novi naziv datoteke ne može biti duži od 2000 znakova!\r\n" + destination);
