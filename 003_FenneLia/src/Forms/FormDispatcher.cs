@@ -496,7 +496,7 @@ namespace FenneLia.Forms
                 // provjerava se pravo pristupa liniji programa
                 string linijaCode = mi.PrgCode.Substring(0, 4);
                 mprg = ent.Prg.FirstOrDefault(x => x.PRG1 == linijaCode);
-                aut = ent.Aut.FirstOrDefault(x => x.IDPod == Cfg.Instance.IDPod && x.IDUsr == Cfg.Instance.IDUsr && x.IDPrg == mprg.ID);
+                if (mprg != null) aut = ent.Aut.FirstOrDefault(x => x.IDPod == Cfg.Instance.IDPod && x.IDUsr == Cfg.Instance.IDUsr && x.IDPrg == mprg.ID);
             }
             if (aut == null) return new ModelResult("Niste autorizirani za program " + mi.PrgCode);
 
