@@ -100,6 +100,7 @@ namespace FenneLia.Forms.Helper
             {
                 transaction.Rollback();
                 Util.MBoxErr(ex.Message);
+                return false;
             }
             Cfg.Instance.DirtyScreen(typeof(Data.SrcRadNal));
             return true;
