@@ -81,9 +81,9 @@ namespace FenneLia.Forms
             //ako ne postoji niti jedan period to jest ako je prvi put otvoren PDV period
             if (ctx.PdvPer.Where(x => x.IDPod == Cfg.Instance.IDPod).Count() == 0)
             {
-                int prviMjesec = tmpDate.Month;
+                int prviMjesec = tmpDate.Month + 1;
                 int godina = tmpDate.Year;
-                if (prviMjesec == 12)
+                if (prviMjesec == 13)
                 {
                     prviMjesec = 1; godina++;
                 }
