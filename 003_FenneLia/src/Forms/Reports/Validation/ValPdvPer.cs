@@ -46,7 +46,13 @@ namespace FenneLia.Forms.Reports.Validation
 		}
 		private CALNELIA.Validation.ModelResult CheckFunction( CALNELIA.Validation.ValParamObject v)
 		{
-			DateTime datPoc = Convert.ToDateTime(v.Val).NullifyDate();
+			DateTime datPoc;
+			try {
+				datPoc = Convert.ToDateTime(v.Val).NullifyDate();
+			}
+			catch (FormatException) {
+				return new CALNELIA.Validation.ModelResultExt("Nema perioda sa početkom " + v.Val + "!");
+			}
 			PdvPer per = ctx.PdvPer.Where(x => x.IDPod == Cfg.Instance.IDPod && x.DatPoc == datPoc).FirstOrDefault();
 			if (per == null) {
 				return new CALNELIA.Validation.ModelResultExt("Nema perioda sa početkom" + datPoc.ToString("dd.MM.yyyy") + "!");
