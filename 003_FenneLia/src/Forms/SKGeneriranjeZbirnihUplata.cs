@@ -796,6 +796,8 @@ delete from stv where vs in (751,251)
             catch (Exception ex)
             {
                 Util.DisplayErrorNoModule(ex, ex.Message, "Generiranje uplata iz zbirne uplate!");
+                tr.Rollback();
+                return;
             }
 
             Cfg.Instance.DirtyScreen(typeof(SrcStv));
@@ -858,6 +860,8 @@ delete from stv where vs in (751,251)
             catch (Exception ex)
             {
                 Util.DisplayErrorNoModule(ex, ex.Message, "Brisanje generiranih uplata iz zbirne uplate!");
+                tr.Rollback();
+                return;
             }
 
             Cfg.Instance.DirtyScreen(typeof(SrcStv));
