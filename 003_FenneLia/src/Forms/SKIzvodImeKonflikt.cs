@@ -119,7 +119,7 @@ namespace FenneLia.Forms
 
         private void NewPartner()
         {
-            if (gv.FocusedRowHandle < 0)
+            if (gv.FocusedRowHandle < 0 || gv.FocusedRowHandle >= ListaKonflikata.Count)
             {
                 gv.FocusedRowHandle = 0;
             }
