@@ -164,7 +164,7 @@ namespace FenneLia.Forms
 
 		private void GvZal_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
 		{
-			if (e.RowHandle >= 0 && !(e.Column.FieldName == "Donos") && !(e.Column.FieldName == "Stanje") && !(e.Column.FieldName == "Predano") && e.Value.GetType() == typeof(decimal) && System.Convert.ToDecimal(e.Value) == 0m)
+			if (e.RowHandle >= 0 && !(e.Column.FieldName == "Donos") && !(e.Column.FieldName == "Stanje") && !(e.Column.FieldName == "Predano") && e.Value is decimal && System.Convert.ToDecimal(e.Value) == 0m)
 			{
 				e.DisplayText = "";
 			}
