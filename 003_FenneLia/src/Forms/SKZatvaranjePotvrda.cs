@@ -215,7 +215,7 @@ namespace FenneLia.Forms
 
         private void CalcZaZatvaranje(SKItem master, SKItem det, StvDisp m, StvDisp d, ref decimal maxZatvaranje)
         {
-            if (maxZatvaranje <= 0)
+            if (maxZatvaranje == 0)
             {
                 return;
             }
@@ -235,7 +235,7 @@ namespace FenneLia.Forms
 
             decimal IznInMasterValForClose = IznInHRKValForClose / masterTecajEUR;
             IznInMasterValForClose = Math.Round(IznInMasterValForClose, 2, MidpointRounding.AwayFromZero);
-            if (IznInMasterValForClose > maxZatvaranje)
+            if (maxZatvaranje > 0 ? IznInMasterValForClose > maxZatvaranje : IznInMasterValForClose < maxZatvaranje)
 
             {
                 IznInHRKValForClose = maxZatvaranje * masterTecajEUR;
