@@ -157,11 +157,11 @@ namespace FenneLia.Forms
             FillRow(dt.Rows[6], dict_stvdobav_ne);
 
             var iDug = GetDug(SQL_DugUkupni(), DK.Kupac, SKDug.Ukupni);
-            var iDugDos = GetPeriod(SQL_Dug_Period(), DK.Kupac, new DateTime(yPre1, 1, 1), DateTime.Now);
+            var iDugDos = GetPeriod(SQL_Dug_Period(), DK.Kupac, System.Data.SqlTypes.SqlDateTime.MinValue.Value, DateTime.Now);
             var iDugNeDos = GetPeriod(SQL_Dug_Period(), DK.Kupac, DateTime.Now.AddDays(1), DateTime.Now.AddYears(10));
 
             var iDugDob = GetDug(SQL_DugUkupni(), DK.Dobavljac, SKDug.Ukupni);
-            var iDugDobDos = GetPeriod(SQL_Dug_Period(), DK.Dobavljac, new DateTime(yPre1, 1, 1), DateTime.Now);
+            var iDugDobDos = GetPeriod(SQL_Dug_Period(), DK.Dobavljac, System.Data.SqlTypes.SqlDateTime.MinValue.Value, DateTime.Now);
             var iDugDobNeDos = GetPeriod(SQL_Dug_Period(), DK.Dobavljac, DateTime.Now.AddDays(1), DateTime.Now.AddYears(10));
 
             dt.Rows[8][yNow.ToString()] = iDug.ToString("N2");
@@ -378,7 +378,7 @@ namespace FenneLia.Forms
             var da = db.CreateDataAdapter(sql);
             da.SelectCommand.Parameters.AddWithValue("@IDPartner", IDPartner);
             da.SelectCommand.Parameters.AddWithValue("@DK", (int)dk);
-            da.SelectCommand.Parameters.AddWithValue("@DoGod", new DateTime(yNow + 1, 1, 1));
+            da.SelectCommand.Parameters.AddWithValue("@DoGod", DateTime.Today.AddDays(1));
 
             DataTable dt = new DataTable();
             da.Fill(dt);
