@@ -104,7 +104,9 @@ namespace FenneLia.Forms
         internal void AddSklDok(Form f)
         {
             SKLEditSklDok frm = f as SKLEditSklDok;
-            SklInv inv = Stanje(new FenneLiaEntities(), Convert.ToDateTime(gv.GetFocusedRowCellValue("DatDokumenta")));
+            SklInv inv = frm.EditMode == FormEditMode.New
+                ? new FenneLiaEntities().SklInv.Where(x => x.IDOrg == Src.IDOrg && (x.SKL_TPS == 0 || x.SKL_TPS == 9)).OrderBy(x => x.SKL_TPS).ThenByDescending(x => x.ID).FirstOrDefault()
+                : Stanje(new FenneLiaEntities(), Convert.ToDateTime(gv.GetFocusedRowCellValue("DatDokumenta")));
             frm.IDOrg = Src.IDOrg;
             frm.IDSklInv = (inv == null) ? int.MinValue : inv.ID;
         }
