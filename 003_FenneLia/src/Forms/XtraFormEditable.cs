@@ -395,6 +395,13 @@ namespace FenneLia.Forms
                     bag.Add(gcb.EditValue == null ? "" : gcb.EditValue.ToString());
                     continue;
                 }
+
+                if (c is BaseEdit)
+                {
+                    BaseEdit bed = c as BaseEdit;
+                    bag.Add(bed.EditValue == null ? "" : bed.EditValue.ToString());
+                    continue;
+                }
             }
         }
 
