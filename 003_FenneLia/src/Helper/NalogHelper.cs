@@ -231,12 +231,12 @@ namespace FenneLia.Helper
             {
                 return null;
             }
-            string[] pozs = poziv.Split('-');
+            string[] pozs = poziv.Trim().Split('-');
             if (pozs.Length != 2)
             {
                 return null;
             }
-            if (!pozs[0].IsInt().IsValid || !pozs[1].IsInt().IsValid)
+            if (!pozs[0].IsInt().IsValid || !pozs[1].IsInt().IsValid || pozs[0].Length < 2 || pozs[1].Length < 2)
             {
                 return null;
             }
