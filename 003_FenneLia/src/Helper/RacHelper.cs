@@ -135,7 +135,7 @@ namespace FenneLia.Helper
 					decimal rabPosto = 0;
 					if (d.ValIzn != 0)
 					{
-						rabPosto = Math.Round((d.ValRab / d.ValIzn), 2, MidpointRounding.AwayFromZero) * 100;
+						rabPosto = Math.Round((d.ValRab / d.ValIzn) * 100, 2, MidpointRounding.AwayFromZero);
 					}
 					d.RabStopa = rabPosto;
 					break;
