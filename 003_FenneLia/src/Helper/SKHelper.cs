@@ -474,7 +474,19 @@ namespace FenneLia.Helper
         {
             if (s.VS == 710)
             {
-                ctx.Rac.Find(s.IDVeza).PLASTS = (int)Enums.PLASTS.NijePlacen;
+                Rac r = ctx.Rac.Find(s.IDVeza);
+                if (r != null)
+                {
+                    r.PLASTS = (int)Enums.PLASTS.NijePlacen;
+                }
+            }
+            if (s.VS == 200)
+            {
+                RacUlazni ru = ctx.RacUlazni.Find(s.IDVeza);
+                if (ru != null)
+                {
+                    ru.PLASTS = (int)Enums.PLASTS.NijePlacen;
+                }
             }
         }
 
