@@ -103,6 +103,9 @@ namespace FenneLia.Helper
                 SysTime = DateTime.Now,
                 SysUser = Cfg.Instance.IDUsr
             };
+            DbContextTransaction trans = ctx.Database.BeginTransaction();
+            try
+            {
             ctx.SklInv.Add(sklInv);
             ctx.SaveChanges();
 
@@ -118,7 +121,14 @@ namespace FenneLia.Helper
                     throw new Exception("Nedozvoljeni tip otvaranja!");
             }
             ctx.SaveChanges();
+            trans.Commit();
             return true;
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
+            }
         }
 
         public bool BrisiStanje(int idOrg, int idInv)
@@ -459,6 +469,7 @@ namespace FenneLia.Helper
             {
                 trans.Rollback();
                 Util.MBoxErr(e.Message);
+                return false;
             }
 
             newID = doc.ID; //da bi se selektovalo u callerovoj formi
