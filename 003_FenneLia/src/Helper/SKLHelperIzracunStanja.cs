@@ -88,7 +88,7 @@ namespace FenneLia.Helper
                 }
 
                 //Zaliha
-                var zalihe = zali.Where(x => x.IDSklInv == inv.ID && x.IDOrg == inv.IDOrg && (x.Ulaz == 0) && (x.Izlaz == 0));
+                var zalihe = zali.ToList().Where(x => x.IDSklInv == inv.ID && x.IDOrg == inv.IDOrg && (x.Ulaz == 0) && (x.Izlaz == 0));
                 foreach (var z in zalihe)
                 {
                     decimal primCij = 0; decimal secCij = 0;
