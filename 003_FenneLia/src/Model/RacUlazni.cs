@@ -176,13 +176,13 @@ namespace FenneLia.Model
         /// <summary>
         /// Ukupna vrijednost PDV u valuti dokumenta
         /// </summary>
-        [ModelProperty("P.Por", ColKeys.Git + ColKeys.Money12, Idx = 33, Flags = PF.Readonly | PF.Money, Recom = RecomEx.RacDetSumVal + RecomEx.ForceValrac)]
+        [ModelProperty("P.Por", ColKeys.Git + ColKeys.Money12, Idx = 33, Flags = PF.Readonly | PF.Money, Recom = RecomEx.RacDetSumPrim + RecomEx.ForceValrac)]
         public decimal PrimPor { get; set; }
 
         /// <summary>
         /// Ukupna vrijednost osnovice u valuti dokumenta
         /// </summary>
-        [ModelProperty("P.Osn", ColKeys.Git + ColKeys.Money12, Idx = 33, Flags = PF.Readonly | PF.Money, Recom = RecomEx.RacDetSumVal + RecomEx.ForceValrac)]
+        [ModelProperty("P.Osn", ColKeys.Git + ColKeys.Money12, Idx = 33, Flags = PF.Readonly | PF.Money, Recom = RecomEx.RacDetSumPrim + RecomEx.ForceValrac)]
         public decimal PrimOsn { get; set; }
 
         /// <summary>
