@@ -59,6 +59,8 @@ namespace FenneLia.ModelLocal
         public static void WriteToDb(List<MenuItem> items)
         {
             FenneLiaEntities ctx = new FenneLiaEntities();
+            using (var tran = ctx.Database.BeginTransaction())
+            {
             // delete first
             ctx.Database.ExecuteSqlCommand("DELETE FROM Menu");
             int cnt = 0;
@@ -85,6 +87,8 @@ namespace FenneLia.ModelLocal
 
             }
             ctx.SaveChanges();
+            tran.Commit();
+            }
         }
 
         /// <summary>
