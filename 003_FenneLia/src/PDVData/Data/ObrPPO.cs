@@ -47,6 +47,8 @@ namespace FenneLia.PDVData.Data
             {
                 var vs = Convert.ToInt32(r["vs"]);
                 var br = Convert.ToInt32(r["br"]);
+                if (skipItems != null && skipItems.Exists(s => s.VS == vs && s.BRD == br))
+                    continue;
                 var oib = r["oibbr"].ToString();
                 var dat = r["dat"].ToString();
                 decimal iznos  = Convert.ToDecimal(r["iznos"]);
