@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Data.Entity;
 using FenneLia.Model;
 using FenneLia.ModelLocal;
 using FenneLia.Helper;
@@ -51,6 +52,8 @@ namespace FenneLia.Processors
                 catch (Exception ex)
                 {
                     tran.Rollback();
+                    ctx.Entry(r).Property(x => x.IDKpiDet).CurrentValue = ctx.Entry(r).Property(x => x.IDKpiDet).OriginalValue;
+                    DetachPendingKpiDet(ctx);
                     string msg = "Račun ID:" + r.ID.ToString();
                     Util.DisplayErrorNoModule(ex, msg, "Preuzimanje IFA U KPI");
                     return false;
@@ -128,6 +131,8 @@ namespace FenneLia.Processors
                 catch (Exception ex)
                 {
                     tran.Rollback();
+                    ctx.Entry(r).Property(x => x.IDKpiDet).CurrentValue = ctx.Entry(r).Property(x => x.IDKpiDet).OriginalValue;
+                    DetachPendingKpiDet(ctx);
                     string msg = "Račun ID:" + r.ID.ToString();
                     Util.DisplayErrorNoModule(ex, msg, "Preuzimanje UFA U KPI");
                     return false;
@@ -188,6 +193,12 @@ namespace FenneLia.Processors
             det.SysUser = Cfg.Instance.IDUsr;
 
             ctx.SaveChanges();
+        }
+
+        private void DetachPendingKpiDet(FenneLiaEntities ctx)
+        {
+            foreach (var e in ctx.ChangeTracker.Entries<KpiDet>().Where(x => x.State == EntityState.Added || x.State == EntityState.Modified).ToList())
+                e.State = EntityState.Detached;
         }
 
         private bool IsGotovinski(RacUlazni r)
