@@ -95,6 +95,7 @@ namespace FenneLia.Processors
                 catch (Exception ex)
                 {
                     trans.Rollback();
+                    OdbaciPromjene(ctx);
                     string msg = "Račun ID:" + r.ID.ToString();
                     ex.DisplayErrorNoModule(msg, "Preuzimanje IFA u PDV");
                 }
@@ -180,6 +181,7 @@ namespace FenneLia.Processors
                 catch (Exception ex)
                 {
                     trans.Rollback();
+                    OdbaciPromjene(ctx);
                     string msg = "Račun ID:" + r.ID.ToString();
                     ex.DisplayErrorNoModule(msg, "Preuzimanje UFA u PDV");
                 }
@@ -268,6 +270,15 @@ namespace FenneLia.Processors
                 ctx.SaveChanges();
             }
             return per;
+        }
+
+        private void OdbaciPromjene(FenneLiaEntities ctx)
+        {
+            foreach (var e in ctx.ChangeTracker.Entries().ToList())
+            {
+                if (e.State != System.Data.Entity.EntityState.Unchanged || e.Entity is Pdv || e.Entity is PdvDet)
+                    e.State = System.Data.Entity.EntityState.Detached;
+            }
         }
 
         private Pdv NovaStavka(int idPod, int vs, int idDoc, string brdk, DateTime datPoc, int idPdvPer, int pd, int vpd, DateTime datDok, Partner p)
