@@ -24,7 +24,7 @@ namespace FenneLia.Processors
         {
             if (upper.SaldoVal == 0) return null;
 
-            var kandidati = lower.Where(x => x.ID != upper.ID && x.IDVal == upper.IDVal && x.SaldoVal != 0)
+            var kandidati = lower.Where(x => x.ID != upper.ID && x.IDVal == upper.IDVal && x.SaldoVal != 0 && Math.Sign(x.SaldoVal) == Math.Sign(upper.SaldoVal))
                 .OrderBy(x => x.DatDospijeca).ThenBy(x => x.ID).ToList();
 
             if (zbirni)
@@ -116,10 +116,10 @@ namespace FenneLia.Processors
             decimal uVal = d.SaldoVal;
             decimal uMaster = Math.Round(uPrim / tecM, 2, MidpointRounding.AwayFromZero);
             decimal max = Math.Abs(m.SaldoVal);
-            if (uMaster > max)
+            if (Math.Abs(uMaster) > max)
             {
-                uPrim = max * tecM;
-                uMaster = max;
+                uPrim = Math.Sign(uMaster) * max * tecM;
+                uMaster = Math.Sign(uMaster) * max;
                 uVal = Math.Round(uPrim / tecD, 2, MidpointRounding.AwayFromZero);
             }
             return new SKItem
