@@ -14,6 +14,7 @@ using System.Xml.XPath;
 using System.Linq.Expressions;
 using DevExpress.XtraEditors.Controls;
 using System.Collections.Generic;
+using System.Data.Entity;
 
 namespace FenneLia.Processors
 {
@@ -81,6 +82,10 @@ namespace FenneLia.Processors
                 catch (Exception ex)
                 {
                     trans.Rollback();
+                    foreach (var e in ctx.ChangeTracker.Entries<Stv>().Where(x => x.State == EntityState.Added).ToList())
+                        e.State = EntityState.Detached;
+                    ctx.Entry(r).Property(x => x.IDStv).CurrentValue = ctx.Entry(r).Property(x => x.IDStv).OriginalValue;
+                    ctx.Entry(r).State = EntityState.Unchanged;
                     string msg = "Račun ID:" + r.ID.ToString();
                     ex.DisplayErrorNoModule(msg, "Preuzimanje IFA U SK");
                 }
@@ -183,6 +188,10 @@ namespace FenneLia.Processors
                 catch (Exception ex)
                 {
                     trans.Rollback();
+                    foreach (var e in ctx.ChangeTracker.Entries<Stv>().Where(x => x.State == EntityState.Added).ToList())
+                        e.State = EntityState.Detached;
+                    ctx.Entry(r).Property(x => x.IDStv).CurrentValue = ctx.Entry(r).Property(x => x.IDStv).OriginalValue;
+                    ctx.Entry(r).State = EntityState.Unchanged;
                     string msg = "Račun ID:" + r.ID.ToString();
                     ex.DisplayErrorNoModule(msg, "Preuzimanje UFA U SK");
                 }
