@@ -11,13 +11,13 @@ namespace FenneLia.DataLoader
         public void ZaprimiFakeIFA()
         {
             var ps = new SKPreuzimanje();            
-            ps.TrfRacIFA(new DateTime(2000, 1, 1), new DateTime(2020, 1, 1));
+            ps.TrfRacIFA(new DateTime(2000, 1, 1), DateTime.Now);
         }
 
         public void ZaprimiFakeUFA()
         {
             var ps = new SKPreuzimanje();
-            ps.TrfRacUFA(new DateTime(2000, 1, 1), new DateTime(2020, 1, 1));
+            ps.TrfRacUFA(new DateTime(2000, 1, 1), DateTime.Now);
         }
     }
 }
