@@ -59,7 +59,7 @@ namespace FenneLia.Forms
                 txtNaziv.Text = rec.Naziv;
                 valMax.GetPartner(new ValParamObject { Val = rec.IDPartner, Param = new object[] { edtPar_ } });
                 var p = ctx.Partner.Find(rec.IDPartner);
-                lblPar.Text = string.Format("{0} - {1}\r\n{2}\r\nOIB:{3}", p.SIFF, p.Naziv, p.Mjesto, p.OIB);
+                lblPar.Text = p == null ? "" : string.Format("{0} - {1}\r\n{2}\r\nOIB:{3}", p.SIFF, p.Naziv, p.Mjesto, p.OIB);
                 Util.SetEditorsReadOnly(new List<BaseEdit> { txtID });
             }
             else
