@@ -50,6 +50,23 @@ namespace FenneLia.Tests
             Assert.Equal("0000001", novi[3].Substring(0, 7));
         }
 
+        // primatelj bez IBAN-a: prazna brojčana polja ovisna o IBAN-u čitaju se kao 0, prazno obvezno polje se odbija
+        [Fact]
+        public void NalogBezIBANaPrimateljaSePraznaOvisnaPoljaCitajuKaoNula()
+        {
+            string tekst = Slog(300, (1, "15032024"), (9, "1"), (10, "300"))
+                + Slog(301, (1, "HR1210010051863000160"), (22, "EUR"), (49, "00001"), (54, "00000000000000010025"), (74, "16032024"))
+                + Slog(309, (1, "2360000-1101234565"), (35, "Dobavljač d.o.o."), (208, "Plaćanje računa 1/1/1"), (348, "000000000010025"),
+                    (363, "HR01"), (367, "12-34"), (548, "0"))
+                + Slog(399, (1, "0000001"));
+            var np = new NalogProcessor(Datoteka(tekst));
+            np.Process();
+
+            Assert.Equal(0, np.Nalog.Grupa[0].Transakcije[0].SifraZemljePrimatelja);
+            string bezBrojaNaloga = tekst.Replace("00001" + "00000000000000010025", "     " + "00000000000000010025");
+            Assert.Contains("Od:49", Assert.Throws<Exception>(() => new NalogProcessor(Datoteka(bezBrojaNaloga)).Process()).Message);
+        }
+
         static string Izv905(string ozn, string iznos) => Slog(905, (1, ozn), (3, "HR2923600001101234565"), (37, "Dobavljač d.o.o."),
             (177, "20240315"), (185, "20240314"), (193, "EUR"), (196, "000000001000000"), (211, iznos), (227, iznos),
             (269, "HR01 12-34"), (299, "Plaćanje računa"), (481, "REF1"));

@@ -177,6 +177,39 @@ namespace FenneLia.Tests
             Assert.Contains(Lista(new SrcPartner()), r => (string)r["SIFF"] == "P100" && (string)r["IBAN"] == "HR1210010051863000160" && (string)r["KlasNaziv"] == "Negrupirano");
         }
 
+        // brisanje IBAN-a u tablici sortiranoj po prioritetu briše označeni redak
+        [Fact]
+        public void BrisanjeIBANaUSortiranojTabliciBriseOznaceni()
+        {
+            int idPartner;
+            using (var ctx = new FenneLiaEntities())
+            {
+                var b = ctx.Partner.First(x => x.SIFF == "B200");
+                var p = new Partner
+                {
+                    SIFF = "P200", Naziv = "Dobavljač d.o.o.", NazivKratki = "Dobavljač", IDKlas = b.IDKlas, IAKT = 1, Ulica = "Ilica 1", Mjesto = "Zagreb",
+                    PTT = "10000", PTTNaziv = "Zagreb", IDDrz = b.IDDrz, IDOrg = ctx.Org.First(x => x.IDPod == 9999 && x.OJ == 0).ID, OIB = "98765432106",
+                    TIP = b.TIP, TIPPDV = 1, RACPOR = 1, SEKTOR = b.SEKTOR, Napomena = "", URL = "", Email = "", SysTime = DateTime.Now
+                };
+                p.PartnerIBAN.Add(new PartnerIBAN { Prioritet = 2, IBAN = "HR1723600001101234565", SysTime = DateTime.Now });
+                p.PartnerIBAN.Add(new PartnerIBAN { Prioritet = 1, IBAN = "HR1210010051863000160", SysTime = DateTime.Now });
+                ctx.Partner.Add(p);
+                ctx.SaveChanges();
+                idPartner = p.ID;
+            }
+
+            var f = Otvori<EditPartner>(FormEditMode.Edit, idPartner);
+            Editor<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvIBAN").FocusedRowHandle = 0;
+            f.GetType().GetMethod("DelIBAN", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Assert.True(f.Save(false));
+            f.Close();
+
+            using (var ctx = new FenneLiaEntities())
+            {
+                Assert.Equal("HR1723600001101234565", ctx.PartnerIBAN.Single(x => x.IDPartner == idPartner).IBAN);
+            }
+        }
+
         // Info liste (RecInfoMaster) i kartica Cjenici partnera (EditPartner.DisplayCjenik): izravni upiti na bazu programa
         [Fact]
         public void InfoZapisaICjeniciPartnera()

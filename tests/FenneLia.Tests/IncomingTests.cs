@@ -196,5 +196,46 @@ namespace FenneLia.Tests
                 Assert.False(new KPIHelper().Dojavi(izd.ID));
             }
         }
+
+        [Fact]
+        public void NeuspjeloKnjizenjeRacunaNeOstavljaStavkuKpi()
+        {
+            var dat = new DateTime(2018, 6, 15);
+            int idKpi, idPrazan, idRac;
+            using (var ctx = new FenneLiaEntities())
+            {
+                var kpi = new Kpi { IDPod = 9999, Godina = 2018, KPISts = 0, NositeljDjelatnosti = "Obrt", Adresa = "Ulica 1", NazivDjelatnosti = "Trgovina", SysTime = DateTime.Now };
+                ctx.Kpi.Add(kpi);
+                ctx.SaveChanges();
+                idKpi = kpi.ID;
+
+                // račun bez stavaka (zbroj stavaka ne uspijeva) pa ispravan račun
+                var p = ctx.Partner.Find(ctx.Pod.Find(9999).IDPartner);
+                var racuni = new List<Rac>();
+                for (int i = 1; i <= 2; i++)
+                {
+                    var rac = new Rac
+                    {
+                        IDPod = 9999, VS = 710, Godina = 2018, Broj = i, Prostor = "P1", Blagajna = 1, IDPartner_Racun = p.ID, IDPartner_Isporuka = p.ID,
+                        IDDrz = p.IDDrz, IDVal = Cfg.Instance.PrimValID, NP = 3, DatIzrade = dat, DatIsporuke = dat, DatDospijeca = dat, SysTime = DateTime.Now
+                    };
+                    if (i == 2)
+                        rac.RacDet.Add(new RacDet { IDRoba = idRoba, IDPorDet = idPorez25, KolRac = 1, PrimRac = 125, PrimPor = 25, SysTime = DateTime.Now });
+                    ctx.Rac.Add(rac);
+                    ctx.SaveChanges();
+                    racuni.Add(rac);
+                }
+                idPrazan = racuni[0].ID;
+                idRac = racuni[1].ID;
+            }
+
+            PdvTests.BezPoruka(() => new OBKPIPreuzimanje().TrfRacIFAToKpi(new DateTime(2018, 1, 1), new DateTime(2018, 12, 31), idKpi), new List<string>());
+
+            using (var ctx = new FenneLiaEntities())
+            {
+                Assert.False(ctx.KpiDet.Any(x => x.IDRac == idPrazan));
+                Assert.Equal(ctx.Rac.Find(idRac).IDKpiDet, ctx.KpiDet.Single(x => x.IDRac == idRac).ID);
+            }
+        }
     }
 }

@@ -137,7 +137,23 @@ namespace FenneLia.Tests
             Assert.Equal(20.00M, rac.ValRac);
         }
 
-        int NovaPonuda(FenneLiaEntities ctx, int idPartner, Roba r1, Roba r2)
+        [Fact]
+        public void RacHelper_UpisaniIznosRabataOstajeNakonIzracuna()
+        {
+            var rac = new Rac { TIPPDV = 1, RACPOR = 1 };
+            RacDet d = Stavka(1, 1, 200.00M, 0, 25);
+            rac.RacDet.Add(d);
+            var rh = new RacHelper(null, null, new FenneLiaEntities(), null);
+
+            // upisan iznos rabata 25,00 na 200,00: stopa 12,50 %, ponovni izračun po stopi zadržava iznos
+            d.ValRab = 25M;
+            rh.RecalcLine(d, CalcType.RabatIznos, rac);
+            Assert.Equal(12.50M, d.RabStopa);
+            rh.RecalcRac(rac);
+            Assert.Equal(25.00M, d.ValRab);
+        }
+
+        int NovaPonuda(FenneLiaEntities ctx, int idPartner, Roba r1, Roba r2, decimal rabat1 = 0)
         {
             var p = new Rac
             {
@@ -149,7 +165,7 @@ namespace FenneLia.Tests
                 FisJIR = "", FisZKod = "", FisOIB_Op = "", FisOIB_Pod = "", FisErr = "", Doc_Nas = "", Doc_Vas = "", SysUser = Cfg.Instance.IDUsr,
                 SysTime = DateTime.Now
             };
-            p.RacDet.Add(Stavka(r1.ID, 2, 50.00M, 0, 25));
+            p.RacDet.Add(Stavka(r1.ID, 2, 50.00M, rabat1, 25));
             p.RacDet.Add(Stavka(r2.ID, 1, 100.00M, 10, 13));
             var rh = new RacHelper(null, null, ctx, null);
             rh.RecalcRac(p);
@@ -289,6 +305,24 @@ namespace FenneLia.Tests
                 Assert.Equal(226.70M, inv.LegalMonetaryTotal.PayableAmount.Value);
                 Assert.Equal(25.00M + 11.70M, inv.TaxTotal.Sum(t => t.TaxAmount.Value));
             }
+        }
+
+        [Fact]
+        public void ERacun_SvakaStavkaNosiSamoSvojPopust()
+        {
+            int idPonuda;
+            using (var ctx = new FenneLiaEntities())
+            {
+                idPonuda = NovaPonuda(ctx, NoviPartner(ctx, "55555555551"), NovaRoba(ctx, "D1", 50, 25), NovaRoba(ctx, "D2", 100, 13), 20);
+            }
+            new PonudaToRacun().MakeRacun(idPonuda);
+            int id = new FenneLiaEntities().Rac.Find(idPonuda).Veza_IDDoc.Value;
+
+            var inv = new Mapper().Map(id);
+
+            // popust 20 % na 100,00 i 10 % na 100,00
+            Assert.Equal(new[] { 20.00M }, inv.InvoiceLine.Single(x => x.ID.Value == "1").AllowanceCharge.Select(a => a.Amount.Value));
+            Assert.Equal(new[] { 10.00M }, inv.InvoiceLine.Single(x => x.ID.Value == "2").AllowanceCharge.Select(a => a.Amount.Value));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using CALNELIA.Reports.Data;
@@ -101,7 +102,7 @@ namespace FenneLia.Tests
         }
 
         // MessageBox.Show čeka korisnika: zatvara ga i pamti naslove
-        static T BezPoruka<T>(Func<T> f, List<string> naslovi)
+        internal static T BezPoruka<T>(Func<T> f, List<string> naslovi)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -340,6 +341,28 @@ namespace FenneLia.Tests
             {
                 Assert.Equal(2, ctx.PdvDet.Count(x => x.IDPdv == idPdv));
                 Assert.Equal(idPdv, ctx.Rac.Find(idRac).IDPdv);
+            }
+        }
+
+        // prvo otvaranje PDV perioda (mjesečni obračun) otvara tekući mjesec
+        [Fact]
+        public void PrviPeriodJeTekuciMjesec()
+        {
+            try
+            {
+                typeof(PDVPeriod).GetMethod("OtvoriPeriod", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new PDVPeriod(), null);
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException is FileNotFoundException)
+            {
+                // nakon spremanja prikaz uzima slike statusa iz mape Graphics pokrenutog programa, koju testni proces nema
+            }
+
+            using (var ctx = new FenneLiaEntities())
+            {
+                PdvPer per = ctx.PdvPer.Single(x => x.IDPod == IDPod);
+                var poc = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                Assert.Equal(poc, per.DatPoc);
+                Assert.Equal(poc.AddMonths(1).AddDays(-1), per.DatZav);
             }
         }
     }

@@ -193,6 +193,90 @@ namespace FenneLia.Tests
             Assert.Empty(sk.GetPovijest(StavkaRacuna(c, r2).ID));
         }
 
+        [Fact]
+        public void BrisanjeZatvaranjaUlaznogRacunaSkidaOznakuPlacanja()
+        {
+            var c = new FenneLiaEntities();
+            DateTime danas = DateTime.Now.Date;
+            Partner a = NoviPartner(c, "HR1524020061100678901");
+            var ru = new RacUlazni
+            {
+                IDPod = 9999, VS = 200, Broj = "U-SK" + (++rbr), IDPartner = a.ID, OIB = "", IDDrz = a.IDDrz, IDVal = Cfg.Instance.PrimValID, VRK = 101,
+                TecValIzn = 1, TecValJed = 1, TecValDat = danas, TecSecIzn = 1, TecSecJed = 1, TecSecDat = danas, DatIzrade = danas.AddDays(-10),
+                DatIsporuke = danas.AddDays(-10), DatUrudzbiranja = danas.AddDays(-10), DatDospijeca = danas, NP = 3, IDOK = 1, UFAUNOS = 1, VRUFA = 1, PD = 1,
+                ValRac = 100m, PrimRac = 100m, SecRac = 100m, Model = "", Poziv = "", Napomena = "", DokumDob = "",
+                IDOrg = c.Org.First(x => x.OJ == 0 && x.IDPod == 9999).ID, SysTime = DateTime.Now
+            };
+            c.RacUlazni.Add(ru);
+            c.SaveChanges();
+            new SKPreuzimanje().TrfRacUFA(danas.AddDays(-20), danas);
+
+            // isplata dobavljaču (oznaka 10) zatvara stavku ulaznog računa
+            int broj = rbr % 900 + 1;
+            R905_Transakcija isplata = Uplata("HR1524020061100678901", a.Naziv, 100m, "", danas);
+            isplata.OznakaTransakcije = 10;
+            var izv = new SKIzvodUcitavanje().UcitajDatoteku(Izvod(broj, danas, isplata));
+            new NalogHelper().AddIzvodToSK(izv.Select(x => x.IDIzvadak).ToList());
+            var az = new SKAutoZatvaranje();
+            Assert.Equal(1, az.Zatvori(az.Prijedlog(danas, danas, broj.ToString(), false).Where(x => x.IDPartner == a.ID).ToList()));
+            Assert.Equal((int)Enums.PLASTS.Placen, c.RacUlazni.AsNoTracking().Single(x => x.ID == ru.ID).PLASTS);
+
+            var sk = new SKHelper();
+            var povijest = sk.GetPovijest(c.Stv.AsNoTracking().Single(x => x.IDVeza == ru.ID && x.VS == 200).ID);
+            povijest.ForEach(x => x.Checked = true);
+            sk.BrisiZatvaranje(povijest);
+            Assert.Equal((int)Enums.PLASTS.NijePlacen, c.RacUlazni.AsNoTracking().Single(x => x.ID == ru.ID).PLASTS);
+        }
+
+        [Fact]
+        public void AutomatskoZatvaranjeUplateNeZatvaraOdobrenjeIstogPoziva()
+        {
+            var c = new FenneLiaEntities();
+            DateTime danas = DateTime.Now.Date;
+            Partner a = NoviPartner(c, "HR3124840081100234567");
+            Rac r1 = NoviRacun(c, a, 100m, danas.AddDays(-10));
+            Rac rs = NoviRacun(c, a, -150m, danas.AddDays(-30));
+            new SKPreuzimanje().TrfRacIFA(danas.AddDays(-50), danas);
+
+            // uplata 100 s pozivom na broj odobrenja (-150) ne smije zatvarati odobrenje, nego račun istog iznosa
+            int broj = rbr % 900 + 1;
+            var izv = new SKIzvodUcitavanje().UcitajDatoteku(Izvod(broj, danas, Uplata("HR3124840081100234567", a.Naziv, 100m, "HR03 " + rs.Poziv, danas)));
+            new NalogHelper().AddIzvodToSK(izv.Select(x => x.IDIzvadak).ToList());
+            var az = new SKAutoZatvaranje();
+            az.Zatvori(az.Prijedlog(danas, danas, broj.ToString(), false).Where(x => x.IDPartner == a.ID).ToList());
+
+            Assert.Equal(-150m, c.Stv.AsNoTracking().Single(x => x.IDVeza == rs.ID && x.VS == 711).SaldoVal);
+            Assert.Equal(0m, c.Stv.AsNoTracking().Single(x => x.IzvodBroj == broj && x.VS == 100 && x.IDPartner == a.ID).SaldoVal);
+            Assert.Equal(0m, StavkaRacuna(c, r1).SaldoVal);
+        }
+
+        [Fact]
+        public void PartnerIzvodaPoIBANuKadPozivNaBrojImaJednoznamenkastiDio()
+        {
+            var c = new FenneLiaEntities();
+            Partner a = NoviPartner(c, "HR6623600001102345678");
+            foreach (string poz in new[] { "HR035-12", "HR03 5-12" })
+            {
+                var k = Enums.IzvodPartnerConflict.NemaKonflikta;
+                Assert.Equal(a.ID, new NalogHelper().FindPartner(new ModelLocal.SEPA.Trans { PoizvNaBroj_Prim = poz, IBAN = "HR6623600001102345678" }, c, ref k));
+            }
+        }
+
+        [Fact]
+        public void UvozStavakaPrazanSaldoJednakJeIznosu()
+        {
+            var c = new FenneLiaEntities();
+            Partner a = NoviPartner(c, "HR7723400091110234567");
+            string dok = "IMP-" + (++rbr), file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "IDPartner;IDDrz;IDVal;BrojDokumenta;IznVal;SaldoVal", $"{a.ID};{a.IDDrz};{Cfg.Instance.PrimValID};{dok};120.50;" },
+                System.Text.Encoding.GetEncoding("windows-1250"));
+            var info = new DataLoader.LoadInfo(null);
+            new DataLoader.ImportStv().Import(file, info);
+
+            Assert.Empty(info.Errors);
+            Assert.Equal(120.50m, c.Stv.AsNoTracking().Single(x => x.BrojDokumenta == dok).SaldoVal);
+        }
+
         static T Polje<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         [Fact]

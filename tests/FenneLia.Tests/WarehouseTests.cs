@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using FenneLia.Data;
 using FenneLia.Enums;
+using FenneLia.Forms;
 using FenneLia.Helper;
 using FenneLia.Model;
 using Xunit;
@@ -178,6 +180,42 @@ namespace FenneLia.Tests
             }
             Assert.Equal(7m, Zaliha(drugo.ID, idRobaA).Donos);
             Assert.Equal(7m, Zaliha(drugo.ID, idRobaA).Stanje);
+        }
+
+        // preneseni donos robe s prometom u razdoblju zadržava vrijednost po cijeni iz prometa
+        [Fact]
+        public void DonosSPrometomZadrzavaVrijednost()
+        {
+            SklInv pocetno = Otvori(D0, SKLHelper.TipOtvaranja.Pocetno);
+            using (var ctx = new FenneLiaEntities())
+            {
+                SklZal z = ctx.SklZal.Single(x => x.IDSklInv == pocetno.ID && x.IDRoba == idRobaA);
+                z.Donos = 7;
+                SKLHelper.CalcZal(z);
+                ctx.SaveChanges();
+            }
+            SklInv tekuce = Otvori(D1, SKLHelper.TipOtvaranja.Tekuca);
+            Dokument(VSDoc.PrimkaDobavljaca, SKL_UI.Ulaz, SKL_IDOK.Dojavljeno, D1.AddDays(5), Tuple.Create(idRobaA, 10m, 2m));
+
+            new SKLHelperIzracunStanja().IzracunStanja(tekuce);
+
+            SklZal a = Zaliha(tekuce.ID, idRobaA);
+            Assert.Equal(new[] { 17m, 2m, 34m }, new[] { a.Stanje, a.PrimCijena, a.PrimStanje });
+        }
+
+        // novi dokument iz liste (TableList -> DataListHelper -> AddSklDok) ide u otvoreno stanje skladišta
+        [Fact]
+        public void NoviDokumentIzListeDobivaOtvorenoStanje()
+        {
+            Otvori(D0, SKLHelper.TipOtvaranja.Pocetno);
+            SklInv tekuce = Otvori(D1, SKLHelper.TipOtvaranja.Tekuca);
+            Cfg.Instance.ButtonImages = new ImageList();
+            var tl = new TableListSkl { DataClass = new SrcSklDok { IDOrg = idOrg } };
+            var frm = new SKLEditSklDok { EditMode = FormEditMode.New };
+
+            tl.AddSklDok(frm);
+
+            Assert.Equal(tekuce.ID, frm.IDSklInv);
         }
     }
 }
