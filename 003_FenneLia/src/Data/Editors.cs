@@ -219,7 +219,7 @@ namespace FenneLia.Data
             return Editors.GenericItemComboBox("Status", comboItems, cmb);
 
         }
-        public static RepositoryItemImageComboBox RadniNalogType(RepositoryItemImageComboBox cmb)
+        public static RepositoryItemImageComboBox RadniNalogStatus(RepositoryItemImageComboBox cmb)
         {
             List<ComboImageItem> comboItems = new List<ComboImageItem>();
             comboItems.Add(new ComboImageItem("Green.png", "Fakturiran", RNSTS.Fakturiran));
@@ -247,7 +247,7 @@ namespace FenneLia.Data
             return Editors.GenericItemComboBox("Status", comboItems, cmb);
 
         }
-        public static RepositoryItemImageComboBox RadniNalogStatus(RepositoryItemImageComboBox cmb)
+        public static RepositoryItemImageComboBox RadniNalogType(RepositoryItemImageComboBox cmb)
         {
             List<ComboImageItem> comboItems = new List<ComboImageItem>();
             comboItems.Add(new ComboImageItem("Rac.png", "Nalog", VSDoc.RadniNalog));

@@ -124,8 +124,8 @@ namespace FenneLia.Data
             gv.Columns["Racun"].Caption = "Račun";
             gv.Columns["RnBrSer"].Caption = "Broj RN servisa";
 
-            gv.Columns["RNSTS"].ColumnEdit = Editors.RadniNalogType(new RepositoryItemImageComboBox());
-            gv.Columns["VS"].ColumnEdit = Editors.RadniNalogStatus(new RepositoryItemImageComboBox());
+            gv.Columns["RNSTS"].ColumnEdit = Editors.RadniNalogStatus(new RepositoryItemImageComboBox());
+            gv.Columns["VS"].ColumnEdit = Editors.RadniNalogType(new RepositoryItemImageComboBox());
             DevEx.SetDateShort(gv.Columns["DatIsporuke"]);
             DevEx.SetDateShort(gv.Columns["DatDokumenta"]);
             DevEx.SetDateFormat(gv.Columns["DatPrijava"]);
