@@ -185,7 +185,7 @@ namespace FenneLia
             dc.SaveChanges();
         }
 
-        public static void ErrMoModule(string moduleDesc, string message)
+        public static void ErrNoModule(string moduleDesc, string message)
         {
             var mi = new MenuItem();
             mi.PrgCode = "SYSERR";

@@ -41,8 +41,8 @@ namespace BankovniIzvadak.Model
         {
             string s = "";
             string vrijednost = "";
-            PropertyInfo[] properites = li.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            foreach (PropertyInfo pi in properites)
+            PropertyInfo[] properties = li.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            foreach (PropertyInfo pi in properties)
             {
                 var atributi = pi.GetCustomAttributes(false);
                 if (atributi.Length == 0)

@@ -34,7 +34,7 @@ namespace FenneLia.Data
 
         #region Predefinied RepositoryItems
 
-        public static RepositoryItemGridLookUpEdit XXX()
+        public static RepositoryItemGridLookUpEdit OzvLookup()
         {
             return Generic("SELECT ID, Naziv Name FROM Ozv");
         }

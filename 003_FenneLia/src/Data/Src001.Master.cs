@@ -116,10 +116,10 @@ namespace FenneLia.Data
 
         }
 
-        public delegate void SefeDeleteDel(int id);
+        public delegate void SafeDeleteDel(int id);
 
 
-        public static void SafeDel(SefeDeleteDel act, int id)
+        public static void SafeDel(SafeDeleteDel act, int id)
         {
             try
             {

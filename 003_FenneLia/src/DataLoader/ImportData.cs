@@ -348,14 +348,14 @@ WHERE H.IDPod=  {0}";
         }
 
 
-        private bool HasIDPod(string tabelName, FenneLiaEntities ctx)
+        private bool HasIDPod(string tableName, FenneLiaEntities ctx)
         {
-            if (tabelName.ToLower() == "pod")
+            if (tableName.ToLower() == "pod")
             {
                 return true;
             }
             SqlDataAdapter da = new SqlDataAdapter("select * from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME = @tableName and COLUMN_NAME='IDPod'", ctx.Database.Connection.ConnectionString);
-            da.SelectCommand.Parameters.AddWithValue("@tableName", tabelName);
+            da.SelectCommand.Parameters.AddWithValue("@tableName", tableName);
             DataTable dt = new DataTable();
             da.Fill(dt);
             return dt.Rows.Count == 1;
@@ -2390,7 +2390,7 @@ WHERE H.IDPod=  {0}";
 
 
             
-            int nepIDKlras= GetnepKlas(idPod);
+            int nepIDKlas= GetNepoznataKlas(idPod);
 
 
             FenneLiaVal val = new FenneLiaVal(ctx);
@@ -2482,7 +2482,7 @@ WHERE H.IDPod=  {0}";
                     IDRobaPak = null,
                     IDPartner_DOB = null,
                     IDPartner_PRO = null,
-                    IDKlas = grupa == null ? nepIDKlras : grupa.ID,
+                    IDKlas = grupa == null ? nepIDKlas : grupa.ID,
                     IAKT = 1,
                     Opis = ""
                 };
@@ -2882,7 +2882,7 @@ WHERE H.IDPod=  {0}";
             roba.Clear();
 
             int nepIDPartner = GetNepoznatiPartner();
-            int idKlas = GetnepKlas(POD_ELBEVIA);
+            int idKlas = GetNepoznataKlas(POD_ELBEVIA);
 
 
             Roba elbeviaUslugaDostave = new Roba()
@@ -2939,7 +2939,7 @@ WHERE H.IDPod=  {0}";
             ctx.SaveChanges();
         }
 
-        private int GetnepKlas(int idPod)
+        private int GetNepoznataKlas(int idPod)
         {
             return ctx.Klas.Where(x => x.IDPod == idPod && x.KLSTIP == (int)KLSTIP.Roba && x.Sifra == GroupNoSifra).FirstOrDefault().ID;
         }
@@ -2951,7 +2951,7 @@ WHERE H.IDPod=  {0}";
             Partner pod1 = ctx.Partner.First();
             Partner pod2 = ctx.Partner.OrderBy(x => x.ID).Skip(1).First();
 
-            int idKlas = GetnepKlas(pod.ID);
+            int idKlas = GetNepoznataKlas(pod.ID);
 
             Roba rAmb = new Roba()
             {

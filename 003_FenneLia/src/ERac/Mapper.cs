@@ -431,7 +431,7 @@ namespace FenneLia.ERac
 
         private void BG_23_RaspodjelaPDVa(InvoiceType i, Rac r)
         {
-            Dictionary<int, PorezItem> d = StvakePoreza(r);
+            Dictionary<int, PorezItem> d = StavkePoreza(r);
 
             i.TaxTotal = new TaxTotalType[]
             {
@@ -997,7 +997,7 @@ namespace FenneLia.ERac
             public string SchemaName { get; set; }
         }
 
-        Dictionary<int, PorezItem> StvakePoreza(Rac r)
+        Dictionary<int, PorezItem> StavkePoreza(Rac r)
         {
             Dictionary<int, PorezItem> d = new Dictionary<int, PorezItem>();
             Dictionary<string, int> dStavka = new Dictionary<string, int>();

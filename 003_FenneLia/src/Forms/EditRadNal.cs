@@ -201,10 +201,10 @@ namespace FenneLia.Forms
 
         private void MemNapomenaDet_Validated(object sender, EventArgs e)
         {
-            SaveNapoemnaDet();
+            SaveNapomenaDet();
         }
 
-        private void SaveNapoemnaDet()
+        private void SaveNapomenaDet()
         {
             if (gv.FocusedRowHandle < 0)
                 return;

@@ -145,7 +145,7 @@ namespace FenneLia.Forms
 
             if (!frm.Canceled)
             {
-                DiaplayMultiTable(dt, multiAtrs);
+                DisplayMultiTable(dt, multiAtrs);
             }
             frm.Dispose();
         }
@@ -445,7 +445,7 @@ namespace FenneLia.Forms
             return pData;
         }
 
-        private void DiaplayMultiTable(DataTable dt, BindingList<MultiAtr> multiAtrs)
+        private void DisplayMultiTable(DataTable dt, BindingList<MultiAtr> multiAtrs)
         {
             dt.Clear();
             foreach (var multiAtr in multiAtrs)
@@ -464,7 +464,7 @@ namespace FenneLia.Forms
         {
             if (dt.Columns.Count > 0)
             {
-                DiaplayMultiTable(dt, multiAtrs);
+                DisplayMultiTable(dt, multiAtrs);
                 return;
             }
             else
@@ -492,7 +492,7 @@ namespace FenneLia.Forms
                             };
 
                 multiAtrs = new BindingList<MultiAtr>(query.ToList());
-                DiaplayMultiTable(dt, multiAtrs);
+                DisplayMultiTable(dt, multiAtrs);
             }
              
             gcMulti.DataSource = dt;

@@ -557,7 +557,7 @@ delete from stv where vs in (751,251)
 
         }
 
-        private void SetLowerGridCopntrolVisibility(bool visible)
+        private void SetLowerGridControlVisibility(bool visible)
         {
             pnlLower.Visible = visible;
         }
@@ -583,7 +583,7 @@ delete from stv where vs in (751,251)
         /// </summary>
         private void DisplayOtvoreniZaPartnera(bool setDates)
         {
-            SetLowerGridCopntrolVisibility(true);
+            SetLowerGridControlVisibility(true);
             var upper = gv.GetFocusedRow() as StvDisp;
             if (upper == null)
             {
@@ -614,7 +614,7 @@ delete from stv where vs in (751,251)
         private void DisplayGeneriranihUplata()
         {
             var upper = gv.GetFocusedRow() as StvDisp;
-            SetLowerGridCopntrolVisibility(false);
+            SetLowerGridControlVisibility(false);
             if (upper == null)
             {
                 gcStvPar.DataSource = new BindingList<StvDisp>();

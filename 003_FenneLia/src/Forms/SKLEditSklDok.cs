@@ -284,7 +284,7 @@ namespace FenneLia.Forms
             lblPak.Visible = show;
         }
 
-        private void ColorZalha(decimal zal)
+        private void ColorZaliha(decimal zal)
         {
             if (zal >= 0)
             {
@@ -345,7 +345,7 @@ namespace FenneLia.Forms
             if (zal != null)
             {
                 lblZal.Text = "Stanje: " + zal.Stanje.ToString("N2");
-                ColorZalha(zal.Stanje);
+                ColorZaliha(zal.Stanje);
                 //setting cijena zalihe from previously calced zaliha
                 if (cij == null)
                 {
@@ -1334,15 +1334,15 @@ namespace FenneLia.Forms
             }
 
 
-            bool dozvoljenNnips = Convert.ToBoolean(sklMod.SKL_IZAL);
+            bool dozvoljenMinus = Convert.ToBoolean(sklMod.SKL_IZAL);
 
-            if (!sklHlp.UpdatePakAmb(dat, det.IDRobaAmb, det.KolA, (SKL_UI)det.SKL_UI, ctx, trans, dozvoljenNnips, det.RB, Convert.ToBoolean(sklMod.SKL_IAMB), Dojavljen(), sklInv, IDOrg))
+            if (!sklHlp.UpdatePakAmb(dat, det.IDRobaAmb, det.KolA, (SKL_UI)det.SKL_UI, ctx, trans, dozvoljenMinus, det.RB, Convert.ToBoolean(sklMod.SKL_IAMB), Dojavljen(), sklInv, IDOrg))
             {
                 return false;
             }
 
 
-            if (!sklHlp.UpdatePakAmb(dat, det.IDRobaPak, det.KolP, (SKL_UI)det.SKL_UI, ctx, trans, dozvoljenNnips, det.RB, Convert.ToBoolean(sklMod.SKL_IAMB), Dojavljen(), sklInv, IDOrg))
+            if (!sklHlp.UpdatePakAmb(dat, det.IDRobaPak, det.KolP, (SKL_UI)det.SKL_UI, ctx, trans, dozvoljenMinus, det.RB, Convert.ToBoolean(sklMod.SKL_IAMB), Dojavljen(), sklInv, IDOrg))
             {
                 return false;
             }

@@ -425,7 +425,7 @@ namespace FenneLia.Helper
                     string brDok = $"{grp.DatumIzvatka:ddMMyy}/{grp.RedniBroj}/{grp.Podbroj}/{grp.BrojGrupe}";
                     List<IzvadakTransakcija> it = grp.IzvadakTransakcija.Where(x => x.IZVSTS == 0).ToList();
                     if (it.Count() == 0) continue;
-                    AddIzvadakTranasToSk(it, ctx, IDOrg, IDKontoDob, IDKontoKup, brDok, grp.IDVal, ref i, grp, rh);
+                    AddIzvadakTransToSk(it, ctx, IDOrg, IDKontoDob, IDKontoKup, brDok, grp.IDVal, ref i, grp, rh);
                     int statusKolik = grp.IzvadakTransakcija.Where(x => x.IZVSTS == 1).Count();
                     int statusKolikUkupno = grp.IzvadakTransakcija.Count();
                     if (statusKolik == 0) grp.IZVSTS = 0; //Nije nista proslo!!
@@ -436,7 +436,7 @@ namespace FenneLia.Helper
             }
             ctx.SaveChanges();
         }
-        private void AddIzvadakTranasToSk(List<IzvadakTransakcija> list,
+        private void AddIzvadakTransToSk(List<IzvadakTransakcija> list,
             FenneLiaEntities ctx, int idOrg, int idKontoDob, int idKontoKup,
             string brDok, int idVal, ref int j, Izvadak i, RacHelper rh)
         {

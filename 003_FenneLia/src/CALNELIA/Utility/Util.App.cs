@@ -25,14 +25,14 @@ namespace CALNELIA.Utility
         public static void DisplayErrorNoModule(this Exception ex, string msg, string moduleDesc)
         {
             string text = (msg + "\r\n" + ExceptionMessage(ex)).Trim();
-            Cfg.ErrMoModule(moduleDesc, text);
+            Cfg.ErrNoModule(moduleDesc, text);
             MBoxErr(text);
         }
 
         public static void FatalError(Exception ex, string moduleDesc)
         {
             string text = ExceptionMessage(ex);
-            Cfg.ErrMoModule(moduleDesc, text);
+            Cfg.ErrNoModule(moduleDesc, text);
             MessageBox.Show(moduleDesc + "\r\n\r\n" + text, "Kritična greška", MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
 

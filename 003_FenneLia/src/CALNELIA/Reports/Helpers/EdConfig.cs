@@ -87,13 +87,13 @@ namespace CALNELIA.Reports.Helpers
             {
 
                 case "rad":
-                    retVal = Editors.XXX();
+                    retVal = Editors.OzvLookup();
                     break;
                 case "grp":
-                    retVal = Editors.XXX();
+                    retVal = Editors.OzvLookup();
                     break;
                 case "ident":
-                    retVal = Editors.XXX();
+                    retVal = Editors.OzvLookup();
                     break;
                 default:
                     throw new Exception("Repository editor source " + name + " not configured!");
