@@ -134,30 +134,30 @@ namespace FenneLia.ERac
       else
       {
         var res = response[0];
-        var x1 = ctx.RacDig.Where(x => x.IDRac == r.ID).FirstOrDefault();
-        if (x1 == null)
+        var racDig = ctx.RacDig.Where(x => x.IDRac == r.ID).FirstOrDefault();
+        if (racDig == null)
         {
-          x1 = new RacDig();
-          ctx.RacDig.Add(x1);
+          racDig = new RacDig();
+          ctx.RacDig.Add(racDig);
         }
-        if (x1.eRac_ElectroincId != 0)
+        if (racDig.eRac_ElectroincId != 0)
           CALNELIA.Utility.Util.MBoxInfo(poruka + "Electronic ID:" + response[0].ElectronicId.ToString());
         else
         {
-          x1.ERacType = 10;
-          x1.eRac_BusinessName = Util.TrimToLen(res.RecipientBusinessName, 100);
-          x1.eRac_BusinessNumber = Util.TrimToLen(res.RecipientBusinessNumber, 50);
-          x1.eRac_BusinessUnit = Util.TrimToLen(res.RecipientBusinessUnit, 50);
-          x1.eRac_DocumentNr = Util.TrimToLen(res.DocumentNr, 50);
-          x1.eRac_DocumentTypeId = res.DocumentTypeId;
-          x1.eRac_DocumentTypeName = Util.TrimToLen(res.DocumentTypeName, 50);
-          x1.eRac_ElectroincId = res.ElectronicId;
-          x1.IDRac = r.ID;
-          x1.eRac_SentRecievedDate = res.Sent;
-          x1.eRac_StatusName = Util.TrimToLen(res.StatusName, 50);
-          x1.eRac_StatusId = res.StatusId;
-          x1.SysTime = DateTime.Now;
-          x1.SysUser = Cfg.Instance.IDUsr;
+          racDig.ERacType = 10;
+          racDig.eRac_BusinessName = Util.TrimToLen(res.RecipientBusinessName, 100);
+          racDig.eRac_BusinessNumber = Util.TrimToLen(res.RecipientBusinessNumber, 50);
+          racDig.eRac_BusinessUnit = Util.TrimToLen(res.RecipientBusinessUnit, 50);
+          racDig.eRac_DocumentNr = Util.TrimToLen(res.DocumentNr, 50);
+          racDig.eRac_DocumentTypeId = res.DocumentTypeId;
+          racDig.eRac_DocumentTypeName = Util.TrimToLen(res.DocumentTypeName, 50);
+          racDig.eRac_ElectroincId = res.ElectronicId;
+          racDig.IDRac = r.ID;
+          racDig.eRac_SentRecievedDate = res.Sent;
+          racDig.eRac_StatusName = Util.TrimToLen(res.StatusName, 50);
+          racDig.eRac_StatusId = res.StatusId;
+          racDig.SysTime = DateTime.Now;
+          racDig.SysUser = Cfg.Instance.IDUsr;
           ctx.SaveChanges();
 
           CALNELIA.Utility.Util.MBoxInfo(poruka + "Račun pronađen! Electronic ID:" + response[0].ElectronicId.ToString());

@@ -891,18 +891,18 @@ namespace FenneLia.Forms
 
         private void MoveRow(RadNal rec, Enums.Move direction)
         {
-            int mid = 1;
+            int sign = 1;
             if (direction == Enums.Move.Up)
-                mid = -1;
+                sign = -1;
     
             var swap = rec.RadNalDet[gv.FocusedRowHandle];
             var swapRbr = swap.Rbr;
-            swap.Rbr = rec.RadNalDet[gv.FocusedRowHandle + mid].Rbr;
-            rec.RadNalDet[gv.FocusedRowHandle + mid].Rbr = swapRbr;
-            rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + mid];
-            rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + mid];
-            rec.RadNalDet[gv.FocusedRowHandle + mid] = swap;
-            gv.FocusedRowHandle = gv.FocusedRowHandle + mid;
+            swap.Rbr = rec.RadNalDet[gv.FocusedRowHandle + sign].Rbr;
+            rec.RadNalDet[gv.FocusedRowHandle + sign].Rbr = swapRbr;
+            rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + sign];
+            rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + sign];
+            rec.RadNalDet[gv.FocusedRowHandle + sign] = swap;
+            gv.FocusedRowHandle = gv.FocusedRowHandle + sign;
 
             DisplayDetails();
         }

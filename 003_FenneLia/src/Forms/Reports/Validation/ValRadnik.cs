@@ -57,14 +57,14 @@ namespace FenneLia.Forms.Reports.Validation
 			if (!int.TryParse(v.Val.ToString(), out rad)) {
 				return new CALNELIA.Validation.ModelResultExt("Šifra poduzeća mora biti broj!");
 			}
-			Rad konto = ctx.Rad.FirstOrDefault(x => x.RAD1 == rad && x.IDPod == Cfg.Instance.IDPod);
-			if (konto == null) {
+			Rad radnik = ctx.Rad.FirstOrDefault(x => x.RAD1 == rad && x.IDPod == Cfg.Instance.IDPod);
+			if (radnik == null) {
 				return new CALNELIA.Validation.ModelResultExt(string.Format("Nema radnika sa šifrom {0}!", rad));
 			}
 			
 			CALNELIA.Validation.ModelResult ret = new CALNELIA.Validation.ModelResult(true);
 			KeyVal = rad.ToString();
-			KeyDesc = konto.Naziv;
+			KeyDesc = radnik.Naziv;
 			return ret;
 		}		
 	}
