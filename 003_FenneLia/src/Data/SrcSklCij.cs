@@ -49,7 +49,6 @@ namespace FenneLia.Data
         public override void SetGridColumns(GridView gv)
         {
             gv.OptionsView.ColumnAutoWidth = false;
-            gv.OptionsView.ColumnAutoWidth = false;
 
             gv.Columns["ID"].Visible = false;
             gv.Columns["DatCijene"].Width = 80;

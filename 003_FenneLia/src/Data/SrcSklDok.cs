@@ -110,7 +110,6 @@ namespace FenneLia.Data
         public override void SetGridColumns(GridView gv)
         {
             gv.OptionsView.ColumnAutoWidth = false;
-            gv.OptionsView.ColumnAutoWidth = false;
 
             gv.Columns["ID"].Visible = true;
             gv.Columns["ID"].Width = 80;

@@ -844,8 +844,6 @@ ORDER BY VrijediOd DESC
             rec.IAKT = Convert.ToInt32(lkpIAKT.EditValue);
             rec.Naziv = txtNaziv.Text;
             rec.NazivKratki = txtNazivKratki.Text;
-            rec.SIFF = txtSIFF.Text;
-            rec.Naziv = txtNaziv.Text;
             rec.Ulica = txtUlica.Text;
             rec.Mjesto = edtMjesto.EditValue.ToString();
             rec.PTT = txtPTT.Text;

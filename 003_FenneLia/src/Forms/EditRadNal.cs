@@ -809,7 +809,6 @@ namespace FenneLia.Forms
             txtRb.Text = "";
 
             DisableButton(Button.Save);
-            gv.OptionsBehavior.Editable = false;
             DevEx.MakeFormReadOnly(this, new HashSet<string>());
         }
 
@@ -899,7 +898,6 @@ namespace FenneLia.Forms
             var swapRbr = swap.Rbr;
             swap.Rbr = rec.RadNalDet[gv.FocusedRowHandle + sign].Rbr;
             rec.RadNalDet[gv.FocusedRowHandle + sign].Rbr = swapRbr;
-            rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + sign];
             rec.RadNalDet[gv.FocusedRowHandle] = rec.RadNalDet[gv.FocusedRowHandle + sign];
             rec.RadNalDet[gv.FocusedRowHandle + sign] = swap;
             gv.FocusedRowHandle = gv.FocusedRowHandle + sign;

@@ -798,7 +798,6 @@ namespace FenneLia.Forms
             rec.EAN_PRO = txtEANPRO.Text;
             rec.BJTP = txtBJTP.Text.GetIntAllowEmpty();
             rec.TBJTP = txtTBJTP.Text.GetIntAllowEmpty();
-            rec.NETO = Convert.ToDecimal(txtNeto.Text);
             rec.BRUTO = Convert.ToDecimal(txtBruto.Text);
             rec.LIT = Convert.ToDecimal(txtLit.Text);
             rec.ROK = Convert.ToInt32(txtRok.Text);

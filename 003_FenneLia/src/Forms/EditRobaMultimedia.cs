@@ -131,7 +131,6 @@ namespace FenneLia.Forms
 			if (od.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) { return; }
 			fileName = od.FileName;
 			picEdit.Image = Image.FromFile(fileName);
-			fileName = od.FileName;
 			lblPath.Text = fileName;
 			Cursor.Current = Cursors.Default;
 		}

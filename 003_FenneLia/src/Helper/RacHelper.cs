@@ -336,7 +336,6 @@ namespace FenneLia.Helper
 
 			var old = rec.RacDet[gv.FocusedRowHandle];
 			rec.RacDet[gv.FocusedRowHandle] = rec.RacDet[gv.FocusedRowHandle + sign];
-			rec.RacDet[gv.FocusedRowHandle] = rec.RacDet[gv.FocusedRowHandle + sign];
 			rec.RacDet[gv.FocusedRowHandle + sign] = old;
 
 			gv.FocusedRowHandle += sign;

@@ -260,10 +260,6 @@ namespace FenneLia.Processors
             stv.IznPrim = r.PrimRac;
             stv.IznSec = r.SecRac;
 
-            stv.IznVal = r.ValRac;
-            stv.IznPrim = r.PrimRac;
-            stv.IznSec = r.SecRac;
-
             stv.SaldoVal = stv.IznVal;
             stv.SaldoPrim = stv.IznPrim;
             stv.SaldoSec = stv.IznSec;

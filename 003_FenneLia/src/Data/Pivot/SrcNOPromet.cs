@@ -107,7 +107,6 @@ namespace FenneLia.Data.Pivot
         public override void PostShowReport()
         {
             PV.Fields.GetFieldByName("fGodina").Area = PivotArea.RowArea;
-            PV.Fields.GetFieldByName("fGodina").Area = PivotArea.RowArea;
             PV.Fields.GetFieldByName("fGodina").SortOrder = PivotSortOrder.Descending;
             PV.Fields.GetFieldByName("fMjesec").SortOrder = PivotSortOrder.Descending;
             PV.OptionsView.ShowColumnTotals = false;
