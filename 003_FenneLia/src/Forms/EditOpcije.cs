@@ -420,12 +420,12 @@ namespace FenneLia.Forms
             SetPod("PR_AlternativniPozivNaBroj", chkPR_AlternativniPozivNaBroj.Checked.ToString());
             SetPod("PR_RobaPrikazZadnjeCijene", chkPR_RobaPrikazZadnjeCijene.Checked.ToString());
             SetPod("PR_BrziUpisStavke", chkPR_BrziUpisStavke.Checked.ToString());
-            SetPod("NB_MarzaPosto", txtNB_MarzaPercent.Text.ToString());
+            SetPod("NB_MarzaPosto", txtNB_MarzaPercent.Text);
 
             Set("ShowPrimVal", chkShowPrimVal.Checked.ToString());
             Set("ShowSecVal", chkShowSecVal.Checked.ToString());
             Set("ShowReportParams", chkShowReportParams.Checked.ToString());
-            Set("ReportDefaultZoom", txtReportDefaultZoom.Text.ToString());
+            Set("ReportDefaultZoom", txtReportDefaultZoom.Text);
 
             // valute
             Val valPrim = ctx.Val.Find(lkpVALPrim.EditValue);

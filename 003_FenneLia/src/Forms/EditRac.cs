@@ -714,7 +714,7 @@ namespace FenneLia.Forms
           Rac rv = ctx.Rac.Find(rec.Veza_IDDoc);
           if (rv != null)
           {
-            if (rv.VS == 705)
+            if (rv.VS == (int)Enums.VSDoc.Ponuda)
               lblFisPP_NU.Text += "\t\t\tVezana ponuda:" + String.Format("{0}", rv.Broj);
             else
               lblFisPP_NU.Text += "\t\t\tVezani račun:" + String.Format("{0}/{1}/{2}",
@@ -778,7 +778,7 @@ namespace FenneLia.Forms
             );
         }
         else
-          rec.Broj = rh.GetCounterNum(ctxRead, 705, DateTime.Now.Year, Enums.BrojacFetchType.Inital);
+          rec.Broj = rh.GetCounterNum(ctxRead, (int)Enums.VSDoc.Ponuda, DateTime.Now.Year, Enums.BrojacFetchType.Inital);
         SetDefaults();
       }
       else
@@ -859,12 +859,12 @@ namespace FenneLia.Forms
 
         if (rec.FISTS == 0)
         {
-          if (rec.Veza_IDDoc != null && rec.Veza_VS != 705)
+          if (rec.Veza_IDDoc != null && rec.Veza_VS != (int)Enums.VSDoc.Ponuda)
           {
             ShowReadOnlyMsg("Račun ima vezani dokument! Izmjene nisu dozvoljene!", Color.Crimson);
             return;
           }
-          if (rec.VS == 711)
+          if (rec.VS == (int)Enums.VSDoc.RacunStorno)
           {
             ShowReadOnlyMsg("Storno računa! Izmjene nisu dozvoljene!", Color.OrangeRed);
             return;

@@ -1563,7 +1563,7 @@ namespace FenneLia.Forms
             }
             catch (Exception ex)
             {
-                Util.MBoxErr("Ne mogu kopirati redak:" + ex.Message.ToString());
+                Util.MBoxErr("Ne mogu kopirati redak:" + ex.Message);
             }
         }
 

@@ -132,7 +132,7 @@ namespace FenneLia.Forms
 			{
 				return;
 			}
-			if ((int)skl.SKL_TPS == 9)
+			if (skl.SKL_TPS == (int)FenneLia.Enums.SKL_TPS.Pocetno)
 			{
 				Util.MBoxErr("Ponovni izračun stanja se ne može raditi za počento stanje!");
 				return;
@@ -183,18 +183,18 @@ namespace FenneLia.Forms
 			{
 				return;
 			}
-			if (skl.SKL_TPS != 1 && skl.SKL_TPS != 2)
+			if (skl.SKL_TPS != (int)FenneLia.Enums.SKL_TPS.Proslo && skl.SKL_TPS != (int)FenneLia.Enums.SKL_TPS.ProsloZatvoreno)
 			{
 				Util.MBoxErr("Status se može mijenjati samo za prošlo i otvoreno stanje");
 				return;
 			}
-			if (skl.SKL_TPS == 1)
+			if (skl.SKL_TPS == (int)FenneLia.Enums.SKL_TPS.Proslo)
 			{
-				skl.SKL_TPS = 2;
+				skl.SKL_TPS = (int)FenneLia.Enums.SKL_TPS.ProsloZatvoreno;
 			}
-			else if (skl.SKL_TPS == 2)
+			else if (skl.SKL_TPS == (int)FenneLia.Enums.SKL_TPS.ProsloZatvoreno)
 			{
-				skl.SKL_TPS = 1;
+				skl.SKL_TPS = (int)FenneLia.Enums.SKL_TPS.Proslo;
 			}
 			ctx.SaveChanges();
 			LoadInv();
@@ -294,7 +294,7 @@ namespace FenneLia.Forms
 				Util.MBoxInfo("Ispravljati i brisati možete samo tekuće i početno stanje");
 				return false;
 			}
-			if (sKL_TPS == FenneLia.Enums.SKL_TPS.Pocetno && ctx.SklInv.Where((FenneLia.Model.SklInv x) => x.IDOrg == idOrg).Count() > 1)
+			if (sKL_TPS == FenneLia.Enums.SKL_TPS.Pocetno && ctx.SklInv.Where(x => x.IDOrg == idOrg).Count() > 1)
 			{
 				Util.MBoxInfo("Postoje inventure nakon početnog stanja!");
 				return false;
@@ -337,7 +337,7 @@ namespace FenneLia.Forms
 			}
 			SKLNovoStanje sKLNovoStanje = new SKLNovoStanje();
 			sKLNovoStanje.IDOrg = System.Convert.ToInt32(gvOrg.GetFocusedRowCellValue("ID"));
-			sKLNovoStanje.tps = ((ctx.SklInv.Where((FenneLia.Model.SklInv x) => x.IDOrg == sKLNovoStanje.IDOrg).Count() != 0) ? FenneLia.Enums.SKL_TPS.Tekuce : FenneLia.Enums.SKL_TPS.Pocetno);
+			sKLNovoStanje.tps = ((ctx.SklInv.Where(x => x.IDOrg == sKLNovoStanje.IDOrg).Count() != 0) ? FenneLia.Enums.SKL_TPS.Tekuce : FenneLia.Enums.SKL_TPS.Pocetno);
 			sKLNovoStanje.ShowDialog();
 			if (sKLNovoStanje.Canceled)
 			{
@@ -434,7 +434,7 @@ namespace FenneLia.Forms
 			if (gvOrg.FocusedRowHandle >= 0)
 			{
 				int id = System.Convert.ToInt32(gvOrg.GetFocusedRowCellValue("ID"));
-				sklMod = ctx.SklMod.Where((FenneLia.Model.SklMod x) => x.IDOrg == id).FirstOrDefault();
+				sklMod = ctx.SklMod.Where(x => x.IDOrg == id).FirstOrDefault();
 			}
 		}
 

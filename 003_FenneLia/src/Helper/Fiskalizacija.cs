@@ -45,7 +45,7 @@ namespace FenneLia.Helper
             }
             catch (Exception ex)
             {
-                Cfg.ErrNoModule("Provjera veze prema poreznoj upravi", ex.Message.ToString());
+                Cfg.ErrNoModule("Provjera veze prema poreznoj upravi", ex.Message);
                 System.Windows.Forms.MessageBox.Show("Veza prema poreznoj upravi je u grešci!\r\n\r\n" + ex.ToString() , "Pozor", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
             }

@@ -375,18 +375,18 @@ namespace FenneLia.Helper
             z1.IznPrim = iznHRK;
             z1.IznSec = iznSec6;
 
-            d.SaldoVal += izn6 * (decimal)z1.IADD;
-            d.SaldoPrim += iznHRK * (decimal)z1.IADD;
-            d.SaldoSec += iznSec6 * (decimal)z1.IADD;
+            d.SaldoVal += izn6 * z1.IADD;
+            d.SaldoPrim += iznHRK * z1.IADD;
+            d.SaldoSec += iznSec6 * z1.IADD;
 
             //vsbr
             z2.IznStv = izn;
             z2.IznVal = izn;
             z2.IznPrim = iznHRK;
             z2.IznSec = iznSec;
-            m.SaldoVal += izn * (decimal)z2.IADD;
-            m.SaldoPrim += iznHRK * (decimal)z2.IADD;
-            m.SaldoSec += iznSec * (decimal)z2.IADD;
+            m.SaldoVal += izn * z2.IADD;
+            m.SaldoPrim += iznHRK * z2.IADD;
+            m.SaldoSec += iznSec * z2.IADD;
             #endregion
 
             if (m.SaldoVal == 0) { m.IDOKST = (int)Enums.StvStatus.Zatvoreno; }
@@ -458,7 +458,7 @@ namespace FenneLia.Helper
             foreach (var z in ztv)
             {
                 var dg = ctx.Stv.Find(z.IDStvVeza);
-                dg.SaldoVal += (Decimal)z.IADD * -1 * z.IznStv;
+                dg.SaldoVal += z.IADD * -1 * z.IznStv;
                 dg.SaldoPrim += (Decimal)z.IADD * -1 * z.IznPrim;
                 dg.SaldoSec += (Decimal)z.IADD * -1 * z.IznSec;
                 if (dg.SaldoVal != 0)
@@ -495,7 +495,7 @@ namespace FenneLia.Helper
             foreach (var z in ztv)
             {
                 var dg = ctx.Stv.Find(z.IDStvVeza);
-                dg.SaldoVal += (Decimal)z.IADD * -1 * z.IznStv;
+                dg.SaldoVal += z.IADD * -1 * z.IznStv;
                 dg.SaldoPrim += (Decimal)z.IADD * -1 * z.IznPrim;
                 dg.SaldoSec += (Decimal)z.IADD * -1 * z.IznSec;
                 if (dg.ID == master.ID)
@@ -640,7 +640,7 @@ namespace FenneLia.Helper
         public Enums.IDP CalcIDP(Stv s)
         {
             Enums.IDP res = IDP.Potrazuje;
-            if (s.DK == 1)
+            if (s.DK == (int)DK.Dobavljac)
             {
                 switch (s.VS)
                 {

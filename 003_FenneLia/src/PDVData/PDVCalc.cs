@@ -88,7 +88,7 @@ namespace FenneLia.PDVData
                 catch (Exception ex)
                 {
                     string s = "Ne mogu kreirati " + epDir + "!";
-                    MessageBox.Show(s + "\r\n+" + ex.Message.ToString(), "Greška", MessageBoxButtons.OK,
+                    MessageBox.Show(s + "\r\n+" + ex.Message, "Greška", MessageBoxButtons.OK,
                            MessageBoxIcon.Stop);
                     throw new Exception(s, ex);
                 }

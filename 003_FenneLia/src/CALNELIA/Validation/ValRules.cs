@@ -16,7 +16,7 @@ namespace CALNELIA.Validation
             if (param.Param.Length > 0)
                 max = Convert.ToInt32(param.Param[0]);
 
-            if (t.Text.ToString().Length > max)
+            if (t.Text.Length > max)
                 return new ModelResult(string.Format("Makimalno dozvoljeno {0} znakova! Sada ih ima {1}", max, t.Text.Length));
             return new ModelResult(true);
         }
@@ -297,7 +297,7 @@ namespace CALNELIA.Validation
             int min = 5;
             if (param.Param.Length > 0)
                 min = Convert.ToInt32(param.Param[0]);
-            if (t.Text.ToString().Length < min)
+            if (t.Text.Length < min)
                 return new ModelResult(string.Format("Minimalan obavezan broj znakova je {0} ! Sada ih ima {1}", min, t.Text.Length));
             return new ModelResult(true);
         }
