@@ -455,9 +455,9 @@ namespace FenneLia.Forms
             srcRoba.AllowedVKL = sklHlp.GetAllowedVKL((SKL_ISKL)sklMod.SKL_ISKL);
             edtRob_ = new EditButtonHolder(this, edtRoba, lblRoba, srcRoba);
 
-            var dokNab = new List<int>() { 310, 320, 350, 360 };
-            var dokPro = new List<int>() { 650, 660, 760, 780 };
-            var dokMj = new List<int>() { 330, 340 };
+            var dokNab = new List<int>() { (int)VSDoc.PrimkaDobavljaca, (int)VSDoc.PovratDobavljacu, (int)VSDoc.IzdatnicaSitnogInventara, (int)VSDoc.PovratSitnogInventara };
+            var dokPro = new List<int>() { (int)VSDoc.PrimkaTrgovackeRobe, (int)VSDoc.PovratTrgovacekeRobe, (int)VSDoc.Otpremnica, (int)VSDoc.PovratKupca };
+            var dokMj = new List<int>() { (int)VSDoc.Izdatnica, (int)VSDoc.Povratnica };
 
             SklDok editDok = ctxRead.SklDok.Find(IDRec);
             if(editDok != null && IsStorno(editDok))
@@ -472,19 +472,19 @@ namespace FenneLia.Forms
                 case SKL_ISKL.Nabava:
                     {
                         Editors.OznWithFilter("VS", lkpVS, ctxRead, dokNab, FilterType.Includes);
-                        lkpVS.EditValue = 310;
+                        lkpVS.EditValue = (int)VSDoc.PrimkaDobavljaca;
                     }
                     break;
                 case SKL_ISKL.Nabava_i_Prodaja:
                     {
                         Editors.OznWithFilter("VS", lkpVS, ctxRead, dokNab.Union(dokPro).Union(dokMj).ToList(), FilterType.Includes);
-                        lkpVS.EditValue = 310;
+                        lkpVS.EditValue = (int)VSDoc.PrimkaDobavljaca;
                     }
                     break;
                 case SKL_ISKL.Prodaja:
                     {
                         Editors.OznWithFilter("VS", lkpVS, ctxRead, dokPro, FilterType.Includes);
-                        lkpVS.EditValue = 650;
+                        lkpVS.EditValue = (int)VSDoc.PrimkaTrgovackeRobe;
                     }
                     break;
                 default:
