@@ -12,7 +12,7 @@ namespace FenneLia.Forms
 			}
 
 			private void SetEvents() {
-				this.Load								+= new System.EventHandler(this.EditKorisnik_Load);
+				this.Load								+= new System.EventHandler(this.EditKatPartner_Load);
 				this.dtVrijediOd.DateTimeChanged		+= new System.EventHandler(this.DateTimeChanged);
 				this.dtVrijediDo.DateTimeChanged		+= new System.EventHandler(this.DateTimeChanged);
 			}
@@ -23,7 +23,7 @@ namespace FenneLia.Forms
 		#endregion
 
 		#region "Events"
-			private void EditKorisnik_Load(object sender, System.EventArgs e) {}
+			private void EditKatPartner_Load(object sender, System.EventArgs e) {}
 		#endregion
 
 		#region "Overrided Functions"

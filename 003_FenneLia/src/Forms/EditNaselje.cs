@@ -23,7 +23,7 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            this.Load += new EventHandler(EditPoduzece_Load);
+            this.Load += new EventHandler(EditNaselje_Load);
             lkpPTT.QueryPopUp+=new System.ComponentModel.CancelEventHandler(lkpPTT_QueryPopUp);
 
         }
@@ -33,7 +33,7 @@ namespace FenneLia.Forms
             gridLookUpEditPTT.PopupFormSize = new System.Drawing.Size(400, gridLookUpEditPTT.PopupFormSize.Height);
 
         }
-        private void EditPoduzece_Load(object sender, EventArgs e)
+        private void EditNaselje_Load(object sender, EventArgs e)
         {
 
         }

@@ -23,7 +23,7 @@ namespace FenneLia.Forms
         }
         void SetEvents()
         {
-            this.Load += EditPoduzece_Load;
+            this.Load += EditOrganizacija_Load;
             txtNaziv.LostFocus += txtNaziv_LostFocus;
         }
 
@@ -31,7 +31,7 @@ namespace FenneLia.Forms
         {
             if(EditMode == FormEditMode.New) txtNazivKratki.Text = CALNELIA.Utility.Util.TrimToLen(txtNaziv.Text, 15);
         }
-        void EditPoduzece_Load(object sender, EventArgs e)
+        void EditOrganizacija_Load(object sender, EventArgs e)
         {
         }
         public override void InitEditors()

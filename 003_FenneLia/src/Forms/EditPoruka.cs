@@ -30,7 +30,7 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            Load += EditPoduzece_Load;
+            Load += EditPoruka_Load;
             KeyDown += EditPoruka_KeyDown;
         }
 
@@ -41,7 +41,7 @@ namespace FenneLia.Forms
             ProcessKeyHandlers(sender, e);
         }
 
-        private void EditPoduzece_Load(object sender, EventArgs e)
+        private void EditPoruka_Load(object sender, EventArgs e)
         {
 
         }

@@ -22,10 +22,10 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            Load += EditPoduzece_Load;
+            Load += EditTarifa_Load;
         }
 
-        private void EditPoduzece_Load(object sender, EventArgs e)
+        private void EditTarifa_Load(object sender, EventArgs e)
         {
 
         }

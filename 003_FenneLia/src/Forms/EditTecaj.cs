@@ -24,10 +24,10 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            Load += EditPoduzece_Load;
+            Load += EditTecaj_Load;
         }
 
-        void EditPoduzece_Load(object sender, EventArgs e)
+        void EditTecaj_Load(object sender, EventArgs e)
         {
 
         }

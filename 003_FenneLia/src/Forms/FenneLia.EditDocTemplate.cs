@@ -31,7 +31,7 @@ namespace FenneLia.Forms
         }
         private void SetEvents()
         {
-            Load += EditDrzava_Load;
+            Load += EditDocTemplate_Load;
             btnPreview.ItemClick += btnPreview_ItemClick;
             chkHeaderTextInherit.CheckedChanged += chkHeaderTextInherit_CheckedChanged;
             chkFooterTextInherit.CheckedChanged += chkFooterTextInherit_CheckedChanged;
@@ -238,7 +238,7 @@ namespace FenneLia.Forms
             }
         }
         #endregion
-        void EditDrzava_Load(object sender, EventArgs e)
+        void EditDocTemplate_Load(object sender, EventArgs e)
         {
             LoadIcons();
             LoadVars();

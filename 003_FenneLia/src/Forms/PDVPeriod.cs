@@ -28,7 +28,7 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            this.Load += EditPDVPeriod_Load;
+            this.Load += PDVPeriod_Load;
             btnOpen.ItemClick += btnOpen_ItemClick;
             btnClose.ItemClick += btnClose_ItemClick;
             btnUnlock.ItemClick += btnOtkljucaj_ItemClick;
@@ -57,7 +57,7 @@ namespace FenneLia.Forms
             OtvoriPeriod();
         }
 
-        private void EditPDVPeriod_Load(object sender, EventArgs e)
+        private void PDVPeriod_Load(object sender, EventArgs e)
         {
             LoadIcons();
             DisplayData();

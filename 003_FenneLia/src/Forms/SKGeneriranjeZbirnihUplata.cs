@@ -60,9 +60,9 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            Shown += RacunPrebacivanje_Shown;
-            Load += RacunPrebacivanje_Load;
-            FormClosing += SKZatvaranje_FormClosing;
+            Shown += SKGeneriranjeZbirnihUplata_Shown;
+            Load += SKGeneriranjeZbirnihUplata_Load;
+            FormClosing += SKGeneriranjeZbirnihUplata_FormClosing;
 
             if (Util.IsTest())
                 btnStv.Visible = true;
@@ -75,7 +75,7 @@ namespace FenneLia.Forms
             btnGeneriranjeZbirnihUplata.ItemClick += BtnGeneriranjeZbirnihUplata_ItemClick;
 
             btnRefreshStv.Click += BtnRefreshStv_Click;
-            FormClosed += SKZatvaranje_FormClosed;
+            FormClosed += SKGeneriranjeZbirnihUplata_FormClosed;
            
 
 
@@ -117,13 +117,13 @@ namespace FenneLia.Forms
             DisplayOtvoreniZaPartnera(false);
         }
 
-        private void SKZatvaranje_FormClosing(object sender, FormClosingEventArgs e)
+        private void SKGeneriranjeZbirnihUplata_FormClosing(object sender, FormClosingEventArgs e)
         {
             DevEx.SaveLayout(gv, GetType().ToString() + "_1");
             DevEx.SaveLayout(gvStvPar, GetType().ToString() + "_2");
         }
 
-        private void SKZatvaranje_FormClosed(object sender, FormClosedEventArgs e)
+        private void SKGeneriranjeZbirnihUplata_FormClosed(object sender, FormClosedEventArgs e)
         {
             AppSpecific.SetAppVal("SKZatv_Izv", txtBrojIzvoda.Text);
         }
@@ -437,7 +437,7 @@ delete from stv where vs in (751,251)
             gvStvPar.SelectRow(gvStvPar.FocusedRowHandle);
         }
 
-        private void RacunPrebacivanje_Shown(object sender, EventArgs e)
+        private void SKGeneriranjeZbirnihUplata_Shown(object sender, EventArgs e)
         {
             gc.DataSource = new BindingList<StvDisp>();
             gcStvPar.DataSource = new BindingList<StvDisp>();
@@ -506,7 +506,7 @@ delete from stv where vs in (751,251)
             MessageBox.Show("Povezano");
         }
 
-        private void RacunPrebacivanje_Load(object sender, EventArgs e)
+        private void SKGeneriranjeZbirnihUplata_Load(object sender, EventArgs e)
         {
             splitContainerControl1.SplitterPosition = splitContainerControl1.Height / 2;
 

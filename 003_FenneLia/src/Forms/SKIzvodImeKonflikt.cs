@@ -43,7 +43,7 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            this.Load += NaloziImeKonflikt_Load;
+            this.Load += SKIzvodImeKonflikt_Load;
             rgOpc.SelectedIndexChanged += rgOpc_SelectedIndexChanged;
             btnOK.Click += btnOK_Click;
         }
@@ -217,7 +217,7 @@ namespace FenneLia.Forms
 
         }
 
-        private void NaloziImeKonflikt_Load(object sender, EventArgs e)
+        private void SKIzvodImeKonflikt_Load(object sender, EventArgs e)
         {
             inLoad = true;
             this.Text = "Neprepoznati partneri";

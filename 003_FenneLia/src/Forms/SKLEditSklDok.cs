@@ -65,7 +65,7 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            Load += new EventHandler(EditDrzava_Load);
+            Load += new EventHandler(SKLEditSklDok_Load);
             KeyDown += SKLEditSklDok_KeyDown;
             lkpVS.EditValueChanged += LkpVS_EditValueChanged;
             lkpVS.EditValueChanging += LkpVS_EditValueChanging;
@@ -408,7 +408,7 @@ namespace FenneLia.Forms
             }
         }
 
-        private void EditDrzava_Load(object sender, EventArgs e)
+        private void SKLEditSklDok_Load(object sender, EventArgs e)
         {
         }
 

@@ -49,9 +49,9 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            this.Shown += RacunPrebacivanje_Shown;
-            this.Load += RacunPrebacivanje_Load;
-            this.KeyDown += NaloziPregled_KeyDown;
+            this.Shown += SKPregled_Shown;
+            this.Load += SKPregled_Load;
+            this.KeyDown += SKPregled_KeyDown;
             this.FormClosing+=SKPregled_FormClosing;
             btnZatvaranjeDetalji.ItemClick+=btnZatvaranjeDetalji_ItemClick;
             btnDisplay.ItemClick+=btnDisplay_ItemClick;
@@ -86,7 +86,7 @@ namespace FenneLia.Forms
 	 {
             DevEx.SaveLayout(gv, GetType().ToString());
         }
-        private void NaloziPregled_KeyDown(object sender, KeyEventArgs e)
+        private void SKPregled_KeyDown(object sender, KeyEventArgs e)
 		{
             if(e.KeyCode==Keys.F4)
                 btnZatvaranjeDetalji.PerformClick();
@@ -259,7 +259,7 @@ namespace FenneLia.Forms
         void gv_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
         }
-        private void RacunPrebacivanje_Shown(object sender, EventArgs e)
+        private void SKPregled_Shown(object sender, EventArgs e)
         {
             gc.DataSource = new BindingList<StvDisp>();
             SetGridUpper();
@@ -296,7 +296,7 @@ namespace FenneLia.Forms
         MessageBox.Show("Povezano");
     }
 
-        private void RacunPrebacivanje_Load(object sender, EventArgs e)
+        private void SKPregled_Load(object sender, EventArgs e)
         {
             inLoad = true;
             SetConnection();

@@ -65,8 +65,8 @@ namespace FenneLia.Forms
 
         private void SetEvents()
         {
-            this.Shown += RacunPrebacivanje_Shown;
-            this.Load += RacunPrebacivanje_Load;
+            this.Shown += SKZatvaranje_Shown;
+            this.Load += SKZatvaranje_Load;
             this.FormClosing += SKZatvaranje_FormClosing;
 
             if (Util.IsTest())
@@ -407,7 +407,7 @@ delete from stv where vs in (751,251)
 
         #region Display
 
-        void RacunPrebacivanje_Shown(object sender, EventArgs e)
+        void SKZatvaranje_Shown(object sender, EventArgs e)
         {
             gc.DataSource = new BindingList<StvDisp>();
             gcStvPar.DataSource = new BindingList<StvDisp>();
@@ -535,7 +535,7 @@ delete from stv where vs in (751,251)
             MessageBox.Show("Povezano");
         }
 
-        void RacunPrebacivanje_Load(object sender, EventArgs e)
+        void SKZatvaranje_Load(object sender, EventArgs e)
         {
             splitContainerControl1.SplitterPosition = splitContainerControl1.Height / 2;
 
