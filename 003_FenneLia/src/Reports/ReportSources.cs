@@ -109,15 +109,8 @@ namespace FenneLia.Reports
         /// </summary>
         public void Empty()
         {
-            DocTemplate t = Template(VS);
-            LocalReport rep = NewReport(t, "Racun", ReportOutput.Report);
-            rep.DataSources.Add(new ReportDataSource("dsRacun", new List<object>()));
-            rep.DataSources.Add(new ReportDataSource("dsRacunStavke", new List<object>()));
-            rep.DataSources.Add(new ReportDataSource("dsPoruke", new List<object>()));
-            rep.SetParameters(new ReportParameter("PrikaziPodatkeZaPlacanje", Opcija(Data.OpcVal.InvoiceShowPayementDataOnReport)));
-            rep.SetParameters(new ReportParameter("IspisIsporuke", Opcija(Data.OpcVal.SalesModulePrintDelivery)));
             string fileName = "";
-            Output(rep, ReportOutput.Report, ref fileName, ReportType.PDF, DocName(t, ""));
+            RacDokument(new List<int>(), ReportOutput.Report, ref fileName, VS, ReportType.PDF, "Racun");
         }
 
         /// <summary>
