@@ -214,12 +214,16 @@ namespace FenneLia.Model {
 		}
 
 		/// <summary>
-		/// Adapter za SQL upit na vezi konteksta: SqlClient na SQL Serveru, Npgsql na PostgreSQL-u
+		/// Adapter za SQL upit na vlastitoj vezi s bazom konteksta (kao SqlDataAdapter(sql, connectionString)): SqlClient na SQL Serveru,
+		/// Npgsql na PostgreSQL-u; veza konteksta može istodobno raditi u pozadini (XtraFormEditable.bw_DoWork)
 		/// </summary>
 		public DbDataAdapter CreateDataAdapter(string sql)
 		{
-			var da = DbProviderFactories.GetFactory(Database.Connection).CreateDataAdapter();
-			da.SelectCommand = Database.Connection.CreateCommand();
+			var factory = DbProviderFactories.GetFactory(Database.Connection);
+			var da = factory.CreateDataAdapter();
+			var con = factory.CreateConnection();
+			con.ConnectionString = Database.Connection.ConnectionString;
+			da.SelectCommand = con.CreateCommand();
 			da.SelectCommand.CommandText = sql;
 			return da;
 		}
