@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FenneLia.Data;
 using FenneLia.Enums;
@@ -216,6 +217,76 @@ namespace FenneLia.Tests
             tl.AddSklDok(frm);
 
             Assert.Equal(tekuce.ID, frm.IDSklInv);
+        }
+
+        // dojavljeni dokument u formi SKLEditSklDok: polja ambalaže robe, brisanje stavke koje zaliha ne dopušta, spremanje storna
+        [Fact]
+        public void DokumentUFormi()
+        {
+            SklInv pocetno = Otvori(D0, SKLHelper.TipOtvaranja.Pocetno);
+            int primka = Dokument(VSDoc.PrimkaDobavljaca, SKL_UI.Ulaz, SKL_IDOK.Dojavljeno, D0, Tuple.Create(idRobaA, 10m, 2m));
+            Dokument(VSDoc.Izdatnica, SKL_UI.Izlaz, SKL_IDOK.Dojavljeno, D0, Tuple.Create(idRobaA, 4m, 2m));
+            Dokument(VSDoc.PrimkaDobavljaca, SKL_UI.Ulaz, SKL_IDOK.Dojavljeno, D0, Tuple.Create(idRobaB, 5m, 3m));
+            int izdatnicaB = Dokument(VSDoc.Izdatnica, SKL_UI.Izlaz, SKL_IDOK.Dojavljeno, D0, Tuple.Create(idRobaB, 2m, 3m));
+            new SKLHelperIzracunStanja().IzracunStanja(pocetno);
+            int storno = 0;
+            Roba sAmbalazom;
+            using (var ctx = new FenneLiaEntities())
+            {
+                Assert.True(new SKLHelper(ctx).Storno(izdatnicaB, ref storno, pocetno.ID, idOrg));
+                // roba s ambalažom (kutija od 10), bez transportnog pakiranja; vrsta klase izvan stanja skladišta
+                Roba kutija = ctx.Roba.FirstOrDefault(x => x.IDPod == IDPod && x.IDENT == "K")
+                    ?? ctx.Roba.Add(new Roba { IDPod = IDPod, IDENT = "K", Naziv = "Kutija", VKL = 33, JM = 2, SysTime = DateTime.Now });
+                ctx.SaveChanges();
+                sAmbalazom = ctx.Roba.FirstOrDefault(x => x.IDPod == IDPod && x.IDENT == "KA")
+                    ?? ctx.Roba.Add(new Roba { IDPod = IDPod, IDENT = "KA", Naziv = "U kutiji", VKL = 33, JM = 2, IDRobaAmb = kutija.ID, BJTP = 10, SysTime = DateTime.Now });
+                ctx.SaveChanges();
+            }
+            Cfg.Instance.ButtonImages = new ImageList();
+            Cfg.Instance.Cache = new Other.Cache();
+            Cfg.Instance.Cache.LoadCache();
+            Func<int, SKLEditSklDok> forma = id =>
+            {
+                var frm = new SKLEditSklDok { EditMode = FormEditMode.Edit, MainForm = new Form(), IDRec = id, IDOrg = idOrg, IDSklInv = pocetno.ID };
+                frm.Show();
+                return frm;
+            };
+            Func<Form, string, object> polje = (frm, name) => typeof(SKLEditSklDok).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            Action<Form, string> pozovi = (frm, name) => typeof(SKLEditSklDok).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, name == "DelStavka" ? null : new object[] { null, null });
+
+            var f = forma(primka);
+            // ambalaža: vidi se broj kutija koji se sprema u stavku, a ne broj paketa
+            ((Forms.Helper.EditButtonHolder)polje(f, "edtRob_")).Rec = sAmbalazom;
+            pozovi(f, "EdtRoba_Validated");
+            Assert.True(((Control)polje(f, "txtKolAmb")).Visible);
+            Assert.False(((Control)polje(f, "txtKolPak")).Visible);
+
+            // brisanje ulaza od 10 ostavilo bi zalihu -4: poruka, stavka ostaje u dokumentu
+            string poruka = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    poruka = o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string ?? o.Text;
+                    o.Close();
+                }
+            };
+            t.Start();
+            pozovi(f, "DelStavka");
+            t.Stop();
+            Assert.Contains("nije dozvoljena negativna zaliha", poruka);
+            Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)polje(f, "gv")).RowCount);
+            Assert.Equal(1, ((SklDok)polje(f, "rec")).SklDokDet.Single().RB);
+            f.Dispose();
+
+            // storno izdatnice sprema skladište koje predaje i vrste strana kao izdatnica
+            f = forma(storno);
+            Assert.True(f.SaveRecord());
+            SklDok dok = (SklDok)polje(f, "rec");
+            Assert.Equal(idOrg, dok.I_IDOrg_Skl);
+            Assert.Equal(new[] { (int)SKL_TIP.Skladiste, (int)SKL_TIP.RJ }, new[] { dok.SKL_TIPI, dok.SKL_TIPU });
+            f.Dispose();
         }
     }
 }

@@ -270,14 +270,14 @@ namespace FenneLia.Forms
             GetZaliha();
         }
 
-        private void ShowPak(bool show)
+        private void ShowAnb(bool show)
         {
             txtKolAmb.Visible = show;
             lbAmb.Visible = show;
             lblAmb.Visible = show;
         }
 
-        private void ShowAnb(bool show)
+        private void ShowPak(bool show)
         {
             txtKolPak.Visible = show;
             lbPak.Visible = show;
@@ -670,7 +670,7 @@ namespace FenneLia.Forms
             {
                 rec = ctx.SklDok.Find(IDRec);
                 lkpVS.EditValue = rec.VS;
-                InitEditorsByType(rec.VS);
+                InitEditorsByType(IsStorno(rec) ? rec.VS - 1 : rec.VS);
                 ReadPart(rec);
                 dtDatum.EditValue = rec.DatDokumenta;
                 txtBrojac.Text = rec.Broj;
@@ -937,7 +937,7 @@ namespace FenneLia.Forms
             rec.I_IDPartner = null;
             rec.I_IDUser = null;
 
-            switch ((VSDoc)rec.VS)
+            switch ((VSDoc)(IsStorno(rec) ? rec.VS - 1 : rec.VS))
             {
                 case VSDoc.PrimkaDobavljaca:
                 case VSDoc.PrimkaTrgovackeRobe:
@@ -1660,7 +1660,15 @@ namespace FenneLia.Forms
                     d.RB = i++;
                 }
 
-                UpdateDet(trans, det, null, DbOp.Delete, rec.DatDokumenta);
+                if (!UpdateDet(trans, det, null, DbOp.Delete, rec.DatDokumenta))
+                {
+                    // zaliha nije dopustila brisanje: stavka i redni brojevi ostaju kakvi su u bazi
+                    ClearState();
+                    foreach (var entry in ctx.ChangeTracker.Entries().Where(x => x.State == EntityState.Modified || x.State == EntityState.Deleted).ToList())
+                    {
+                        entry.Reload();
+                    }
+                }
                 UpdateScreenZal();
             }
             catch (Exception ex)
