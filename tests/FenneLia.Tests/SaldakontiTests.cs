@@ -300,6 +300,8 @@ namespace FenneLia.Tests
             new NalogHelper().AddIzvodToSK(izv.Select(x => x.IDIzvadak).ToList());
             StvGot got = c.StvGot.AsNoTracking().Single(x => x.IDPartner == kartice.ID);
             Assert.Equal(150m, got.SaldoVal);
+            // sporedna valuta zbirne uplate s tečajem različitim od 1 (kuna uz euro)
+            c.Database.ExecuteSqlCommand("UPDATE StvGot SET TecSecIzn = 7.5345 WHERE ID = " + got.ID);
 
             var f = new SKGeneriranjeZbirnihUplata { MainForm = new Form() };
             try
@@ -337,8 +339,6 @@ namespace FenneLia.Tests
             };
             t.Start();
             f.GetType().GetMethod("GenerirajZbirneUplate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-            t.Stop();
-            f.Close();
 
             // 150 se dijeli redom dospijeća: 100 prvom računu, ostatak 50 drugom; zbirna uplata je potrošena
             Assert.Equal("Kreirano 2 novih uplata iz zbirne uplate!", poruka);
@@ -348,6 +348,16 @@ namespace FenneLia.Tests
             got = c.StvGot.AsNoTracking().Single(x => x.ID == got.ID);
             Assert.Equal(0m, got.SaldoVal);
             Assert.Equal(1, got.IDOKST);
+
+            // brisanje druge generirane uplate (50) vraća saldo zbirne uplate i u sporednoj valuti
+            gv.SelectRow(gv.FocusedRowHandle);
+            gvPar.SelectRow(1);
+            f.GetType().GetMethod("BrisiZbirneUplate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            got = c.StvGot.AsNoTracking().Single(x => x.ID == got.ID);
+            Assert.Equal(50m, got.SaldoVal);
+            Assert.Equal(Math.Round(got.SaldoPrim / 7.5345m, 2), got.SaldoSec);
+            t.Stop();
+            f.Close();
         }
 
         // Slika partnera: računi i uplate po godinama, dug kupca i kašnjenje (izravni upiti na bazu programa)

@@ -777,7 +777,7 @@ delete from stv where vs in (751,251)
 
                     stvInsSaved.SaldoVal -= iznosUplate;
                     stvInsSaved.SaldoPrim = Math.Round(stvInsSaved.SaldoVal * stvInsSaved.TecValIzn, 2);
-                    stvInsSaved.SaldoSec = Math.Round(stvInsSaved.SaldoPrim * stvInsSaved.TecSecIzn, 2);
+                    stvInsSaved.SaldoSec = Math.Round(stvInsSaved.SaldoPrim / stvInsSaved.TecSecIzn, 2);
 
                     if (stvInsSaved.SaldoVal == 0)
                         stvInsSaved.IDOKST = 1;
@@ -842,7 +842,7 @@ delete from stv where vs in (751,251)
                     {
                         stvInsSaved.SaldoVal += saldoStvValSaved.IznVal;
                         stvInsSaved.SaldoPrim = Math.Round(stvInsSaved.SaldoVal * stvInsSaved.TecValIzn, 2);
-                        stvInsSaved.SaldoSec = Math.Round(stvInsSaved.SaldoPrim * stvInsSaved.TecSecIzn, 2);
+                        stvInsSaved.SaldoSec = Math.Round(stvInsSaved.SaldoPrim / stvInsSaved.TecSecIzn, 2);
                         if (stvInsSaved.SaldoVal != 0)
                         {
                             stvInsSaved.IDOKST = 0;
