@@ -49,17 +49,35 @@ namespace FenneLia.Tests
         public void PrvoPokretanjeDemoPrijavaIzbornik()
         {
             new RegData().SetReg(); // zapis registracije kakav je prije prvog pokretanja
+            // drugo poduzeće, na koje se korisnik demo ne može prijaviti
+            using (var ctx = new FenneLiaEntities())
+            {
+                ctx.Pod.Add(new Pod { ID = 9993, Naziv = "Drugo poduzeće", IDPartner = ctx.Pod.Find(9999).IDPartner, DigCertType = -1, OIB = "", SysTime = DateTime.Now });
+                ctx.SaveChanges();
+            }
 
             Main main = null;
             bool started = false;
+            int? podOdbijenog = null;
             Odgovori(f =>
             {
                 if (f is Registration)
                 {
                     Ctl<SimpleButton>(f, "btnDemo").PerformClick();
                 }
+                if (f.GetType().Name.Contains("MessageBox"))
+                {
+                    podOdbijenog = Cfg.Instance.IDPod;
+                    f.Close();
+                }
                 if (f is Login)
                 {
+                    var pod = Ctl<ComboBoxEdit>(f, "cmbPod");
+                    pod.SelectedIndex = 0;
+                    Ctl<TextEdit>(f, "txtUSR").Text = "demo";
+                    Ctl<TextEdit>(f, "txtLOZ").Text = "demo";
+                    Ctl<SimpleButton>(f, "btnOK").PerformClick();
+                    pod.SelectedIndex = 1;
                     Ctl<TextEdit>(f, "txtUSR").Text = "admin";
                     Ctl<TextEdit>(f, "txtLOZ").Text = "admin";
                     Ctl<SimpleButton>(f, "btnOK").PerformClick();
@@ -67,6 +85,9 @@ namespace FenneLia.Tests
             }, () => started = Program.Start(out main));
 
             Assert.True(started);
+            // odbijena prijava demo na drugo poduzeće nije promijenila poduzeće prijave
+            Assert.NotNull(podOdbijenog);
+            Assert.NotEqual(9993, podOdbijenog);
             // prvo pokretanje: demo 31 dan ili 100 pokretanja, ovo je prvo
             RegData rd = new RegData().GetReg();
             Assert.Equal(RegStatus.Demo, rd.RegistrationStatus);

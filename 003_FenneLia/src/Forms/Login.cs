@@ -151,6 +151,12 @@ namespace FenneLia.Forms
 
             Model.Usr usr = q.Single();
 
+            if (usr.USR1.ToLower() == "demo" && firmID != 9999)
+            {
+                Util.MBoxErr("Korisnik 'demo' može se prijaviti samo na testno poduzeće FenneLia d.o.o.");
+                return;
+            }
+
             Cfg.Instance.IDPod = firmID;
             Cfg.Instance.PodName = cmbPod.Text;
 
@@ -159,11 +165,6 @@ namespace FenneLia.Forms
             Cfg.Instance.TUSR = usr.TUSR;
             Cfg.Instance.OIBUsr = usr.OIB;
 
-            if (usr.USR1.ToLower() == "demo" && firmID != 9999)
-            {
-                Util.MBoxErr("Korisnik 'demo' može se prijaviti samo na testno poduzeće FenneLia d.o.o.");
-                return;
-            }
             Model.Pod pod = ctx.Pod.Find(Cfg.Instance.IDPod);
             Model.Partner p = ctx.Partner.Find(pod.IDPartner);
             Cfg.Instance.TIPPDV = (TIPPDV)p.TIPPDV;
