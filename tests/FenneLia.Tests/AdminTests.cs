@@ -58,6 +58,30 @@ namespace FenneLia.Tests
             Assert.True(Prijava("demo", "demo"));
         }
 
+        // postavke poduzeća: lozinka e-računa sprema se kriptirana, kao lozinka maila, a forma i slanje e-računa čitaju je natrag
+        [Fact]
+        public void OpcijeSpremajuLozinkuERacunaKriptiranu()
+        {
+            var f = new EditOpcije { MainForm = new Form() };
+            f.Show();
+            var lozinka = (DevExpress.XtraEditors.TextEdit)typeof(EditOpcije).GetField("txtERacPass", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            lozinka.Text = "TEST_PASSWORD";
+            Assert.True((bool)typeof(EditOpcije).GetMethod("SaveRecord", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+            f.Dispose();
+
+            string spremljeno = new FenneLiaEntities().OpcPod.Find(9999, "ERacPass").Val;
+            Assert.NotEqual("TEST_PASSWORD", spremljeno);
+            f = new EditOpcije { MainForm = new Form() };
+            f.Show();
+            lozinka = (DevExpress.XtraEditors.TextEdit)typeof(EditOpcije).GetField("txtERacPass", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Assert.Equal("TEST_PASSWORD", lozinka.Text);
+            f.Dispose();
+            // slanje e-računa predaje servisu upisanu lozinku
+            var slanje = new ERac.InvoiceSender();
+            var pristup = (PrilaRen.Models.Credentials)slanje.GetType().GetMethod("GetCredentials", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(slanje, new object[] { new FenneLiaEntities() });
+            Assert.Equal("TEST_PASSWORD", pristup.Password);
+        }
+
         [Fact]
         public void ProbnoRazdobljeDopustaMaxNumUsrNovihKorisnika()
         {

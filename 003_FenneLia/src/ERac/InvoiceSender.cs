@@ -181,7 +181,7 @@ namespace FenneLia.ERac
       else
       {
         c.Username = GetPod("ERacUser", ctx);
-        c.Password = GetPod("ERacPass", ctx);
+        c.Password = CALNELIA.Utility.StringCipher.Decrypt(GetPod("ERacPass", ctx));
         c.SoftwareId = GetPod("ERacSwId", ctx);
         c.CompanyId = Cfg.Instance.OIBPod;
       }

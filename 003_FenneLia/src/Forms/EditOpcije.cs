@@ -266,7 +266,7 @@ namespace FenneLia.Forms
 
             // e-Račun
             this.txtERacUser.Text = GetPod("ERacUser");
-            this.txtERacPass.Text = GetPod("ERacPass");
+            this.txtERacPass.Text = StringCipher.Decrypt(GetPod("ERacPass"));
             this.txtERacSwId.Text = GetPod("ERacSwId");
 
             // Pomoc
@@ -446,7 +446,7 @@ namespace FenneLia.Forms
 
             // e-Račun
             SetPod("ERacUser", txtERacUser.Text);
-            SetPod("ERacPass", txtERacPass.Text);
+            SetPod("ERacPass", StringCipher.Encrypt(txtERacPass.Text));
             SetPod("ERacSwId", txtERacSwId.Text);
 
             // Pomoc
