@@ -64,7 +64,7 @@ namespace FenneLia.Tests
         }
 
         // Poruka (MessageBox) koju radnja pokaže: zatvara se i vraća (Mono drži tekst u msgbox_text).
-        static string Poruka(Action radnja)
+        internal static string Poruka(Action radnja)
         {
             string tekst = null;
             var t = new Timer { Interval = 100 };

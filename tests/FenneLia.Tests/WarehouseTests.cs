@@ -262,20 +262,7 @@ namespace FenneLia.Tests
             Assert.False(((Control)polje(f, "txtKolPak")).Visible);
 
             // brisanje ulaza od 10 ostavilo bi zalihu -4: poruka, stavka ostaje u dokumentu
-            string poruka = null;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form o in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    poruka = o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string ?? o.Text;
-                    o.Close();
-                }
-            };
-            t.Start();
-            pozovi(f, "DelStavka");
-            t.Stop();
-            Assert.Contains("nije dozvoljena negativna zaliha", poruka);
+            Assert.Contains("nije dozvoljena negativna zaliha", CodeTablesTests.Poruka(() => pozovi(f, "DelStavka")));
             Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)polje(f, "gv")).RowCount);
             Assert.Equal(1, ((SklDok)polje(f, "rec")).SklDokDet.Single().RB);
             f.Dispose();
